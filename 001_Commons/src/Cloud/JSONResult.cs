@@ -1,0 +1,182 @@
+using Newtonsoft.Json;
+namespace Commons.Cloud
+{
+    public class JSONResult
+    {
+        public static bool upload(string url, string path)
+        {
+            try
+            {
+                string resultString = HttpUtil.httpUpload(url, path);
+                return checkResultReturnBoolean(resultString);
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        public static string upload1(string url, string path)
+        {
+            try
+            {
+                string resultString = HttpUtil.httpUpload(url, path);
+                return checkResultReturnDetail1(resultString);
+            }
+            catch
+            {
+                return null;
+            }
+        }
+        public static bool post1(string url, string data)
+        {
+            try
+            {
+                string resultString = HttpUtil.doPostWithResult(url, data);
+                return checkResultReturnBoolean(resultString);
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        public static string post2(string url, string data)
+        {
+            try
+            {
+                string resultString = HttpUtil.doPostWithResult(url, data);
+                return checkResultReturnBucketName2(resultString);
+            }
+            catch
+            {
+                return string.Empty;
+            }
+        }
+        public static string post3(string url, string data)
+        {
+            try
+            {
+                string resultString = HttpUtil.doPostWithResult(url, data);
+                return checkResultReturnBucketName(resultString);
+            }
+            catch
+            {
+                return string.Empty;
+            }
+        }
+        public static string post4(string url, string data)
+        {
+            try
+            {
+                string resultString = HttpUtil.doPostWithResult(url, data);
+                return checkResultReturnDetail(resultString);
+            }
+            catch
+            {
+                return string.Empty;
+            }
+        }
+        public static string post5(string url, string data)
+        {
+            try
+            {
+                string resultString = HttpUtil.doPostWithResult(url, data);
+                return checkResultReturnUrl(resultString);
+            }
+            catch
+            {
+                return string.Empty;
+            }
+        }
+        public static bool checkResultReturnBoolean(string resultString)
+        {
+            ResultObject resultObj=(ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            if (resultObj.result == "0")
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+        public static string checkResultReturnDetail(string resultString)
+        {
+            ResultObject resultObj = (ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            if (resultObj.result == "0")
+            {
+                return resultObj.detail;
+            }
+            else
+            {
+                return resultObj.detail;
+            }
+        }
+        public static string checkResultReturnDetail1(string resultString)
+        {
+            ResultObject resultObj = (ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            if (resultObj.result != "0")
+            {
+                if (resultObj.result == "999") 
+                {
+                    return "999";
+                }
+                else return resultObj.detail;
+            }
+            else
+            {
+                return null;
+            }
+        }
+        public static string checkResultReturnUrl(string resultString)
+        {
+            
+            ResultObject resultObj = (ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            if (resultObj.result == "0")
+            {
+                return resultObj.url;
+            }
+            else
+            {
+                return string.Empty;
+            }
+        }
+        public static string checkResultReturnBucketName(string resultString)
+        {
+
+            ResultObject resultObj = (ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            if (resultObj.result == "0")
+            {
+                return resultObj.bucketName;
+            }
+            else
+            {
+                return string.Empty;
+            }
+        }
+        public static string checkResultReturnBucketName2(string resultString)
+        {
+            ResultObject resultObj = (ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            if (resultObj.result == "true")
+            {
+                return resultObj.bucketName;
+            }
+            else
+            {
+                return string.Empty;
+            }
+        }
+        public static KeyResult getKeys(string url, string data)
+        {
+            try
+            {
+                string resultString = HttpUtil.doPostWithResult(url, data);
+                KeyResult resultObj = (KeyResult)JavaScriptConvert.DeserializeObject(resultString, typeof(KeyResult));
+                return resultObj;
+            }
+            catch
+            {
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,876 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.DirectoryServices;
+using System.Net.Sockets;
+using System.ServiceProcess;
+using System.Net.NetworkInformation;
+using System.Xml;
+using System.Data;
+using System.Data.Sql;
+using Microsoft.Web.Administration;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Microsoft.Win32;
+using SelviTia.ListClass;
+using Application = System.Windows.Forms.Application;
+
+namespace SelviTia.Helper {
+  public partial class HelperClass {
+
+    #region 新增接口
+    /// <summary>
+    /// 保存到配置文件里
+    /// </summary>
+    /// <param name="FTPName"></param>
+    /// <param name="FTPPwd"></param>
+    /// <param name="FTPPath"></param>
+    /// <param name="FTPQX"></param>
+    /// <param name="FTPType"></param>
+    public void CheckFTPList(string FTPName, string FTPPwd, string FTPPath, string FTPQX, string FTPType) {
+      try {
+        XmlDocument xnxml = new XmlDocument();
+        XmlDocument xn2 = new XmlDocument();
+        xnxml.Load(Application.StartupPath + "\\FTPList.xml");      //加载xml文件
+        XmlNode xnode;
+        if (FTPType == "FTPSVC") {
+          xnode = xnxml.SelectSingleNode("//FTPSVCList");     //定义根节点变量，从根目录开始，
+          if (xnode != null) {
+            XmlNodeList xnList = xnode.ChildNodes;      //通过子节点集合，访问到每个节点
+            XmlElement xe = xnxml.CreateElement("FTPSVCNode");
+            xe.SetAttribute("FTPName", FTPName);
+            xe.SetAttribute("FTPPwd", FTPPwd);
+            xe.SetAttribute("FTPPath", FTPPath);
+            xe.SetAttribute("FTPQX", FTPQX);
+            xnode.AppendChild(xe);
+            xnxml.Save("FTPList.xml");
+          } else {
+            XmlNode xn = xn2.CreateElement("FTPSVCList");
+            xn2.AppendChild(xn);
+            XmlNode xn1 = xn2.SelectSingleNode("FTPSVCList");
+            XmlNodeList xnList = xn1.ChildNodes;
+            XmlElement xe = xn2.CreateElement("FTPSVCNode");
+            xe.SetAttribute("FTPName", FTPName);
+            xe.SetAttribute("FTPPwd", FTPPwd);
+            xe.SetAttribute("FTPPath", FTPPath);
+            xe.SetAttribute("FTPQX", FTPQX);
+            xn1.AppendChild(xe);
+            xn2.Save("FTPList.xml");
+          }
+
+        } else {
+          xnode = xnxml.SelectSingleNode("//FileZillaList");     //定义根节点变量，从根目录开始，
+          if (xnode != null) {
+            XmlNodeList xnList = xnode.ChildNodes;      //通过子节点集合，访问到每个节点
+            XmlElement xe = xnxml.CreateElement("FileZillaNode");
+            xe.SetAttribute("FTPName", FTPName);
+            xe.SetAttribute("FTPPwd", FTPPwd);
+            xe.SetAttribute("FTPPath", FTPPath);
+            xe.SetAttribute("FTPQX", FTPQX);
+            xnode.AppendChild(xe);
+            xnxml.Save("FTPList.xml");
+          } else {
+            XmlNode xn = xn2.CreateElement("FileZillaList");
+            xn2.AppendChild(xn);
+            XmlNode xn1 = xn2.SelectSingleNode("FileZillaList");
+            XmlNodeList xnList = xn1.ChildNodes;
+            XmlElement xe = xn2.CreateElement("FileZillaNode");
+            xe.SetAttribute("FTPName", FTPName);
+            xe.SetAttribute("FTPPwd", FTPPwd);
+            xe.SetAttribute("FTPPath", FTPPath);
+            xe.SetAttribute("FTPQX", FTPQX);
+            xn1.AppendChild(xe);
+            xn2.Save("FTPList.xml");
+          }
+
+        }
+      } catch {
+      }
+    }
+
+    /// <summary>
+    /// 删除指定节点
+    /// </summary>
+    /// <param name="vDirName">要删除的节点</param>
+    public void DelXMLNode(string vDirName) {
+      try {
+        int type = FTPType();
+        if (type == 1) {
+          if (File.Exists(Application.StartupPath + "\\FTPList.xml")) {
+            DelFtpXmlNode(vDirName, "FileZilla");
+          }
+        } else {
+          if (File.Exists(Application.StartupPath + "\\FTPList.xml")) {
+            DelFtpXmlNode(vDirName, "FTPSVC");
+          }
+        }
+      } catch {
+      }
+
+    }
+
+    /// <summary>
+    /// 从xml文件里删除节点
+    /// </summary>
+    /// <param name="NodeName"></param>
+    /// <param name="ftptype"></param>
+    public void DelFtpXmlNode(string NodeName, string ftptype) {
+      try {
+        XmlDocument xnxml = new XmlDocument();
+        xnxml.Load(Application.StartupPath + "\\FTPList.xml");
+        XmlNode xnode;
+        if (ftptype == "FTPSVC") {
+          xnode = xnxml.SelectSingleNode("//FTPSVCList");     //定义根节点变量，从根目录开始，
+          XmlNodeList xnList = xnode.ChildNodes;    //通过子节点集合，访问到每个节点
+
+          //遍历每个节点
+          foreach (XmlNode xn in xnList) {
+            XmlElement xe = (XmlElement)xn;
+
+            //通过GetAttribute方法获取指定属性的属性值
+            if (xe.GetAttribute("FTPName") == NodeName) {
+              xn.ParentNode.RemoveChild(xn);
+            }
+          }
+        } else {
+          xnode = xnxml.SelectSingleNode("//FileZillaList");     //定义根节点变量，从根目录开始，
+          XmlNodeList xnList = xnode.ChildNodes;    //通过子节点集合，访问到每个节点
+          //遍历每个节点
+          foreach (XmlNode xn in xnList) {
+            XmlElement xe = (XmlElement)xn;
+
+            //通过GetAttribute方法获取指定属性的属性值
+            if (xe.GetAttribute("FTPName") == NodeName) {
+
+              xn.ParentNode.RemoveChild(xn);
+
+            }
+          }
+        }
+        xnxml.Save("FTPList.xml");
+      } catch {
+      }
+    }
+
+    /// <summary>
+    /// 修改目录
+    /// </summary>
+    /// <param name="ftpxmlfile"></param>
+    /// <param name="fname"></param>
+    /// <param name="fpwd"></param>
+    /// <param name="fpath"></param>
+    /// <param name="type"></param>
+    /// <returns></returns>
+    public bool ModFZPath1(string ftpxmlfile, string fname, string fpwd, string fpath, int type = 0) {
+      try {
+        XmlDocument xnxml = new XmlDocument();
+        xnxml.Load(ftpxmlfile);
+        XmlNode xnode = xnxml.SelectSingleNode("FileZillaServer");     //定义根节点变量，从根目录开始，
+        XmlNodeList xnList = xnode.ChildNodes;
+        foreach (XmlNode xn in xnList) {
+          XmlElement xe = (XmlElement)xn;
+          if (xe.Name == "Users") {
+            XmlNodeList xnl = xe.ChildNodes;
+            foreach (XmlNode nn in xnl) {
+              XmlElement nel = (XmlElement)nn;
+              if (nel.GetAttribute("Name") == fname) {
+                XmlNodeList ll = nel.ChildNodes;
+                foreach (XmlNode kk in ll) {
+                  XmlElement kel = (XmlElement)kk;
+                  if (kel.Name == "Permissions") {
+                    XmlNodeList jl = kel.ChildNodes;
+                    XmlElement ttl = (XmlElement)jl[0];
+                    ttl.SetAttribute("Dir", fpath);
+                  }
+                }
+              }
+            }
+          }
+        }
+        xnxml.Save(ftpxmlfile);
+        return true;
+      } catch {
+        return false;
+      }
+    }
+
+    /// <summary>
+    /// 判断FTP名称是否存在
+    /// </summary>
+    /// <param name="FTPName"></param>
+    /// <returns></returns>
+    public bool IsFtpName(string FTPName, string FTPType) {
+      bool b = false;
+      try {
+        XmlDocument xnxml = new XmlDocument();
+        xnxml.Load(Application.StartupPath + "\\FTPList.xml");      //加载xml文件
+        XmlNode xnode;
+        if (FTPType == "FTPSVC") {
+          xnode = xnxml.SelectSingleNode("//FTPSVCList");     //定义根节点变量，从根目录开始，
+          XmlNodeList xnList = xnode.ChildNodes;
+          foreach (XmlNode xn in xnList) {
+            XmlElement xe = (XmlElement)xn;
+            if (xe.GetAttribute("FTPName") == FTPName) {
+              b = true;
+              break;
+            }
+          }
+        } else {
+          xnode = xnxml.SelectSingleNode("//FileZillaList");     //定义根节点变量，从根目录开始，
+          XmlNodeList xnList = xnode.ChildNodes;
+          foreach (XmlNode xn in xnList) {
+            XmlElement xe = (XmlElement)xn;
+            if (xe.GetAttribute("FTPName") == FTPName) {
+              b = true;
+              break;
+            }
+          }
+        }
+      } catch {
+        b = false;
+      }
+      return b;
+    }
+
+    /// <summary>
+    /// 判断系统服务是否运行
+    /// </summary>
+    /// <param name="servername"></param>
+    /// <returns></returns>
+    public bool IsServiceStart(string servername) {
+      try {
+        ServiceController[] services = ServiceController.GetServices();
+        bool status = false;
+        for (int i = 0; i < services.Length; i++) {
+          if (services[i].ServiceName.ToUpper().Equals(servername.ToUpper())) {
+            if (services[i].Status == ServiceControllerStatus.Running) {
+              status = true;
+              break;
+            }
+          }
+        }
+        return status;
+      } catch {
+        return false;
+      }
+    }
+
+    /// <summary>
+    /// 判断系统账户是否存在
+    /// </summary>
+    /// <param name="username"></param>
+    /// <returns></returns>
+    public bool ExistWinUser(string username) {
+      try {
+        using (DirectoryEntry entry = new DirectoryEntry("WinNT://" + System.Environment.MachineName + ",computer")) {
+          DirectoryEntry user = entry.Children.Find(username, "user");
+          return user != null;
+        }
+      } catch {
+        return false;
+      }
+    }
+
+    /// <summary>
+    /// 判断账户是否存在
+    /// </summary>
+    /// <param name="fname"></param>
+    /// <returns></returns>
+    public bool ExistfzUser(string fname) {
+      try {
+        XmlDocument xnxml = new XmlDocument();
+        RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\FileZilla Server", true);
+        string filepath = key.GetValue("ImagePath").ToString().Substring(0, key.GetValue("ImagePath").ToString().LastIndexOf(@"\")) + "\\FileZilla Server.xml\"";
+        string fpath = filepath.Replace("\"", "");
+        xnxml.Load(fpath);     //加载xml文件 
+        XmlNode xnode = xnxml.SelectSingleNode("FileZillaServer");     //定义根节点变量，从根目录开始，
+        XmlNodeList xnList = xnode.ChildNodes;
+        foreach (XmlNode xn in xnList) {
+          XmlElement xe = (XmlElement)xn;
+          if (xe.Name == "Users") {
+            XmlNodeList xnl = xe.ChildNodes;
+            foreach (XmlNode nn in xnl) {
+              XmlElement nel = (XmlElement)nn;
+              if (nel.GetAttribute("Name") == fname) {
+                return true;
+              }
+            }
+          }
+        }
+        return false;
+      } catch (Exception ex) {
+        return false;
+      }
+    }
+
+    /// <summary>
+    /// 创建普通系统用户
+    /// </summary>
+    /// <param name="sys_username"></param>
+    /// <param name="sys_passwd"></param>
+    /// <returns></returns>
+    public string CreateUser(string sys_username, string sys_passwd) {
+      try {
+        DirectoryEntry sys = new DirectoryEntry("WinNT://" + System.Environment.MachineName + ",computer");
+        DirectoryEntry newuser = sys.Children.Add(sys_username, "user");
+        newuser.Invoke("SetPassword", new object[] { sys_passwd });
+        newuser.Invoke("Put", new object[] { "Description", "网站'" + sys_username + "'的独立用户" });
+        newuser.Invoke("Put", new object[] { "UserFlags", 66049 });
+        newuser.CommitChanges();
+        //添加权限
+        try {
+          DirectoryEntry grp;
+          grp = sys.Children.Find("IIS_IUSRS", "group");
+          if (grp != null) {
+            grp.Invoke("Add", new object[] { newuser.Path.ToString() });
+          }
+        } catch {
+          DirectoryEntry grp;
+          grp = sys.Children.Find("IIS_WPG", "group");
+          if (grp != null) {
+            grp.Invoke("Add", new object[] { newuser.Path.ToString() });
+          }
+        }
+        return null;
+      } catch (Exception e) {
+        return e.Message;
+      }
+    }
+
+
+    /// <summary>
+    /// 创建FTP系统用户
+    /// </summary>
+    /// <param name="sys_username"></param>
+    /// <param name="sys_passwd"></param>
+    /// <returns></returns>
+    public string CreateUsers(string sys_username, string sys_passwd) {
+      try {
+        DirectoryEntry sys = new DirectoryEntry("WinNT://" + System.Environment.MachineName + ",computer");
+        DirectoryEntry newuser = sys.Children.Add(sys_username, "user");
+        newuser.Invoke("SetPassword", new object[] { sys_passwd });
+        newuser.Invoke("Put", new object[] { "Description", "网站'" + sys_username + "'的独立用户" });
+        newuser.Invoke("Put", new object[] { "UserFlags", 66049 });
+        newuser.CommitChanges();
+        DirectoryEntry grp;
+        grp = sys.Children.Find("Users", "group");
+        if (grp != null) {
+          grp.Invoke("Add", new object[] { newuser.Path.ToString() });
+        }
+        return null;
+      } catch (Exception e) {
+        return e.Message;
+      }
+    }
+
+    /// <summary>
+    /// 修改系统用户密码
+    /// </summary>
+    /// <param name="users"></param>
+    /// <param name="intputPwd"></param>
+    /// <returns></returns>
+    public bool updatePassWord(string users, string intputPwd) {
+      try {
+        DirectoryEntry sys = new DirectoryEntry("WinNT://" + System.Environment.MachineName + ",computer");
+        DirectoryEntry user = sys.Children.Find(users, "User");
+        user.Invoke("SetPassword", new object[] { intputPwd });
+        return true;
+      } catch (Exception e) {
+        return false;
+      }
+    }
+
+    /// <summary>
+    /// 返回电脑用户列表
+    /// </summary>
+    /// <returns></returns>
+    public List<String> GetSysUserNames() {
+      List<String> ss = new List<String>();
+      try {
+        int entriesread;
+        int totalentries;
+        int resume_handle;
+        System.IntPtr bufptr;
+        HelperClass.NetUserEnum(null, 0, 2, out bufptr, -1, out entriesread, out totalentries, out resume_handle);
+        if (entriesread > 0) {
+          HelperClass.USER_INFO_0[] users = new HelperClass.USER_INFO_0[entriesread];
+          System.IntPtr iter = bufptr;
+          for (int i = 0; i < entriesread; i++) {
+            users[i] = (HelperClass.USER_INFO_0)System.Runtime.InteropServices.Marshal.PtrToStructure(iter, typeof(HelperClass.USER_INFO_0));
+            iter = new System.IntPtr(iter.ToInt64() + System.Runtime.InteropServices.Marshal.SizeOf(typeof(HelperClass.USER_INFO_0)));
+            ss.Add(users[i].Username);
+          }
+          HelperClass.NetApiBufferFree(bufptr);
+        }
+        return ss;
+      } catch {
+        return ss;
+      }
+    }
+
+    /// <summary>
+    /// 获取IIS版本
+    /// </summary>
+    /// <returns></returns>
+    public int? GetIISVersion() {
+      int? iisver = new int?(-1);
+      try {
+        DirectoryEntry rootEntry = new DirectoryEntry("IIS://localhost/W3SVC/INFO");
+        if (rootEntry != null) {
+          iisver = new int?(int.Parse(rootEntry.Properties["MajorIISVersionNumber"].Value.ToString()));
+        }
+      } catch {
+      }
+      return iisver;
+    }
+
+    /// <summary>
+    /// 判断FTPSERVER是否安装
+    /// </summary>
+    /// <returns></returns>
+    public bool IsInstallFtp() {
+      bool isft = false;
+      if (ServiceIsExisted("FTPSVC") || ServiceIsExisted("MSFTPSVC")) {
+        isft = true;
+      }
+      return isft;
+    }
+
+    /// <summary>
+    /// 判断FILEZILLA是否未安装
+    /// </summary>
+    /// <returns></returns>
+    public string getFilez() {
+      if (!ServiceIsExisted("FileZilla Server")) {
+        return "1";
+      }
+      return "0";
+    }
+
+    /// <summary>
+    ///打开FTP
+    /// </summary>
+    public void openftp() {
+      try {
+        if (!ServiceIsExisted("FileZilla Server")) {
+          if (MessageBox.Show("FileZilla Server尚未配置。是否需要现在进行安装配置？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes) {
+            KeyInstall td = new KeyInstall();
+            td.ShowDialog();
+          }
+        } else {
+          RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\FileZilla Server", true);
+          string filepath = key.GetValue("ImagePath").ToString();
+          filepath = filepath.Substring(0, filepath.LastIndexOf(@"\")) + "\\FileZilla Server Interface.exe";
+          Process.Start(filepath);
+        }
+      } catch (Exception e) {
+        e.Message.ToString();
+      }
+    }
+
+    /// <summary>
+    /// 修改账户密码
+    /// </summary>
+    /// <param name="fname"></param>
+    /// <param name="fpwd"></param>
+    /// <param name="fpath"></param>
+    public void ModFTPPath(string fname, string fpwd, string fpath) {
+      try {
+        if (fpwd != "")
+          updatePassWord(fname, fpwd);
+        modUserNamePwd(fname, fpwd);
+        System.Nullable<int> iisver = GetIISVersion();
+        if (iisver > 6) {
+          string site_name = "";
+          using (ServerManager serverManager = new ServerManager()) {
+            Configuration config = serverManager.GetApplicationHostConfiguration();
+            ConfigurationSection sitesSection = config.GetSection("system.applicationHost/sites");
+            ConfigurationElementCollection sitesCollection = sitesSection.GetCollection();
+            ConfigurationElement siteElement = null;
+            Dictionary<string, ConfigurationElement> dic_ftp = GetIIS7FtpBindingsInfo(sitesCollection);
+            foreach (KeyValuePair<string, ConfigurationElement> w in dic_ftp) {
+              var rd = w.Key;
+              string[] data = rd.Split(':');
+              if (data.Length == 3 && data[1] == "21") {
+                siteElement = (ConfigurationElement)w.Value;
+                site_name = siteElement.Attributes["name"].Value.ToString();
+                break;
+              }
+            }
+            if (!string.IsNullOrEmpty(site_name)) {
+              ConfigurationElement siteElement2 = FindElement(sitesCollection, "site", new string[]
+              {
+                                "name",
+                                site_name
+              });
+              if (siteElement2 != null) {
+                ConfigurationElementCollection sitePortsCollection = siteElement.GetCollection();
+                ConfigurationElement applicationElement = FindElement(sitePortsCollection, "application", new string[]
+                {
+                                  "path",
+                                  "/"
+                });
+                if (applicationElement != null) {
+                  ConfigurationElementCollection unionElementsCollection = applicationElement.GetCollection();
+                  ConfigurationElement virDirElement = FindElement(unionElementsCollection, "virtualDirectory", new string[]
+                  {
+                                      "path",
+                                      string.Format("/{0}", fname)
+                  });
+                  if (virDirElement != null) {
+                    unionElementsCollection.Remove(virDirElement);
+                    virDirElement = unionElementsCollection.CreateElement("virtualDirectory");
+                    virDirElement["path"] = string.Format("/{0}", fname);
+                    virDirElement["physicalPath"] = fpath;
+                    unionElementsCollection.Add(virDirElement);
+                  }
+                }
+                serverManager.CommitChanges();
+              }
+            }
+          }
+        } else {
+          DirectoryEntry root = new DirectoryEntry("IIS://localhost/MSFTPSVC/1/Root");
+          foreach (DirectoryEntry dic_entry in root.Children) {
+            if (dic_entry.SchemaClassName == "IIsFtpVirtualDir") {
+              if (dic_entry.Name == fname) {
+                try {
+                  dic_entry.Properties["Path"][0] = fpath;
+                  dic_entry.CommitChanges();
+                } catch {
+                }
+              }
+            }
+          }
+        }
+      } catch {
+      }
+    }
+
+    /// <summary>
+    /// 保存FTP信息
+    /// </summary>
+    /// <param name="ftpaccount"></param>
+    /// <param name="ftppwd"></param>
+    /// <param name="ftppath"></param>
+    /// <param name="type"></param>
+    public void SaveFTPList(string ftpaccount, string ftppwd, string ftppath, string type) {
+      try {
+        if (string.IsNullOrEmpty(type)) {
+          int tp = FTPType();
+          if (tp == 1) {
+            type = "fz";
+          } else {
+            type = "ms";
+          }
+        }
+        if (type == "ms") {
+          if (!File.Exists(Application.StartupPath + "\\FTPList.xml")) {
+            crtFTPListXml(ftpaccount, ftppwd, ftppath, "读-写" , "FTPSVC");
+          } else {
+            bool isftp = IsFtpName(ftpaccount, "FTPSVC");
+            if (isftp) {
+              //修改FTP账户
+              ModFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FTPSVC");
+            } else {
+              //新增FTP账户
+              CheckFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FTPSVC");
+            }
+          }
+        } else {
+          if (!File.Exists(Application.StartupPath + "\\FTPList.xml")) {
+            crtFTPListXml(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
+          } else {
+            bool isftp = IsFtpName(ftpaccount, "FileZilla");
+            if (isftp) {
+              //修改FTP账户
+              ModFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
+            } else {
+              //新增FTP账户
+              CheckFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
+            }
+          }
+        }
+      } catch {
+      }
+    }
+
+    #endregion
+
+    #region 站点管理
+
+    /// <summary>
+    /// 设置主机
+    /// </summary>
+    /// <param name="htmlDoc"></param>
+    public void Init(HtmlDocument htmlDoc) {
+      html = htmlDoc;
+    }
+
+    /// <summary>
+    /// 选择目录
+    /// </summary>
+    /// <param name="path"></param>
+    /// <returns></returns>
+    public string SelectSitePath(string path) {
+      FolderBrowserDialog fbd = new FolderBrowserDialog();
+      if (Directory.Exists(path)) {
+        fbd.SelectedPath = path;
+      }
+      DialogResult ds = fbd.ShowDialog();
+      if (ds == DialogResult.OK) {
+        return fbd.SelectedPath;
+      } else {
+        return path;
+      }
+    }
+
+    /// <summary>
+    /// 安装
+    /// </summary>
+    public void Install() {
+    }
+
+    /// <summary>
+    /// 应用程序池
+    /// </summary>
+    /// <returns></returns>
+    public string AppPoolNameList() {
+      string mystr = "";
+      try {
+        DirectoryEntry app = new DirectoryEntry("IIS://localhost/W3SVC/AppPools");
+        foreach (DirectoryEntry entry in app.Children) {
+          mystr += entry.Name + ",";
+        }
+        if (mystr != "") {
+          mystr = mystr.Substring(0, mystr.Length - 1);
+        }
+      } catch {
+      }
+      return mystr;
+    }
+
+    /// <summary>
+    /// 排除空
+    /// </summary>
+    /// <param name="ym"></param>
+    /// <returns></returns>
+    public string[] GetString(string[] ym) {
+      List<String> tt = new List<String>();
+      for (int i = 0; i < ym.Length; i++) {
+        if (!string.IsNullOrEmpty(ym[i]))
+          tt.Add(ym[i]);
+      }
+      return tt.ToArray();
+    }
+
+    /// <summary>
+    /// 建站方法
+    /// </summary>
+    /// <param name="site">网站名称</param>
+    /// <param name="ip">IP地址</param>
+    /// <param name="domain">域名</param>
+    /// <param name="port">端口</param>
+    /// <param name="path">物理路径</param>
+    /// <param name="dk">FTP端口</param>
+    /// <param name="cpu">cpu</param>
+    /// <param name="nc">流量</param>
+    /// <param name="ftppwd">FTP密码</param>
+    /// <param name="php">PHPVersion</param>
+    /// <param name="db">是否有数据库</param>
+    /// <param name="database">数据库名</param>
+    /// <param name="apppoolname">程序池</param>
+    /// <returns></returns>
+    public string crtSite(string site, string ip, string domain, string port, string path, string dk, string cpu, string nc, string ftppwd, string php, bool db, string database, string apppoolname) {
+      if (!GetSiteEnavaible(site)) {
+        MessageBox.Show("站点已经存在，请修改站点名重新创建！");
+        return "";
+      }
+      string result = "s";
+      string[] my = null;
+      if (domain != "" && domain != null) {
+        domain = domain.Replace("\r\n", ",");
+        my = domain.Split(',');
+        my = GetString(my);
+      } else {
+        my = new string[] { domain };
+      }
+      if (string.IsNullOrEmpty(ftppwd)) {
+        MessageBox.Show("密码不能为空，请输入密码！");
+        return "";
+      }
+      if (string.IsNullOrEmpty(path) || !Directory.Exists(path)) {
+        try {
+          Directory.CreateDirectory(path);
+        } catch (Exception ex) {
+          MessageBox.Show("站点目录不存在，请选择已存在目录！");
+          return "";
+        }
+      }
+      //检查账户是否存在
+      if (!ExistWinUser(site)) {
+        string isok = CreateUser(site, ftppwd);
+        if (isok != null) {
+          MessageBox.Show(isok);
+          return "";
+        }
+      }
+      if (site != "phpmyadmin") {
+        string[] exsslist = new string[] { "copy model\\index.html \"" + path + "\"" };
+        if (!File.Exists(path + "\\index.html")) {
+          Cmd(exsslist);
+        }
+      }
+      string[] multiDomain = my;
+      List<String> domain2List = new List<String>();
+      if (multiDomain.Length > 0) {
+        if (string.IsNullOrEmpty(multiDomain[0])) {
+          domain2List.Add(ip + ":" + port + ":");
+        } else {
+          for (int i = 0; i < multiDomain.Length; i++) {
+            if (multiDomain[i] != null && multiDomain[i] != "") {
+              domain2List.Add(ip + ":" + port + ":" + multiDomain[i]);
+            }
+          }
+        }
+      } else {
+        domain2List.Add(ip + ":" + port + ":");
+      }
+      System.Nullable<int> iisver = GetIISVersion();
+      if (iisver == 6) {
+        try {
+          CreateWebSite(site, domain2List, path, port, apppoolname, ftppwd, dk, cpu, nc);
+          //磁盘权限管理
+          string ftppath = string.Format(@"{0}\inetpub\ftproot", System.Environment.SystemDirectory.Substring(0, System.Environment.SystemDirectory.IndexOf('\\')));
+
+          string[] oslist = new string[] { "Cacls \"" + path + "\" /t /e /c /g \"" + site + "\":f", "Cacls \"" + path + "\" /t /e /c /g \"NETWORK SERVICE\":r", "Cacls \"" + path + "\" /t /e /c /g IIS_WPG:C", "Cacls \"" + ftppath + "\" /t /e /c /g \"" + site + "\":f" };
+          Cmd(oslist);
+          //磁盘权限管理
+          string[] oslist2 = new string[] { "Cacls \"" + path + "\" /t /e /r  \"CREATOR OWNER\" ", "Cacls \"" + path + "\" /t /e /r  Users ", "Cacls \"" + path + "\" /t /e /r  System " };
+          Cmd(oslist2);
+        } catch (Exception ex) {
+          MessageBox.Show(ex.Message);
+          return "";
+        }
+      } else {
+        try {
+          string bk = createSiteIIS7(site, "http", domain2List, path, true, apppoolname, ProcessModelIdentityType.NetworkService, null, null, ManagedPipelineMode.Integrated, null);
+          if (bk != null) {
+            MessageBox.Show(bk);
+            return "";
+          }
+          existsMRWD(site);
+          addDefaultDocument(site);
+        } catch (Exception ex) {
+          MessageBox.Show(ex.Message);
+          return "";
+        }
+      }
+      if (php != "" && php != "暂无") {
+        try {
+            string phdiskpath = getDisk().Substring(0, 1);
+            phdiskpath += ":\\webroot\\zzidcconf\\";
+            iisver = GetIISVersion();
+            if (iisver == 6) {
+              if (php == "PHP5.3") {
+                string phppath = phdiskpath + @"php\php5.3\fcgiext.dll";
+                if (File.Exists(phppath)) {
+                  changePhpVersion(site, phppath);
+                } else {
+                  changePhpVersion(site, phppath.Replace(phppath.Substring(0, 2), "C:"));
+                }
+              } else if (php == "PHP5.4") {
+                string phppath = phdiskpath + @"php\php5.4\fcgiext.dll";
+                if (File.Exists(phppath)) {
+                  changePhpVersion(site, phppath);
+                } else {
+                  changePhpVersion(site, phppath.Replace(phppath.Substring(0, 2), "C:"));
+                }
+              } else {
+                string phppath = phdiskpath + @"php\php5.2\fcgiext.dll";
+                if (File.Exists(phppath)) {
+                  changePhpVersion(site, phppath);
+                } else {
+                  changePhpVersion(site, phppath.Replace(phppath.Substring(0, 2), "C:"));
+                }
+              }
+            } else {
+              if (php == "PHP5.3") {
+                string phppath = phdiskpath + @"php\php5.3\php-cgi.exe";
+                if (File.Exists(phppath)) {
+                  changePhpVersion(site, phppath);
+                } else {
+                  changePhpVersion(site, phppath.Replace(phppath.Substring(0, 2), "C:"));
+                }
+              } else if (php == "PHP5.4") {
+                string phppath = phdiskpath + @"php\php5.4\php-cgi.exe";
+                if (File.Exists(phppath)) {
+                  changePhpVersion(site, phppath);
+                } else {
+                  changePhpVersion(site, phppath.Replace(phppath.Substring(0, 2), "C:"));
+                }
+              } else if (php == "PHP5.5") {
+                string phppath = phdiskpath + @"php\php5.5\php-cgi.exe";
+                if (File.Exists(phppath)) {
+                  changePhpVersion(site, phppath);
+                } else {
+                  changePhpVersion(site, phppath.Replace(phppath.Substring(0, 2), "C:"));
+                }
+              } else if (php == "PHP5.6") {
+                string phppath = phdiskpath + @"php\php5.6\php-cgi.exe";
+                if (File.Exists(phppath)) {
+                  changePhpVersion(site, phppath);
+                } else {
+                  changePhpVersion(site, phppath.Replace(phppath.Substring(0, 2), "C:"));
+                }
+              } else if (php == "PHP7.0") {
+                string phppath = phdiskpath + @"php\php7.0\php-cgi.exe";
+                if (File.Exists(phppath)) {
+                  changePhpVersion(site, phppath);
+                } else {
+                  changePhpVersion(site, phppath.Replace(phppath.Substring(0, 2), "C:"));
+                }
+              } else {
+                string phppath = phdiskpath + @"php\php5.2\fcgiext.dll";
+                if (File.Exists(phppath)) {
+                  changePhpVersion(site, phppath);
+                } else {
+                  changePhpVersion(site, phppath.Replace(phppath.Substring(0, 2), "C:"));
+                }
+              }
+            }
+        } catch {
+          result += "pu";
+        }
+      }
+      return result;
+    }
+
+    public bool existsPHP() {
+      bool result = false;
+      XmlDocument xnxml = new XmlDocument();
+      xnxml.Load(System.Environment.GetFolderPath(System.Environment.SpecialFolder.System) + "\\inetsrv\\config\\applicationHost.config");      //加载xml文件
+      XmlNode xnode = xnxml.SelectSingleNode("//system.webServer");     //定义根节点变量，从根目录开始， 
+      if (xnode != null) {
+        XmlNode defaultDocument_xn = xnode.SelectSingleNode("//defaultDocument");     //定义根节点变量，从根目录开始， 
+        if (defaultDocument_xn != null) {
+          XmlNode files_xn = xnode.SelectSingleNode("//files");
+          XmlNodeList xnList = files_xn.ChildNodes;      //通过子节点集合，访问到每个节点
+          foreach (XmlNode xn in xnList) {
+            XmlElement xe = (XmlElement)xn;
+            if (xe.Name == "add") {
+              if (xn.Attributes["value"].Value == "index.php") {
+                result = true;
+              }
+            }
+          }
+        }
+      }
+      return result;
+    }
+    #endregion
+  }
+}
