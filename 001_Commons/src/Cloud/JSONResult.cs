@@ -89,7 +89,7 @@ namespace Commons.Cloud
         }
         public static bool checkResultReturnBoolean(string resultString)
         {
-            ResultObject resultObj=(ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            ResultObject resultObj=(ResultObject)JsonConvert.DeserializeObject(resultString, typeof(ResultObject));
             if (resultObj.result == "0")
             {
                 return true;
@@ -101,7 +101,7 @@ namespace Commons.Cloud
         }
         public static string checkResultReturnDetail(string resultString)
         {
-            ResultObject resultObj = (ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            ResultObject resultObj = (ResultObject)JsonConvert.DeserializeObject(resultString, typeof(ResultObject));
             if (resultObj.result == "0")
             {
                 return resultObj.detail;
@@ -113,7 +113,7 @@ namespace Commons.Cloud
         }
         public static string checkResultReturnDetail1(string resultString)
         {
-            ResultObject resultObj = (ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            ResultObject resultObj = (ResultObject)JsonConvert.DeserializeObject(resultString, typeof(ResultObject));
             if (resultObj.result != "0")
             {
                 if (resultObj.result == "999") 
@@ -130,7 +130,7 @@ namespace Commons.Cloud
         public static string checkResultReturnUrl(string resultString)
         {
             
-            ResultObject resultObj = (ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            ResultObject resultObj = (ResultObject)JsonConvert.DeserializeObject(resultString, typeof(ResultObject));
             if (resultObj.result == "0")
             {
                 return resultObj.url;
@@ -143,7 +143,7 @@ namespace Commons.Cloud
         public static string checkResultReturnBucketName(string resultString)
         {
 
-            ResultObject resultObj = (ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            ResultObject resultObj = (ResultObject)JsonConvert.DeserializeObject(resultString, typeof(ResultObject));
             if (resultObj.result == "0")
             {
                 return resultObj.bucketName;
@@ -155,7 +155,7 @@ namespace Commons.Cloud
         }
         public static string checkResultReturnBucketName2(string resultString)
         {
-            ResultObject resultObj = (ResultObject)JavaScriptConvert.DeserializeObject(resultString, typeof(ResultObject));
+            ResultObject resultObj = (ResultObject)JsonConvert.DeserializeObject(resultString, typeof(ResultObject));
             if (resultObj.result == "true")
             {
                 return resultObj.bucketName;
@@ -170,7 +170,7 @@ namespace Commons.Cloud
             try
             {
                 string resultString = HttpUtil.doPostWithResult(url, data);
-                KeyResult resultObj = (KeyResult)JavaScriptConvert.DeserializeObject(resultString, typeof(KeyResult));
+                KeyResult resultObj = (KeyResult)JsonConvert.DeserializeObject(resultString, typeof(KeyResult));
                 return resultObj;
             }
             catch
