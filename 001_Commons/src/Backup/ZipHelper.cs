@@ -26,6 +26,14 @@ namespace Commons.Backup
         }
 
         /// <summary>
+        /// Extracts every entry of the archive into the folder, keeping the entries' folders.
+        /// </summary>
+        public static void UnZip(string zipFile, string targetDirectory)
+        {
+            new FastZip().ExtractZip(zipFile, targetDirectory, null);
+        }
+
+        /// <summary>
         /// Compress a file or directory.
         /// </summary>
         /// <param name="source">the file or directory what you want to compress.</param>

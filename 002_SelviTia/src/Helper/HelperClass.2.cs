@@ -344,7 +344,7 @@ namespace SelviTia.Helper
         #region 获取与保存ROOT密码
         public string getRoot()
         {
-            key myKey = new key();
+            Commons.Backup.DesCipher myKey = new Commons.Backup.DesCipher();
             if (File.Exists(Application.StartupPath + "\\dbconf.txt"))
             {
                 string rootpwd = System.IO.File.ReadAllText(Application.StartupPath + "\\dbconf.txt", System.Text.Encoding.UTF8).Trim();
@@ -416,7 +416,7 @@ namespace SelviTia.Helper
             {
                 using (StreamWriter sw = new StreamWriter(Application.StartupPath + "\\dbconf.txt"))
                 {
-                    key mykey = new key();
+                    Commons.Backup.DesCipher mykey = new Commons.Backup.DesCipher();
                     string data = mykey.EncryptDES(msg, "CHANGEME");
                     sw.WriteLine(data);
                     sw.Close();
@@ -596,7 +596,7 @@ namespace SelviTia.Helper
                 {
                     using (StreamWriter sw = new StreamWriter(Application.StartupPath + "\\dbconf.txt"))
                     {
-                        key mykey = new key();
+                        Commons.Backup.DesCipher mykey = new Commons.Backup.DesCipher();
                         string data = mykey.EncryptDES(p2, "CHANGEME");
                         sw.WriteLine(data);
                         sw.Close();
@@ -631,6 +631,25 @@ namespace SelviTia.Helper
             //向cmd窗口发送输入信息
             p.StandardInput.WriteLine(command);
             p.StandardInput.WriteLine("exit");
+        }
+
+        /// <summary>
+        /// 依次执行命令行，每条执行完再执行下一条
+        /// </summary>
+        public static void Cmd(string[] commands)
+        {
+            foreach (string command in commands)
+            {
+                using (Process p = new Process())
+                {
+                    p.StartInfo.FileName = "cmd.exe";
+                    p.StartInfo.Arguments = "/c " + command;
+                    p.StartInfo.UseShellExecute = false;
+                    p.StartInfo.CreateNoWindow = true;
+                    p.Start();
+                    p.WaitForExit();
+                }
+            }
         }
 
         private static string QuoteArgument(string arg)
@@ -1031,6 +1050,15 @@ namespace SelviTia.Helper
             }
         }
         #endregion
+
+        /// <summary>
+        /// 读取云存储绑定信息：orderId;signs;accessKey;secretKey，未绑定时为空
+        /// </summary>
+        public string readBind()
+        {
+            string file = Application.StartupPath + "\\bind.txt";
+            return File.Exists(file) ? File.ReadAllText(file).Trim() : "";
+        }
 
         #region 导入文件
         public void reMySQLCloud(string user, string pwd, string db, string url, string bkname)

@@ -18,7 +18,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Net.NetworkInformation;
 using System.Data.Sql;
 using System.Data.Common;
-using IISManagerLib;
 using System.Net;
 using System.Security.Principal;
 using System.Security.AccessControl;
@@ -150,6 +149,11 @@ namespace SelviTia.Helper
             }
             return drlist;
         }
+
+        /// <summary>
+        /// SQL Server 实例：默认实例为"."，有命名实例时为 主机名\实例名
+        /// </summary>
+        public string mssqlExample = ".";
 
         /// <summary>
         /// 连接SQL Server 
@@ -619,7 +623,7 @@ namespace SelviTia.Helper
                 downloadStream.Close();
 
                 //解压zip到数据原始路径
-                ZipClass.UnZip(etcpath, etcpath1);
+                Commons.Backup.ZipHelper.UnZip(etcpath, etcpath1);
 
                 string err = RestoreDatabase(dbname, etcpath2);
                 // The downloaded archive and the extracted backup are deleted only after a
@@ -1276,6 +1280,24 @@ namespace SelviTia.Helper
             }
         }
 
+
+        //读取关键字库
+        public List<string> readfeaturelibraryxml()
+        {
+            List<string> list = new List<string>();
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.Load(System.Windows.Forms.Application.StartupPath + "\\Featurelibrary.xml");
+                foreach (XmlElement e in doc.SelectNodes("Featurelibrary/Feature"))
+                {
+                    list.Add(e.GetAttribute("tzname"));
+                }
+            }
+            catch
+            { }
+            return list;
+        }
 
         //默认创建关键字库
         public void setfeaturelibraryxml()

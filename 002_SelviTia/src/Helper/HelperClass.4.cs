@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.DirectoryServices;
+using System.Net;
 using System.Net.Sockets;
 using System.ServiceProcess;
 using System.Net.NetworkInformation;
@@ -46,7 +47,7 @@ namespace SelviTia.Helper {
             xe.SetAttribute("FTPPath", FTPPath);
             xe.SetAttribute("FTPQX", FTPQX);
             xnode.AppendChild(xe);
-            xnxml.Save("FTPList.xml");
+            xnxml.Save(Application.StartupPath + "\\FTPList.xml");
           } else {
             XmlNode xn = xn2.CreateElement("FTPSVCList");
             xn2.AppendChild(xn);
@@ -58,7 +59,7 @@ namespace SelviTia.Helper {
             xe.SetAttribute("FTPPath", FTPPath);
             xe.SetAttribute("FTPQX", FTPQX);
             xn1.AppendChild(xe);
-            xn2.Save("FTPList.xml");
+            xn2.Save(Application.StartupPath + "\\FTPList.xml");
           }
 
         } else {
@@ -71,7 +72,7 @@ namespace SelviTia.Helper {
             xe.SetAttribute("FTPPath", FTPPath);
             xe.SetAttribute("FTPQX", FTPQX);
             xnode.AppendChild(xe);
-            xnxml.Save("FTPList.xml");
+            xnxml.Save(Application.StartupPath + "\\FTPList.xml");
           } else {
             XmlNode xn = xn2.CreateElement("FileZillaList");
             xn2.AppendChild(xn);
@@ -83,7 +84,7 @@ namespace SelviTia.Helper {
             xe.SetAttribute("FTPPath", FTPPath);
             xe.SetAttribute("FTPQX", FTPQX);
             xn1.AppendChild(xe);
-            xn2.Save("FTPList.xml");
+            xn2.Save(Application.StartupPath + "\\FTPList.xml");
           }
 
         }
@@ -150,7 +151,7 @@ namespace SelviTia.Helper {
             }
           }
         }
-        xnxml.Save("FTPList.xml");
+        xnxml.Save(Application.StartupPath + "\\FTPList.xml");
       } catch {
       }
     }
@@ -256,6 +257,186 @@ namespace SelviTia.Helper {
       } catch {
         return false;
       }
+    }
+
+    /// <summary>
+    /// 系统服务名列表（不论是否运行）
+    /// </summary>
+    private List<string> ServiceNames() {
+      try {
+        return ServiceController.GetServices().Select(s => s.ServiceName).ToList();
+      } catch {
+        return new List<string>();
+      }
+    }
+
+    /// <summary>
+    /// 判断系统服务是否存在（不论是否运行）
+    /// </summary>
+    public bool ServiceIsExisted(string serviceName) {
+      return ServiceNames().Exists(s => s.ToUpper() == serviceName.ToUpper());
+    }
+
+    /// <summary>
+    /// 名称中含有namePart的系统服务名（如Tomcat、Tomcat7）
+    /// </summary>
+    public List<string> IsExistedService(string namePart) {
+      return ServiceNames().FindAll(s => s.ToUpper().Contains(namePart.ToUpper()));
+    }
+
+    /// <summary>
+    /// 返回以prefix开头的SQL Server命名实例名，没有时为空
+    /// </summary>
+    public string MSSQLServiceIsExisted(string prefix) {
+      string name = ServiceNames().Find(s => s.ToUpper().StartsWith(prefix.ToUpper()));
+      return name == null ? "" : name.Substring(prefix.Length);
+    }
+
+    /// <summary>
+    /// 内网下载镜像的地址（app.config的MirrorIP）
+    /// </summary>
+    public static string MirrorIP = System.Configuration.ConfigurationManager.AppSettings["MirrorIP"];
+
+    public bool NetDownloadFile(string url, int timeout, string path) {
+      return NetDownloadFile(url, timeout, path, null, null);
+    }
+
+    /// <summary>
+    /// 下载文件到path，有进度条时显示进度；失败返回false
+    /// </summary>
+    public bool NetDownloadFile(string url, int timeout, string path, ProgressBar bar, Label label) {
+      try {
+        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+        HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+        request.Timeout = timeout;
+        using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+        using (Stream stream = response.GetResponseStream())
+        using (FileStream fs = new FileStream(path, FileMode.Create)) {
+          long total = response.ContentLength, done = 0;
+          byte[] buffer = new byte[8192];
+          int n;
+          while ((n = stream.Read(buffer, 0, buffer.Length)) > 0) {
+            fs.Write(buffer, 0, n);
+            done += n;
+            if (bar != null && total > 0) {
+              bar.Value = (int)(done * 100 / total);
+              label.Text = bar.Value + "%";
+            }
+          }
+        }
+        return true;
+      } catch {
+        if (File.Exists(path)) {
+          File.Delete(path);
+        }
+        return false;
+      }
+    }
+
+    /// <summary>
+    /// 备用下载（不限超时）
+    /// </summary>
+    public void DownloadFile(string url, string path, ProgressBar bar, Label label) {
+      NetDownloadFile(url, System.Threading.Timeout.Infinite, path, bar, label);
+    }
+
+    /// <summary>
+    /// FTP服务类型：0 没有运行的FTP服务，1 FileZilla Server，2 IIS FTP
+    /// </summary>
+    public int FTPType() {
+      if (IsServiceStart("FileZilla Server")) {
+        return 1;
+      }
+      if (IsServiceStart("FTPSVC") || IsServiceStart("MSFTPSVC")) {
+        return 2;
+      }
+      return 0;
+    }
+
+    /// <summary>
+    /// 新建FTPList.xml，写入第一个账户
+    /// </summary>
+    public void crtFTPListXml(string FTPName, string FTPPwd, string FTPPath, string FTPQX, string FTPType) {
+      XmlDocument doc = new XmlDocument();
+      XmlElement root = doc.CreateElement(FTPType + "List");
+      doc.AppendChild(root);
+      XmlElement xe = doc.CreateElement(FTPType + "Node");
+      xe.SetAttribute("FTPName", FTPName);
+      xe.SetAttribute("FTPPwd", FTPPwd);
+      xe.SetAttribute("FTPPath", FTPPath);
+      xe.SetAttribute("FTPQX", FTPQX);
+      root.AppendChild(xe);
+      doc.Save(Application.StartupPath + "\\FTPList.xml");
+    }
+
+    /// <summary>
+    /// 修改FTPList.xml里的账户
+    /// </summary>
+    public void ModFTPList(string FTPName, string FTPPwd, string FTPPath, string FTPQX, string FTPType) {
+      XmlDocument doc = new XmlDocument();
+      doc.Load(Application.StartupPath + "\\FTPList.xml");
+      foreach (XmlElement xe in doc.SelectNodes("//" + FTPType + "List/" + FTPType + "Node")) {
+        if (xe.GetAttribute("FTPName") == FTPName) {
+          xe.SetAttribute("FTPPwd", FTPPwd);
+          xe.SetAttribute("FTPPath", FTPPath);
+          xe.SetAttribute("FTPQX", FTPQX);
+        }
+      }
+      doc.Save(Application.StartupPath + "\\FTPList.xml");
+    }
+
+    /// <summary>
+    /// 修改FTPList.xml里IIS FTP账户的密码，密码为空时不改
+    /// </summary>
+    public void modUserNamePwd(string fname, string fpwd) {
+      if (string.IsNullOrEmpty(fpwd) || !IsFtpName(fname, "FTPSVC")) {
+        return;
+      }
+      XmlDocument doc = new XmlDocument();
+      doc.Load(Application.StartupPath + "\\FTPList.xml");
+      foreach (XmlElement xe in doc.SelectNodes("//FTPSVCList/FTPSVCNode")) {
+        if (xe.GetAttribute("FTPName") == fname) {
+          xe.SetAttribute("FTPPwd", fpwd);
+        }
+      }
+      doc.Save(Application.StartupPath + "\\FTPList.xml");
+    }
+
+    /// <summary>
+    /// IIS7 FTP绑定：ip:port:host 对应站点
+    /// </summary>
+    public Dictionary<string, ConfigurationElement> GetIIS7FtpBindingsInfo(ConfigurationElementCollection sites) {
+      Dictionary<string, ConfigurationElement> dic = new Dictionary<string, ConfigurationElement>();
+      foreach (ConfigurationElement site in sites) {
+        foreach (ConfigurationElement binding in site.GetCollection("bindings")) {
+          if ((string)binding["protocol"] == "ftp") {
+            dic[(string)binding["bindingInformation"]] = site;
+          }
+        }
+      }
+      return dic;
+    }
+
+    /// <summary>
+    /// 按标签名和属性值查找配置元素，没有时为null
+    /// </summary>
+    public ConfigurationElement FindElement(ConfigurationElementCollection collection, string elementTagName, params string[] keyValues) {
+      foreach (ConfigurationElement element in collection) {
+        if (string.Equals(element.ElementTagName, elementTagName, StringComparison.OrdinalIgnoreCase)) {
+          bool matches = true;
+          for (int i = 0; i < keyValues.Length; i += 2) {
+            object o = element[keyValues[i]];
+            if (o == null || !string.Equals(o.ToString(), keyValues[i + 1], StringComparison.OrdinalIgnoreCase)) {
+              matches = false;
+              break;
+            }
+          }
+          if (matches) {
+            return element;
+          }
+        }
+      }
+      return null;
     }
 
     /// <summary>
@@ -847,6 +1028,155 @@ namespace SelviTia.Helper {
         }
       }
       return result;
+    }
+
+    /// <summary>
+    /// 站点名是否可用（IIS里还没有这个站点）
+    /// </summary>
+    public bool GetSiteEnavaible(string site) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElementCollection sites = sm.GetApplicationHostConfiguration().GetSection("system.applicationHost/sites").GetCollection();
+        return FindElement(sites, "site", "name", site) == null;
+      }
+    }
+
+    /// <summary>
+    /// IIS6建站（ADSI）
+    /// </summary>
+    public void CreateWebSite(string site, List<string> bindings, string path, string port, string apppoolname, string ftppwd, string dk, string cpu, string nc) {
+      DirectoryEntry w3svc = new DirectoryEntry("IIS://localhost/W3SVC");
+      int id = 1;
+      foreach (DirectoryEntry e in w3svc.Children) {
+        int n;
+        if (e.SchemaClassName == "IIsWebServer" && int.TryParse(e.Name, out n) && n >= id) {
+          id = n + 1;
+        }
+      }
+      DirectoryEntry server = w3svc.Children.Add(id.ToString(), "IIsWebServer");
+      server.Properties["ServerComment"][0] = site;
+      server.Properties["ServerBindings"].Value = bindings.ToArray();
+      server.Properties["ServerAutoStart"][0] = true;
+      server.CommitChanges();
+      DirectoryEntry root = server.Children.Add("Root", "IIsWebVirtualDir");
+      root.Properties["Path"][0] = path;
+      root.Properties["AppPoolId"][0] = string.IsNullOrEmpty(apppoolname) ? "DefaultAppPool" : apppoolname;
+      root.Properties["AccessRead"][0] = true;
+      root.Properties["AccessScript"][0] = true;
+      root.Invoke("AppCreate", true);
+      root.CommitChanges();
+    }
+
+    /// <summary>
+    /// IIS7建站：程序池、站点、绑定、根应用和虚拟目录，成功返回null
+    /// </summary>
+    public string createSiteIIS7(string siteName, string protocol, List<string> bindings, string physicalPath, bool autoStart, string appPoolName, ProcessModelIdentityType identityType, string userName, string password, ManagedPipelineMode pipelineMode, string runtimeVersion) {
+      try {
+        using (ServerManager sm = new ServerManager()) {
+          Configuration config = sm.GetApplicationHostConfiguration();
+          if (string.IsNullOrEmpty(appPoolName)) {
+            appPoolName = siteName;
+          }
+          ConfigurationElementCollection pools = config.GetSection("system.applicationHost/applicationPools").GetCollection();
+          if (FindElement(pools, "add", "name", appPoolName) == null) {
+            ConfigurationElement pool = pools.Add(pools.CreateElement("add"));
+            pool["name"] = appPoolName;
+            pool["managedPipelineMode"] = pipelineMode;
+            if (runtimeVersion != null) {
+              pool["managedRuntimeVersion"] = runtimeVersion;
+            }
+            pool.GetChildElement("processModel")["identityType"] = identityType;
+          }
+          ConfigurationElementCollection sites = config.GetSection("system.applicationHost/sites").GetCollection();
+          int id = 1;
+          foreach (ConfigurationElement s in sites) {
+            int n;
+            if (int.TryParse((string)s["id"], out n) && n >= id) {
+              id = n + 1;
+            }
+          }
+          ConfigurationElement site = sites.Add(sites.CreateElement("site"));
+          site["name"] = siteName;
+          site["id"] = id;
+          site["serverAutoStart"] = autoStart;
+          ConfigurationElementCollection apps = site.GetCollection();
+          ConfigurationElement app = apps.Add(apps.CreateElement("application"));
+          app["path"] = "/";
+          app["applicationPool"] = appPoolName;
+          ConfigurationElementCollection dirs = app.GetCollection();
+          ConfigurationElement dir = dirs.Add(dirs.CreateElement("virtualDirectory"));
+          dir["path"] = "/";
+          dir["physicalPath"] = physicalPath;
+          ConfigurationElementCollection bs = site.GetCollection("bindings");
+          foreach (string b in bindings) {
+            ConfigurationElement binding = bs.Add(bs.CreateElement("binding"));
+            binding["protocol"] = protocol;
+            binding["bindingInformation"] = b;
+          }
+          sm.CommitChanges();
+        }
+        return null;
+      } catch (Exception ex) {
+        return ex.Message;
+      }
+    }
+
+    static readonly string[] defaultDocuments = { "index.html", "index.htm", "index.php", "default.aspx", "default.html" };
+
+    /// <summary>
+    /// 站点是否已有默认文档
+    /// </summary>
+    public bool existsMRWD(string site) {
+      using (ServerManager sm = new ServerManager()) {
+        return sm.GetApplicationHostConfiguration().GetSection("system.webServer/defaultDocument", site).GetCollection("files").Count > 0;
+      }
+    }
+
+    /// <summary>
+    /// 为站点添加默认文档
+    /// </summary>
+    public void addDefaultDocument(string site) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElementCollection files = sm.GetApplicationHostConfiguration().GetSection("system.webServer/defaultDocument", site).GetCollection("files");
+        foreach (string doc in defaultDocuments) {
+          if (FindElement(files, "add", "value", doc) == null) {
+            files.Add(files.CreateElement("add"))["value"] = doc;
+          }
+        }
+        sm.CommitChanges();
+      }
+    }
+
+    /// <summary>
+    /// 设置站点的PHP FastCGI处理程序
+    /// </summary>
+    public void changePhpVersion(string site, string handlerPath) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElementCollection handlers = sm.GetApplicationHostConfiguration().GetSection("system.webServer/handlers", site).GetCollection();
+        ConfigurationElement old = FindElement(handlers, "add", "name", "PHP_via_FastCGI");
+        if (old != null) {
+          handlers.Remove(old);
+        }
+        ConfigurationElement h = handlers.Add(handlers.CreateElement("add"));
+        h["name"] = "PHP_via_FastCGI";
+        h["path"] = "*.php";
+        h["verb"] = "*";
+        h["modules"] = "FastCgiModule";
+        h["scriptProcessor"] = handlerPath;
+        h["resourceType"] = "Either";
+        sm.CommitChanges();
+      }
+    }
+
+    /// <summary>
+    /// 网站根目录所在的盘（有webroot目录的盘，默认C盘）
+    /// </summary>
+    public string getDisk() {
+      foreach (DriveInfo d in DriveInfo.GetDrives()) {
+        if (d.DriveType == DriveType.Fixed && Directory.Exists(d.Name + "webroot")) {
+          return d.Name;
+        }
+      }
+      return "C:\\";
     }
 
     public bool existsPHP() {

@@ -1169,13 +1169,20 @@ namespace SelviTia.Helper
         [DllImport("Netapi32.dll")]
         static extern int NetApiBufferFree(IntPtr Buffer);
 
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        public struct USER_INFO_0
+        {
+            [MarshalAs(UnmanagedType.LPWStr)]
+            public string Username;
+        }
+
         /// <summary>
         /// 用来排序的方法，以名字正序排序
         /// </summary>
         static Comparison<IISJKList> c = delegate (IISJKList i1, IISJKList i2)
         {
             // Orders by name with the current culture's string comparison.
-            return i1.iisJkxxname.CompareTo(i2.iisJkxxname);
+            return i1.siteName.CompareTo(i2.siteName);
 
         };
 

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+using SelviTia.Helper;
+
+namespace SelviTia
+{
+    /// <summary>
+    /// 环境配置：一键安装面板需要而本机缺少的组件
+    /// </summary>
+    public partial class KeyInstall : Form
+    {
+        HelperClass hc = new HelperClass();
+
+        public KeyInstall()
+        {
+            InitializeComponent();
+            string zzidc = hc.getDisk().Substring(0, 1) + ":\\webroot\\zzidcconf\\";
+            Offer(chkMySQL, hc.ServiceIsExisted("MySQL"));
+            Offer(chkFileZilla, hc.ServiceIsExisted("FileZilla Server"));
+            Offer(chkPHP, Directory.Exists(zzidc + "php"));
+            Offer(chkApache, hc.IsExistedService("Apache").Count > 0);
+            Offer(chkNginx, File.Exists(zzidc + "nginx-1.10.2\\nginx.exe"));
+        }
+
+        /// <summary>
+        /// 已安装的组件不可选
+        /// </summary>
+        private static void Offer(CheckBox chk, bool installed)
+        {
+            chk.Checked = !installed;
+            chk.Enabled = !installed;
+            if (installed)
+            {
+                chk.Text += "（已安装）";
+            }
+        }
+
+        private void btnInstall_Click(object sender, EventArgs e)
+        {
+            List<string> list = new List<string>();
+            foreach (CheckBox chk in new CheckBox[] { chkMySQL, chkFileZilla, chkPHP, chkApache, chkNginx })
+            {
+                if (chk.Enabled && chk.Checked)
+                {
+                    list.Add((string)chk.Tag);
+                }
+            }
+            if (list.Count == 0)
+            {
+                MessageBox.Show("请选择要安装的组件！");
+                return;
+            }
+            btnInstall.Enabled = false;
+            bgwOneKey.RunWorkerAsync(list);
+        }
+
+        private void bgwOneKey_DoWork(object sender, DoWorkEventArgs e)
+        {
+            e.Result = Install((List<string>)e.Argument);
+        }
+
+        private void bgwOneKey_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            lbmsg.Text = (string)e.Result;
+            btnInstall.Enabled = true;
+        }
+
+        /// <summary>
+        /// 下载到SoftMgr（先内网镜像，再官网），再静默安装
+        /// </summary>
+        public string Install(List<string> list)
+        {
+            string soft = Application.StartupPath + "\\SoftMgr";
+            foreach (string item in list)
+            {
+                string fname = soft + "\\" + item + ".exe";
+                if (!File.Exists(fname))
+                {
+                    lbmsg.Text = item + " 下载中，请稍后。。";
+                    bool flg = false;
+                    try
+                    {
+                        flg = new Ping().Send(HelperClass.MirrorIP, 1000).Status == IPStatus.Success
+                            && hc.NetDownloadFile("http://" + HelperClass.MirrorIP + ":8888/" + item + ".exe", 3000, fname, progressBar1, label12);
+                    }
+                    catch
+                    {
+                    }
+                    if (!flg && !hc.NetDownloadFile("http://downloads.example/most/web/" + item + ".exe", 3000, fname, progressBar1, label12))
+                    {
+                        return item + " 下载失败";
+                    }
+                }
+                lbmsg.Text = item + " 安装中。。";
+                HelperClass.Cmd(new string[] { "start /WAIT \"\" \"" + fname + "\" /S" });
+            }
+            return "安装完成";
+        }
+    }
+}
