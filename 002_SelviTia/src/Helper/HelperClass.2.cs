@@ -1060,6 +1060,92 @@ namespace SelviTia.Helper
             return File.Exists(file) ? File.ReadAllText(file).Trim() : "";
         }
 
+        /// <summary>
+        /// 云存储是否开通："0" 已开通（账户服务返回 result 0）
+        /// </summary>
+        public string readcloud()
+        {
+            Commons.Cloud.DealResultObject info = getCloudAccount();
+            return info != null && info.result == "0" ? "0" : "1";
+        }
+
+        /// <summary>
+        /// 云存储是否在有效期内（已开通且未到期）
+        /// </summary>
+        public bool IsMaturity()
+        {
+            Commons.Cloud.DealResultObject info = getCloudAccount();
+            DateTime end;
+            return info != null && info.result == "0" && DateTime.TryParse(info.userinfo.endTime, out end) && end > DateTime.Now;
+        }
+
+        /// <summary>
+        /// 按绑定信息向账户服务查询账户（没有signs时按订单号），失败为null
+        /// </summary>
+        private Commons.Cloud.DealResultObject getCloudAccount()
+        {
+            try
+            {
+                string[] arr = readBind().Split(';');
+                if (arr.Length < 2)
+                {
+                    return null;
+                }
+                Commons.Cloud.CloudUtil cu = new Commons.Cloud.CloudUtil();
+                Commons.Cloud.Parameters param = new Commons.Cloud.Parameters();
+                string url = cu.URL_GET_USERINFO;
+                if (string.IsNullOrEmpty(arr[1]))
+                {
+                    param.set("orderId", arr[0]);
+                    url = cu.URL_GET_PROCESSORDER;
+                }
+                else
+                {
+                    param.set("signs", arr[1]);
+                }
+                param.set("ip", GetIP());
+                return (Commons.Cloud.DealResultObject)Newtonsoft.Json.JsonConvert.DeserializeObject(PostRequest(url, param.ToString(), 15000, Encoding.UTF8, Encoding.UTF8), typeof(Commons.Cloud.DealResultObject));
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        public string GetIP()
+        {
+            return Commons.Cloud.CloudUtil.GetIP();
+        }
+
+        /// <summary>
+        /// POST表单，返回应答文本；失败为空
+        /// </summary>
+        public string PostRequest(string url, string data, int timeout, Encoding requestEncoding, Encoding responseEncoding)
+        {
+            try
+            {
+                byte[] body = requestEncoding.GetBytes(data);
+                System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
+                request.Method = "POST";
+                request.Timeout = timeout;
+                request.ContentType = "application/x-www-form-urlencoded";
+                request.ContentLength = body.Length;
+                using (Stream s = request.GetRequestStream())
+                {
+                    s.Write(body, 0, body.Length);
+                }
+                using (System.Net.WebResponse response = request.GetResponse())
+                using (StreamReader r = new StreamReader(response.GetResponseStream(), responseEncoding))
+                {
+                    return r.ReadToEnd();
+                }
+            }
+            catch
+            {
+                return "";
+            }
+        }
+
         #region 导入文件
         public void reMySQLCloud(string user, string pwd, string db, string url, string bkname)
         {

@@ -341,6 +341,26 @@ namespace SelviTia.Helper {
     }
 
     /// <summary>
+    /// 功能使用次数统计（click.txt，每行 "type,id=次数"）
+    /// </summary>
+    public void setClick(int type, int id) {
+      try {
+        string file = Application.StartupPath + "\\click.txt";
+        Dictionary<string, int> counts = new Dictionary<string, int>();
+        if (File.Exists(file)) {
+          foreach (string line in File.ReadAllLines(file)) {
+            string[] kv = line.Split('=');
+            counts[kv[0]] = int.Parse(kv[1]);
+          }
+        }
+        string key = type + "," + id;
+        counts[key] = (counts.ContainsKey(key) ? counts[key] : 0) + 1;
+        File.WriteAllLines(file, counts.Select(kv => kv.Key + "=" + kv.Value).ToArray());
+      } catch {
+      }
+    }
+
+    /// <summary>
     /// FTP服务类型：0 没有运行的FTP服务，1 FileZilla Server，2 IIS FTP
     /// </summary>
     public int FTPType() {
