@@ -193,10 +193,10 @@ namespace SelviTia
                         #region
                         bool flg = false;
                         Ping ping = new Ping();
-                        PingReply reply = ping.Send("10.120.100.110", 1000);
+                        PingReply reply = ping.Send(HelperClass.MirrorIP, 1000);
                         if (reply.Status == IPStatus.Success)
                         {
-                            flg = hc.NetDownloadFile(@"http://10.120.100.110:8888/" + hz + ".exe", 3000, fname, progressBar1, label12);
+                            flg = hc.NetDownloadFile(@"http://" + HelperClass.MirrorIP + ":8888/" + hz + ".exe", 3000, fname, progressBar1, label12);
                             if (!flg)
                             {
                                 hc.DownloadFile(@"http://downloads.example/most/web/" + hz + ".exe", fname, progressBar1, label12);
@@ -365,10 +365,10 @@ namespace SelviTia
                         lbmsg.Text = item + " 下载中，请稍后。。";
                         bool flg = false;
                         Ping ping = new Ping();
-                        PingReply reply = ping.Send("10.120.100.110", 1000);
+                        PingReply reply = ping.Send(HelperClass.MirrorIP, 1000);
                         if (reply.Status == IPStatus.Success)
                         {
-                            flg = hc.NetDownloadFile(@"http://10.120.100.110:8888/" + hz + ".exe", 3000, fname, progressBar1, label12);
+                            flg = hc.NetDownloadFile(@"http://" + HelperClass.MirrorIP + ":8888/" + hz + ".exe", 3000, fname, progressBar1, label12);
                             if (!flg)
                             {
                                 hc.DownloadFile(@"http://downloads.example/most/web/" + hz + ".exe", fname, progressBar1, label12);

@@ -19,6 +19,10 @@ namespace SelviTia
         private Label label1;
         private Label label2;
         public bool state = false;
+        /// <summary>
+        /// 0 Apache，1 Nginx，2 Tomcat
+        /// </summary>
+        public int type;
         private TextBox txtnewport;
         private IContainer components = null;
 
@@ -32,6 +36,11 @@ namespace SelviTia
             this.apaname = sername;
         }
 
+        public ModApachePort(string serpath, string sername, int type) : this(serpath, sername)
+        {
+            this.type = type;
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             // Exceptions are swallowed silently. A failure after the stop leaves the service
@@ -39,21 +48,27 @@ namespace SelviTia
             try
             {
                 string s = this.txtnewport.Text.Trim();
-                if (this.hc.IsIPPort(s))
+                if (this.hc.PortUsed(this.type, this.apapath, s))
+                {
+                    this.label2.Text = "端口" + s + "已被使用，请换一个端口";
+                }
+                else if (this.hc.IsIPPort(s))
                 {
                     // The service is stopped before the configuration is edited, so the new port
                     // takes effect when it starts.
                     string[] cMD = new string[] { "net stop " + this.apaname };
-                    HelperClass.Cmd(cMD);
-                    bool flag = this.hc.modconfport(this.apapath, s);
+                    if (this.apaname != "")
+                        HelperClass.Cmd(cMD);
+                    bool flag = this.hc.modport(this.type, this.apapath, s);
                     // If the edit fails, the service stays stopped and nothing is shown.
                     if (flag)
                     {
                         cMD = new string[] { "net start " + this.apaname };
-                        HelperClass.Cmd(cMD);
+                        if (this.apaname != "")
+                            HelperClass.Cmd(cMD);
                         // Set only after the edit succeeded and the start command was issued.
                         this.state = true;
-                        this.hc.ModapacheProtXml(s);
+                        this.hc.ModapacheProtXml(s, HelperClass.ProXml[this.type]);
                         if (MessageBox.Show("修改成功！", "提示", MessageBoxButtons.OK) == DialogResult.OK)
                         {
                             base.Dispose();
@@ -128,6 +143,26 @@ namespace SelviTia
             this.Text = "修改端口号";
             base.ResumeLayout(false);
             base.PerformLayout();
+        }
+    }
+
+    /// <summary>
+    /// nginx的端口（nginx.conf的listen）；重启由调用者做
+    /// </summary>
+    public class ModNginxPort : ModApachePort
+    {
+        public ModNginxPort(string ngpath) : base(ngpath, "", 1)
+        {
+        }
+    }
+
+    /// <summary>
+    /// tomcat的端口（server.xml的HTTP连接器），服务随之重启
+    /// </summary>
+    public class ModTomcatPort : ModApachePort
+    {
+        public ModTomcatPort(string serverpath, string servername) : base(serverpath, servername, 2)
+        {
         }
     }
 }

@@ -293,6 +293,74 @@ namespace SelviTia.Helper {
     }
 
     /// <summary>
+    /// 服务的命令行（注册表ImagePath），没有时为空
+    /// </summary>
+    public string GetServicePath(string serviceName) {
+      using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\" + serviceName)) {
+        return key == null ? "" : Convert.ToString(key.GetValue("ImagePath"));
+      }
+    }
+
+    /// <summary>
+    /// 重启服务（先停再启，以加载应用）
+    /// </summary>
+    public void StartService(string serviceName) {
+      Cmd(new string[] { "net stop \"" + serviceName + "\"", "net start \"" + serviceName + "\"" });
+    }
+
+    /// <summary>
+    /// 运行中进程的程序完整路径，没有时为空
+    /// </summary>
+    public string getProcessPath(string processName) {
+      try {
+        return Process.GetProcessesByName(processName)[0].MainModule.FileName;
+      } catch {
+        return "";
+      }
+    }
+
+    public void openExplorer(string path) {
+      Process.Start("explorer.exe", path);
+    }
+
+    /// <summary>
+    /// 端口号是否为0到65535之间的数字
+    /// </summary>
+    public bool IsIPPort(string port) {
+      int p;
+      return int.TryParse(port, out p) && p >= 0 && p <= 65535;
+    }
+
+    /// <summary>
+    /// 64位系统返回"64"
+    /// </summary>
+    public string retVal() {
+      return Environment.Is64BitOperatingSystem ? "64" : "32";
+    }
+
+    /// <summary>
+    /// 已安装的jre版本（如1.8.0_187），没有时为空
+    /// </summary>
+    public string JreInstallver() {
+      using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\JavaSoft\Java Runtime Environment")) {
+        return key == null ? "" : key.GetSubKeyNames().Where(n => n.Count(c => c == '.') == 2).LastOrDefault() ?? "";
+      }
+    }
+
+    public bool JreInstalled() {
+      return JreInstallver() != "";
+    }
+
+    /// <summary>
+    /// 递归删除目录
+    /// </summary>
+    public void DeleteDirectory(string dir) {
+      if (Directory.Exists(dir)) {
+        Directory.Delete(dir, true);
+      }
+    }
+
+    /// <summary>
     /// 内网下载镜像的地址（app.config的MirrorIP）
     /// </summary>
     public static string MirrorIP = System.Configuration.ConfigurationManager.AppSettings["MirrorIP"];

@@ -54,14 +54,14 @@ namespace SelviTia.Helper
 		/// 读取apache项目xml
 		/// </summary>
 		/// <returns>项目list</returns>
-		public List<ProjectList> readapachexml()
+		public List<ProjectList> readapachexml(string xml = "apachepro.xml")
 		{
 			List<ProjectList> list = new List<ProjectList>();
 			int i = 1;
 			try
 			{
 				XmlDocument doc = new XmlDocument();
-				doc.Load(Application.StartupPath + "\\apachepro.xml");
+				doc.Load(Application.StartupPath + "\\" + xml);
 				XmlNode root = doc.SelectSingleNode("//WebProList");
 				XmlElement xe = (XmlElement)root;
 
@@ -91,7 +91,7 @@ namespace SelviTia.Helper
 		/// <summary>
 		/// 创建apache项目xml
 		/// </summary>
-		public void setapachexml(string serpath)
+		public void setapachexml(string serpath, string xml = "apachepro.xml", string port = null, string sitePath = null)
 		{
 
 			List<string> serlist = new List<string>();
@@ -99,9 +99,9 @@ namespace SelviTia.Helper
 			try
 			{
 				//获取配置的服务端口
-				string port = selectconfport(serpath);
+				port = port ?? selectconfport(serpath);
 				//读取config的网站默认根目录
-				string sitePath = selecthttpdconf(serpath);
+				sitePath = sitePath ?? selecthttpdconf(serpath);
 
 				//创建网站目录信息
 				DirectoryInfo siteInfo = new DirectoryInfo(sitePath + "\\");
@@ -142,7 +142,7 @@ namespace SelviTia.Helper
 					proRoof.AppendChild(xe1);
 
 				}
-				xmlDoc.Save(Application.StartupPath + "\\apachepro.xml");
+				xmlDoc.Save(Application.StartupPath + "\\" + xml);
 			}
 			catch { }
 
@@ -262,12 +262,12 @@ namespace SelviTia.Helper
 		/// <summary>
 		/// 向apache项目xml中添加一个节点
 		/// </summary>
-		public void appendapachexml(string dirName, string dnsname, string dirport, string dirpath, string ftptype, string ftppwd, string phpver)
+		public void appendapachexml(string dirName, string dnsname, string dirport, string dirpath, string ftptype, string ftppwd, string phpver, string xml = "apachepro.xml")
 		{
 			try
 			{
 				XmlDocument doc = new XmlDocument();
-				doc.Load(Application.StartupPath + "\\apachepro.xml");
+				doc.Load(Application.StartupPath + "\\" + xml);
 				XmlNode root = doc.SelectSingleNode("//WebProList");
 				XmlNodeList nodeLsit = root.ChildNodes;
 
@@ -293,7 +293,7 @@ namespace SelviTia.Helper
 
 
 				root.AppendChild(xe1);
-				doc.Save(Application.StartupPath + "\\apachepro.xml");
+				doc.Save(Application.StartupPath + "\\" + xml);
 			}
 			catch { }
 		}
@@ -328,13 +328,13 @@ namespace SelviTia.Helper
 		/// <summary>
 		/// 删除apache项目XML节点
 		/// </summary>
-		public void DelapacheXml(string dirName)
+		public void DelapacheXml(string dirName, string xml = "apachepro.xml")
 		{
 
 			try
 			{
 				XmlDocument doc = new XmlDocument();
-				doc.Load(Application.StartupPath + "\\apachepro.xml");
+				doc.Load(Application.StartupPath + "\\" + xml);
 
 				XmlNodeList nodeList = doc.SelectSingleNode("WebProList").ChildNodes;
 
@@ -347,7 +347,7 @@ namespace SelviTia.Helper
 						node.ParentNode.RemoveChild(node);
 					}
 				}
-				doc.Save(Application.StartupPath + "\\apachepro.xml");
+				doc.Save(Application.StartupPath + "\\" + xml);
 			}
 			catch { }
 
@@ -356,16 +356,16 @@ namespace SelviTia.Helper
 		/// <summary>
 		/// 修改apache项目XML中的服务器默认端口
 		/// </summary>
-		public bool ModapacheProtXml(string newport)
+		public bool ModapacheProtXml(string newport, string xml = "apachepro.xml")
 		{
 			try
 			{
 				XmlDocument doc = new XmlDocument();
-				doc.Load(Application.StartupPath + "\\apachepro.xml");
+				doc.Load(Application.StartupPath + "\\" + xml);
 				XmlNode root = doc.SelectSingleNode("WebProList");
 				XmlElement xe = (XmlElement)root;
 				xe.SetAttribute("serport", newport);
-				doc.Save(Application.StartupPath + "\\apachepro.xml");
+				doc.Save(Application.StartupPath + "\\" + xml);
 				return true;
 			}
 			catch
@@ -1066,6 +1066,388 @@ namespace SelviTia.Helper
 		}
 
 
+		#endregion
+
+		#region nginx服务的相关作用
+		/// <summary>
+		/// 返回nginx的网站列表（nginxpro.xml，格式同apachepro.xml）
+		/// </summary>
+		/// <param name="ngDir">nginx目录（末尾无\）</param>
+		public List<ProjectList> GetNginxsiteList(string ngDir)
+		{
+			// The file is built from the site folders only the first time, as for Apache.
+			if (!File.Exists(Application.StartupPath + "\\nginxpro.xml"))
+			{
+				setapachexml(ngDir, "nginxpro.xml", selectnginxport(ngDir), nginxroot(ngDir));
+			}
+			return readapachexml("nginxpro.xml");
+		}
+
+		/// <summary>
+		/// nginx.conf中第一个root（网站默认根目录），相对的html原样返回，没有时为空
+		/// </summary>
+		public string selectnginxconf(string ngDir)
+		{
+			return nginxvalue(ngDir + "\\conf\\nginx.conf", "root").Replace("/", "\\");
+		}
+
+		/// <summary>
+		/// nginx.conf中第一个listen（服务端口）
+		/// </summary>
+		public string selectnginxport(string ngDir)
+		{
+			return nginxvalue(ngDir + "\\conf\\nginx.conf", "listen");
+		}
+
+		/// <summary>
+		/// 网站默认根目录的完整路径
+		/// </summary>
+		public string nginxroot(string ngDir)
+		{
+			string root = selectnginxconf(ngDir);
+			return root == "html" ? ngDir + "\\html" : root;
+		}
+
+		/// <summary>
+		/// 配置文件中第一个未注释的指令值（去掉分号和引号）
+		/// </summary>
+		private string nginxvalue(string conf, string name)
+		{
+			try
+			{
+				foreach (string line in File.ReadAllLines(conf))
+				{
+					string s = line.Trim();
+					if (s.StartsWith(name + " ") || s.StartsWith(name + "\t"))
+					{
+						return s.Substring(name.Length).Trim().TrimEnd(';').Trim().Trim('"');
+					}
+				}
+			}
+			catch { }
+			return "";
+		}
+
+		/// <summary>
+		/// 修改nginx的服务端口（nginx.conf中第一个listen）
+		/// </summary>
+		public bool modnginxport(string ngDir, string newport)
+		{
+			try
+			{
+				string conf = ngDir + "\\conf\\nginx.conf";
+				string[] lines = File.ReadAllLines(conf);
+				int i = Array.FindIndex(lines, l => l.Trim().StartsWith("listen"));
+				lines[i] = lines[i].Substring(0, lines[i].IndexOf("listen")) + "listen       " + newport + ";";
+				File.WriteAllLines(conf, lines);
+				return true;
+			}
+			catch
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// vhosts.conf中的站点：{名称, 路径, 端口, 域名(逗号分隔)}。名称取自access_log logs/名称.log
+		/// </summary>
+		public List<string[]> nginxservers(string ngDir)
+		{
+			List<string[]> list = new List<string[]>();
+			string[] sv = null;
+			foreach (string line in File.ReadAllLines(ngDir + "\\conf\\vhosts.conf"))
+			{
+				string s = line.Trim();
+				string v = s.Contains(" ") ? s.Substring(s.IndexOf(' ')).Trim().TrimEnd(';').Trim().Trim('"') : "";
+				if (s.StartsWith("server ") || s == "server{")
+				{
+					sv = new string[] { "", "", "", "" };
+				}
+				else if (sv != null && s == "}")
+				{
+					list.Add(sv);
+					sv = null;
+				}
+				else if (sv != null && s.StartsWith("listen"))
+				{
+					sv[2] = v;
+				}
+				else if (sv != null && s.StartsWith("server_name"))
+				{
+					sv[3] = v == "localhost" ? "" : string.Join(",", v.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+				}
+				else if (sv != null && s.StartsWith("access_log"))
+				{
+					sv[0] = Path.GetFileNameWithoutExtension(v.Replace('\\', '/'));
+				}
+				else if (sv != null && s.StartsWith("root"))
+				{
+					sv[1] = v.Replace("/", "\\");
+				}
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// 在vhosts.conf中创建（或重建同名）站点
+		/// </summary>
+		public void crtnginxconf(string ngDir, string sitename, string sitepath, string siteport, string dns)
+		{
+			if (string.IsNullOrEmpty(sitepath))
+			{
+				sitepath = nginxroot(ngDir) + "\\" + sitename;
+			}
+			if (string.IsNullOrEmpty(siteport))
+			{
+				siteport = selectnginxport(ngDir);
+			}
+			removenginxnode(ngDir, sitename);
+			dns = dns.Replace("\r\n", ",").Replace(",", " ").Trim();
+			// nginx reads a backslash in a quoted string as an escape, so the root is written with
+			// forward slashes (nginx for Windows accepts them).
+			string text = "server {\r\n"
+				+ "    listen       " + siteport + ";\r\n"
+				+ "    server_name  " + (dns == "" ? "localhost" : dns) + ";\r\n"
+				+ "    access_log   logs/" + sitename + ".log;\r\n"
+				+ "    root         \"" + sitepath.Replace("\\", "/") + "\";\r\n"
+				+ "    index        index.html index.htm index.php;\r\n"
+				+ "}\r\n";
+			File.AppendAllText(ngDir + "\\conf\\vhosts.conf", text);
+		}
+
+		/// <summary>
+		/// 从vhosts.conf中移除站点
+		/// </summary>
+		public void removenginxnode(string ngDir, string proName)
+		{
+			string conf = ngDir + "\\conf\\vhosts.conf";
+			List<string> lines = new List<string>(File.ReadAllLines(conf));
+			int end = lines.FindIndex(l => l.Trim().StartsWith("access_log") && l.Contains("logs/" + proName + ".log"));
+			if (end < 0)
+			{
+				return;
+			}
+			int start = lines.FindLastIndex(end, l => l.Trim().StartsWith("server ") || l.Trim() == "server{");
+			end = lines.FindIndex(end, l => l.Trim() == "}");
+			lines.RemoveRange(start, end - start + 1);
+			File.WriteAllLines(conf, lines);
+		}
+
+		public void DelnginxXml(string proName)
+		{
+			DelapacheXml(proName, "nginxpro.xml");
+		}
+
+		/// <summary>
+		/// 同步nginx网站目录、vhosts.conf与nginxpro.xml
+		/// </summary>
+		public string syncnginxxml(string siteRoot, string ngDir)
+		{
+			try
+			{
+				List<string> filelist = getApacheList(siteRoot);
+				// Sites whose folder is gone leave the config; folders without a site get one on
+				// the main port.
+				foreach (string[] sv in nginxservers(ngDir))
+				{
+					if (!Directory.Exists(sv[1]))
+					{
+						removenginxnode(ngDir, sv[0]);
+					}
+				}
+				foreach (string dir in filelist)
+				{
+					if (!nginxservers(ngDir).Exists(sv => sv[0] == dir))
+					{
+						crtnginxconf(ngDir, dir, siteRoot + "\\" + dir, "", "");
+					}
+				}
+				List<ProjectList> xmllist = readapachexml("nginxpro.xml");
+				foreach (string[] sv in nginxservers(ngDir))
+				{
+					ProjectList pl = xmllist.Find(x => x.proName == sv[0]);
+					if (pl == null || pl.proPort != sv[2] || pl.proPath != sv[1])
+					{
+						appendapachexml(sv[0], sv[3] == "" ? "localhost:" + sv[2] : sv[3], sv[2], sv[1], "", pl == null ? "" : pl.ftpPwd, null, "nginxpro.xml");
+					}
+				}
+				foreach (ProjectList pl in xmllist)
+				{
+					if (!filelist.Contains(pl.proName))
+					{
+						DelnginxXml(pl.proName);
+					}
+				}
+				return "同步成功";
+			}
+			catch (Exception ex)
+			{
+				return ex.Message;
+			}
+		}
+
+		/// <summary>
+		/// 重启nginx（先停再以其目录为前缀启动）
+		/// </summary>
+		public void restartNginx(string ngDir)
+		{
+			string exe = ngDir + "\\nginx.exe -p " + ngDir + "\\";
+			Cmd(new string[] { "start /WAIT " + exe + " -s stop", "start " + exe });
+		}
+		#endregion
+
+		#region tomcat服务的相关作用
+		/// <summary>
+		/// 创建tomcat项目xml（格式同apachepro.xml）
+		/// </summary>
+		/// <param name="root">tomcat目录（末尾有\）</param>
+		public void settomcatxml(string root)
+		{
+			setapachexml(root, "tomcatpro.xml", selecttomcatport(root), root + "webapps");
+			synctomcatxml(root);
+		}
+
+		public List<ProjectList> GetProjectList()
+		{
+			return readapachexml("tomcatpro.xml");
+		}
+
+		public void DeltomcatXml(string proName)
+		{
+			DelapacheXml(proName, "tomcatpro.xml");
+		}
+
+		/// <summary>
+		/// webapps中的项目：文件夹及war包（去掉.war）
+		/// </summary>
+		public List<string> gettomcatList(string root)
+		{
+			List<string> list = getApacheList(root + "webapps");
+			foreach (string war in Directory.GetFiles(root + "webapps", "*.war"))
+			{
+				string name = Path.GetFileNameWithoutExtension(war.Replace('\\', '/'));
+				if (!list.Contains(name))
+				{
+					list.Add(name);
+				}
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// 同步webapps与tomcatpro.xml：添加webapps中有的项目，移除已不存在的
+		/// </summary>
+		public string synctomcatxml(string root)
+		{
+			try
+			{
+				string port = selecttomcatport(root);
+				List<string> names = gettomcatList(root);
+				List<ProjectList> xmllist = GetProjectList();
+				foreach (string name in names)
+				{
+					if (!xmllist.Exists(x => x.proName == name))
+					{
+						appendapachexml(name, "localhost:" + port, port, root + "webapps\\" + name, "", "", null, "tomcatpro.xml");
+					}
+				}
+				foreach (ProjectList pl in xmllist)
+				{
+					if (!names.Contains(pl.proName))
+					{
+						DeltomcatXml(pl.proName);
+					}
+				}
+				return "同步成功";
+			}
+			catch (Exception ex)
+			{
+				return ex.Message;
+			}
+		}
+
+		/// <summary>
+		/// server.xml中HTTP连接器的端口
+		/// </summary>
+		public string selecttomcatport(string root)
+		{
+			XmlElement connector = tomcatconnector(root, new XmlDocument());
+			return connector == null ? "" : connector.GetAttribute("port");
+		}
+
+		private XmlElement tomcatconnector(string root, XmlDocument doc)
+		{
+			try
+			{
+				doc.PreserveWhitespace = true;
+				doc.Load(root + "conf\\server.xml");
+				foreach (XmlElement c in doc.SelectNodes("//Connector"))
+				{
+					if (!c.GetAttribute("protocol").StartsWith("AJP"))
+					{
+						return c;
+					}
+				}
+			}
+			catch { }
+			return null;
+		}
+
+		/// <summary>
+		/// 修改server.xml中HTTP连接器的端口
+		/// </summary>
+		public bool modtomcatport(string root, string newport)
+		{
+			XmlDocument doc = new XmlDocument();
+			XmlElement connector = tomcatconnector(root, doc);
+			if (connector == null)
+			{
+				return false;
+			}
+			connector.SetAttribute("port", newport);
+			doc.Save(root + "conf\\server.xml");
+			return true;
+		}
+		#endregion
+
+		#region 服务端口
+		/// <summary>
+		/// 端口是否已被服务器使用（0 Apache，1 Nginx，2 Tomcat）
+		/// </summary>
+		public bool PortUsed(int type, string path, string port)
+		{
+			if (type == 2)
+			{
+				XmlDocument doc = new XmlDocument();
+				tomcatconnector(path, doc);
+				foreach (XmlAttribute a in doc.SelectNodes("//@port | //@redirectPort"))
+				{
+					if (a.Value == port)
+					{
+						return true;
+					}
+				}
+				return false;
+			}
+			if (type == 1)
+			{
+				return selectnginxport(path) == port || nginxservers(path).Exists(sv => sv[2] == port);
+			}
+			return selectconfport(path) == port || Portsfcz(path, port);
+		}
+
+		/// <summary>
+		/// 修改服务器端口（0 Apache，1 Nginx，2 Tomcat）
+		/// </summary>
+		public bool modport(int type, string path, string port)
+		{
+			return type == 2 ? modtomcatport(path, port) : type == 1 ? modnginxport(path, port) : modconfport(path, port);
+		}
+
+		/// <summary>
+		/// 各服务器的站点列表文件
+		/// </summary>
+		public static readonly string[] ProXml = { "apachepro.xml", "nginxpro.xml", "tomcatpro.xml" };
 		#endregion
 
 		#region MySQL服务的相关作用
