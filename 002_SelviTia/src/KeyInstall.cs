@@ -18,12 +18,11 @@ namespace SelviTia
         public KeyInstall()
         {
             InitializeComponent();
-            string zzidc = hc.getDisk().Substring(0, 1) + ":\\webroot\\zzidcconf\\";
-            Offer(chkMySQL, hc.ServiceIsExisted("MySQL"));
-            Offer(chkFileZilla, hc.ServiceIsExisted("FileZilla Server"));
-            Offer(chkPHP, Directory.Exists(zzidc + "php"));
-            Offer(chkApache, hc.IsExistedService("Apache").Count > 0);
-            Offer(chkNginx, File.Exists(zzidc + "nginx-1.10.2\\nginx.exe"));
+            Dictionary<string, bool> parts = hc.installedParts();
+            foreach (CheckBox chk in new CheckBox[] { chkMySQL, chkFileZilla, chkPHP, chkApache, chkNginx })
+            {
+                Offer(chk, parts[(string)chk.Tag]);
+            }
         }
 
         /// <summary>

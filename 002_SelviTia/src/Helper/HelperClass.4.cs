@@ -341,6 +341,38 @@ namespace SelviTia.Helper {
     }
 
     /// <summary>
+    /// 一键安装的组件是否已安装
+    /// </summary>
+    public Dictionary<string, bool> installedParts() {
+      string zzidc = getDisk().Substring(0, 1) + ":\\webroot\\zzidcconf\\";
+      Dictionary<string, bool> parts = new Dictionary<string, bool>();
+      parts["mysql"] = ServiceIsExisted("MySQL");
+      parts["filezilla"] = ServiceIsExisted("FileZilla Server");
+      parts["php"] = Directory.Exists(zzidc + "php");
+      parts["apache"] = IsExistedService("Apache").Count > 0;
+      parts["nginx"] = File.Exists(zzidc + "nginx-1.10.2\\nginx.exe");
+      return parts;
+    }
+
+    /// <summary>
+    /// 上次一键安装没有完成的组件：安装包已下载到SoftMgr，组件还没装好
+    /// </summary>
+    public List<string> extInstall() {
+      return installedParts().Where(p => !p.Value && File.Exists(Application.StartupPath + "\\SoftMgr\\" + p.Key + ".exe")).Select(p => p.Key).ToList();
+    }
+
+    /// <summary>
+    /// 检测IIS："YN" 已安装IIS，可以继续
+    /// </summary>
+    public string checkNoInstallIIS() {
+      if (GetIISVersion() > 0) {
+        return "YN";
+      }
+      MessageBox.Show("未检测到IIS，请先安装IIS。");
+      return "NN";
+    }
+
+    /// <summary>
     /// 功能使用次数统计（click.txt，每行 "type,id=次数"）
     /// </summary>
     public void setClick(int type, int id) {
@@ -799,6 +831,69 @@ namespace SelviTia.Helper {
       }
     }
 
+    #endregion
+
+    #region 防火墙
+    // Windows防火墙策略在注册表里：EnableFirewall，以及例外端口 "端口:协议" = "端口:协议:范围:模式:名称"
+    const string firewallKey = @"SYSTEM\CurrentControlSet\Services\SharedAccess\Parameters\FirewallPolicy\StandardProfile";
+
+    /// <summary>
+    /// 防火墙是否开启
+    /// </summary>
+    public bool GetFirewallManager() {
+      using (RegistryKey key = Registry.LocalMachine.OpenSubKey(firewallKey)) {
+        return key != null && Convert.ToInt32(key.GetValue("EnableFirewall", 0)) == 1;
+      }
+    }
+
+    /// <summary>
+    /// 开启或关闭防火墙
+    /// </summary>
+    public void SetFirewall(bool open) {
+      using (RegistryKey key = Registry.LocalMachine.CreateSubKey(firewallKey)) {
+        key.SetValue("EnableFirewall", open ? 1 : 0, RegistryValueKind.DWord);
+      }
+    }
+
+    /// <summary>
+    /// 防火墙例外端口列表
+    /// </summary>
+    public List<NetFwList> NetFwExPortList() {
+      List<NetFwList> list = new List<NetFwList>();
+      using (RegistryKey key = Registry.LocalMachine.OpenSubKey(firewallKey + "\\GloballyOpenPorts\\List")) {
+        if (key != null) {
+          foreach (string name in key.GetValueNames()) {
+            string[] v = key.GetValue(name).ToString().Split(':');
+            NetFwList fw = new NetFwList();
+            fw.fwNum = (list.Count + 1).ToString();
+            fw.fwPort = v[0];
+            fw.fwCol = v[1];
+            fw.fwPattern = v[3];
+            fw.fwName = v[4];
+            list.Add(fw);
+          }
+        }
+      }
+      return list;
+    }
+
+    /// <summary>
+    /// 添加例外端口（protocol：TCP或UDP）
+    /// </summary>
+    public void AddFwPort(string name, string port, string protocol) {
+      using (RegistryKey key = Registry.LocalMachine.CreateSubKey(firewallKey + "\\GloballyOpenPorts\\List")) {
+        key.SetValue(port + ":" + protocol, port + ":" + protocol + ":*:Enabled:" + name);
+      }
+    }
+
+    /// <summary>
+    /// 删除例外端口
+    /// </summary>
+    public void DelFwPort(string port, string protocol) {
+      using (RegistryKey key = Registry.LocalMachine.CreateSubKey(firewallKey + "\\GloballyOpenPorts\\List")) {
+        key.DeleteValue(port + ":" + protocol, false);
+      }
+    }
     #endregion
 
     #region 站点管理

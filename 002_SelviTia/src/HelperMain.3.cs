@@ -1,0 +1,774 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.DirectoryServices;
+using System.IO;
+using System.Windows.Forms;
+using Commons.Backup;
+using Commons.Cloud;
+using Microsoft.Web.Administration;
+using Microsoft.Win32;
+using SelviTia.Helper;
+using SelviTia.ListClass;
+
+namespace SelviTia
+{
+    /// <summary>
+    /// 主窗口的菜单、按钮和链接
+    /// </summary>
+    public partial class HelperMain
+    {
+        private static void Cmd(string[] commands)
+        {
+            HelperClass.Cmd(commands);
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            label1.Text = "当前系统时间：" + DateTime.Now.ToString();
+        }
+
+        /// <summary>
+        /// 有新版本时显示升级菜单
+        /// </summary>
+        private void updateTool()
+        {
+            NewVersions.Visible = true;
+        }
+
+        private void NewVersions_Click(object sender, EventArgs e)
+        {
+            string f = Application.StartupPath + "\\SoftMgr\\update.exe";
+            if (hc.NetDownloadFile("http://updates.example//update//update.exe", 10000, f))
+            {
+                Cmd(new string[] { "start \"\" \"" + f + "\"" });
+            }
+            else
+            {
+                MessageBox.Show("升级文件下载失败，请稍后再试。");
+            }
+        }
+
+        private void AboutUs_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("服务器管理助手\r\n版本：3.67", "关于我们");
+        }
+
+        /// <summary>
+        /// 当前行某列的值
+        /// </summary>
+        private static string Cell(DataGridView grid, string column)
+        {
+            if (grid.CurrentRow == null)
+            {
+                return "";
+            }
+            object v = grid.CurrentRow.Cells[column].Value;
+            return v == null ? "" : v.ToString().Trim();
+        }
+
+        private static void Copy(DataGridView grid, string column)
+        {
+            string v = Cell(grid, column);
+            if (v != "")
+            {
+                Clipboard.SetText(v);
+            }
+        }
+
+        #region 服务与工具菜单
+        private void RestartService(string service, string name)
+        {
+            if (!hc.ServiceIsExisted(service))
+            {
+                MessageBox.Show(name + "尚未安装。");
+                return;
+            }
+            Cmd(new string[] { "net stop \"" + service + "\"", "net start \"" + service + "\"" });
+            MessageBox.Show(name + "重启成功！");
+        }
+
+        private void ResetIIS_Click(object sender, EventArgs e)
+        {
+            RestartService("W3SVC", "IIS");
+        }
+
+        private void ResetFZ_Click(object sender, EventArgs e)
+        {
+            RestartService("FileZilla Server", "FileZilla Server");
+        }
+
+        private void ResetMySQL_Click(object sender, EventArgs e)
+        {
+            string msg = hc.reMySQL();
+            if (msg != null)
+            {
+                MessageBox.Show(msg);
+            }
+        }
+
+        private void SecuritySet_Click(object sender, EventArgs e)
+        {
+            // 基本安全设置：关闭目录浏览
+            using (ServerManager sm = new ServerManager())
+            {
+                sm.GetApplicationHostConfiguration().GetSection("system.webServer/directoryBrowse")["enabled"] = false;
+                sm.CommitChanges();
+            }
+            MessageBox.Show("基本安全设置完成：已关闭目录浏览。");
+        }
+
+        private void ModPort_Click(object sender, EventArgs e)
+        {
+            const string rdp = @"SYSTEM\CurrentControlSet\Control\Terminal Server\WinStations\RDP-Tcp";
+            InputDialog d = new InputDialog("修改远程连接端口", "新端口：");
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(rdp))
+            {
+                d.SetValues(key == null ? "3389" : key.GetValue("PortNumber", 3389).ToString());
+            }
+            int port;
+            if (d.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            if (!int.TryParse(d.Values[0], out port) || port < 1 || port > 65535)
+            {
+                MessageBox.Show("请输入1-65535之间的端口！");
+                return;
+            }
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(rdp))
+            {
+                key.SetValue("PortNumber", port, RegistryValueKind.DWord);
+            }
+            hc.AddFwPort("远程桌面", port.ToString(), "TCP");
+            MessageBox.Show("远程连接端口已改为" + port + "，重启服务器后生效。");
+        }
+
+        private void ModMySQLRoot_Click(object sender, EventArgs e)
+        {
+            InputDialog d = new InputDialog("修改MySQL Root密码", "原密码：", "新密码：", "确认新密码：");
+            if (d.ShowDialog() == DialogResult.OK)
+            {
+                string msg = hc.modifyRoot(d.Values[0], d.Values[1], d.Values[2]);
+                MessageBox.Show(msg ?? "修改成功！");
+            }
+        }
+
+        private void OpenIIS_Click(object sender, EventArgs e)
+        {
+            Cmd(new string[] { "start inetmgr" });
+        }
+
+        private void tsmiOpenIIS_Click(object sender, EventArgs e)
+        {
+            OpenIIS_Click(sender, e);
+        }
+
+        private void IISBackRe_Click(object sender, EventArgs e)
+        {
+            string dir = Application.StartupPath + "\\IISBackup";
+            DialogResult r = MessageBox.Show("是：备份IIS配置\r\n否：从备份还原IIS配置", "IIS备份/还原", MessageBoxButtons.YesNoCancel);
+            if (r == DialogResult.Yes)
+            {
+                Directory.CreateDirectory(dir);
+                string f = dir + "\\applicationHost-" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".config";
+                File.Copy(ServerManager.ConfigPath, f);
+                MessageBox.Show("已备份到" + f);
+            }
+            else if (r == DialogResult.No)
+            {
+                OpenFileDialog op = new OpenFileDialog();
+                op.InitialDirectory = dir;
+                op.Filter = "IIS配置|*.config";
+                if (op.ShowDialog() == DialogResult.OK)
+                {
+                    File.Copy(op.FileName, ServerManager.ConfigPath, true);
+                    MessageBox.Show("IIS配置已还原。");
+                }
+            }
+        }
+
+        private void FTPMana_Click(object sender, EventArgs e)
+        {
+            int type = hc.FTPType();
+            if (type == 1)
+            {
+                hc.openftp();
+            }
+            else if (type == 2)
+            {
+                OpenIIS_Click(sender, e);
+            }
+            else
+            {
+                MessageBox.Show("未安装FTP或未启动服务");
+            }
+        }
+
+        private void ClearC_Click(object sender, EventArgs e)
+        {
+            int n = 0;
+            foreach (string f in Directory.GetFiles(Path.GetTempPath(), "*", SearchOption.AllDirectories))
+            {
+                try
+                {
+                    File.Delete(f);
+                    n++;
+                }
+                catch
+                {
+                }
+            }
+            MessageBox.Show("已清理临时文件" + n + "个。");
+        }
+
+        private void SeeProgress_Click(object sender, EventArgs e)
+        {
+            Cmd(new string[] { "start taskmgr" });
+        }
+
+        private void setupRewrite_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(new KeyInstall().Install(new List<string> { "rewrite" }));
+        }
+
+        private void setupNet35_Click(object sender, EventArgs e)
+        {
+            Cmd(new string[] { "dism /online /enable-feature /featurename:NetFx3 /all" });
+            MessageBox.Show(".Net3.5配置完成。");
+        }
+
+        private void setupGZip_Click(object sender, EventArgs e)
+        {
+            using (ServerManager sm = new ServerManager())
+            {
+                ConfigurationSection s = sm.GetApplicationHostConfiguration().GetSection("system.webServer/urlCompression");
+                s["doStaticCompression"] = true;
+                s["doDynamicCompression"] = true;
+                sm.CommitChanges();
+            }
+            MessageBox.Show("GZip已开启。");
+        }
+
+        private void setupSqlServer_Click(object sender, EventArgs e)
+        {
+            Process.Start("http://" + cu.URL_GET_zIP);
+        }
+
+        private void StorageSpace_Click(object sender, EventArgs e)
+        {
+            new StorageSpace().ShowDialog();
+            tabPage6.Parent = hc.readcloud() == "0" ? tabControl1 : null;
+        }
+
+        private void MailTemp_Click(object sender, EventArgs e)
+        {
+            new MailTemp().ShowDialog();
+        }
+
+        private void TrojanScan_Click(object sender, EventArgs e)
+        {
+            new TrojanScanForm().ShowDialog();
+        }
+
+        private void tomcatmana_Click(object sender, EventArgs e)
+        {
+            new TomcatManaForm().ShowDialog();
+        }
+
+        private void apachemana_Click(object sender, EventArgs e)
+        {
+            new ApacheManaForm().ShowDialog();
+        }
+
+        private void nginxmana_Click(object sender, EventArgs e)
+        {
+            new NginxManaForm().ShowDialog();
+        }
+        #endregion
+
+        #region 网站
+        private void TBSite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new SynchroData("tbsite").ShowDialog();
+            SiteList();
+        }
+
+        private void btnShowAll_Click(object sender, EventArgs e)
+        {
+            SiteList();
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            string key = txtInput.Text.Trim();
+            dataGridView5.AutoGenerateColumns = false;
+            dataGridView5.DataSource = hc.GetSiteList().FindAll(s => rdDomain.Checked
+                ? (s.siteDns ?? "").Contains(key) || (s.siteDnsList ?? "").Contains(key)
+                : (s.siteName ?? "").Contains(key));
+        }
+
+        private void dataGridView5_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            {
+                dataGridView5.CurrentCell = dataGridView5.Rows[e.RowIndex].Cells[e.ColumnIndex < 0 ? 1 : e.ColumnIndex];
+            }
+        }
+
+        private void dataGridView5_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            string col = dataGridView5.Columns[e.ColumnIndex].Name;
+            if (col == "siteDns" && Cell(dataGridView5, "siteDns") != "")
+            {
+                Process.Start("http://" + Cell(dataGridView5, "siteDns"));
+            }
+            else if (col == "sitePath1")
+            {
+                hc.openExplorer(Cell(dataGridView5, "sitePath1"));
+            }
+            else if (col == "isOpen")
+            {
+                MessageBox.Show(hc.setImageCloud(Cell(dataGridView5, "sid")));
+                SiteList();
+            }
+        }
+
+        private void dataGridView5_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+            {
+                tsmiModify_Click(sender, e);
+            }
+        }
+
+        private void tsmiBackup_Click(object sender, EventArgs e)
+        {
+            new SiteBack(Cell(dataGridView5, "siteName1"), Cell(dataGridView5, "sitePath1")).ShowDialog();
+        }
+
+        private void tsmiReduction_Click(object sender, EventArgs e)
+        {
+            new SiteRestore(Cell(dataGridView5, "siteName1")).ShowDialog();
+        }
+
+        private void tsmiModify_Click(object sender, EventArgs e)
+        {
+            new ModSite(Cell(dataGridView5, "siteName1")).ShowDialog();
+            SiteList();
+        }
+
+        private void tsmiPower_Click(object sender, EventArgs e)
+        {
+            new SitePower(Cell(dataGridView5, "siteName1")).ShowDialog();
+        }
+
+        /// <summary>
+        /// 停止/启动站点（IIS），并记下站点状态
+        /// </summary>
+        private void SetSiteState(string verb, string state)
+        {
+            string sid = Cell(dataGridView5, "sid");
+            try
+            {
+                using (DirectoryEntry de = new DirectoryEntry("IIS://localhost/w3svc/" + sid))
+                {
+                    de.Invoke(verb, new object[0]);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
+            using (BackupXml x = new BackupXml(Application.StartupPath + "\\backup.xml"))
+            {
+                WebSiteInfo filter = new WebSiteInfo();
+                filter.sid = sid;
+                foreach (WebSiteInfo w in x.getWebSite(filter))
+                {
+                    w.status = state;
+                    x.WriteWebSite(w);
+                }
+                x.save();
+            }
+            SiteList();
+        }
+
+        private void tsmiStop_Click(object sender, EventArgs e)
+        {
+            SetSiteState("Stop", "已停止");
+        }
+
+        private void tsmiStart_Click(object sender, EventArgs e)
+        {
+            SetSiteState("Start", "运行中");
+        }
+
+        private void tsmiRestart_Click(object sender, EventArgs e)
+        {
+            SetSiteState("Stop", "已停止");
+            SetSiteState("Start", "运行中");
+        }
+
+        private void tsmiDelete_Click(object sender, EventArgs e)
+        {
+            new DelSite(Cell(dataGridView5, "siteName1"), Cell(dataGridView5, "sitePath1")).ShowDialog();
+            SiteList();
+        }
+        #endregion
+
+        #region MySQL、SQL Server、FTP
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            new ExportSql().ShowDialog();
+        }
+
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            string file = hc.selectSQL();
+            if (file != "")
+            {
+                string msg = hc.ImportSqlDB(file);
+                MessageBox.Show(msg == "ok" ? "导入成功！" : msg);
+                MySQLList();
+            }
+        }
+
+        private void smcopyname_Click(object sender, EventArgs e)
+        {
+            Copy(dataGridView1, "userName");
+        }
+
+        private void smcopypwd_Click(object sender, EventArgs e)
+        {
+            Copy(dataGridView1, "userPwd");
+        }
+
+        private void copysqlsname_Click(object sender, EventArgs e)
+        {
+            Copy(dataGridView2, "userName1");
+        }
+
+        private void copysqlspwd_Click(object sender, EventArgs e)
+        {
+            Copy(dataGridView2, "userPwd1");
+        }
+
+        private void copyname_Click(object sender, EventArgs e)
+        {
+            Copy(dataGridView3, "ftpName");
+        }
+
+        private void copypwd_Click(object sender, EventArgs e)
+        {
+            Copy(dataGridView3, "ftpPwd");
+        }
+
+        private void dataGridView3_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            string col = dataGridView3.Columns[e.ColumnIndex].Name;
+            string name = Cell(dataGridView3, "ftpName");
+            if (col == "ftpmod")
+            {
+                new ModFTPUser(name, Cell(dataGridView3, "ftpPath")).ShowDialog();
+            }
+            else if (col == "ftpdel")
+            {
+                if (MessageBox.Show("确定删除FTP账户" + name + "？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                {
+                    return;
+                }
+                MessageBox.Show(hc.DelFTPUser(name));
+            }
+            else
+            {
+                return;
+            }
+            FTPList(hc.FTPType());
+        }
+        #endregion
+
+        #region 云存储空间
+        private string[] Binding()
+        {
+            return hc.readBind().Split(';');
+        }
+
+        private void btndilatation_Click(object sender, EventArgs e)
+        {
+            string[] b = Binding();
+            new RenewDilatation(b.Length > 1 ? b[1] : "").ShowDialog();
+            spaceManaList();
+        }
+
+        private void DeleteSpace(string name)
+        {
+            string[] b = Binding();
+            if (b.Length < 4 || !CloudUtil.deleteBucket(b[2], b[3], name))
+            {
+                MessageBox.Show("删除空间" + name + "失败！");
+            }
+        }
+
+        private void BatchRemove_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in spaceMana.Rows)
+            {
+                if (Convert.ToBoolean(row.Cells["dataGridViewCheckBoxColumn1"].Value))
+                {
+                    DeleteSpace(row.Cells["spaceName"].Value.ToString());
+                }
+            }
+            spaceManaList();
+        }
+
+        private void spaceMana_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && spaceMana.Columns[e.ColumnIndex].Name == "spdel")
+            {
+                string name = Cell(spaceMana, "spaceName");
+                if (MessageBox.Show("确定删除空间" + name + "？", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    DeleteSpace(name);
+                    spaceManaList();
+                }
+            }
+        }
+        #endregion
+
+        #region 多规则备份
+        private void btnselect_Click(object sender, EventArgs e)
+        {
+            SiteListForm f = new SiteListForm(txtsitelist.Text);
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                txtsitelist.Text = f.slist;
+            }
+        }
+
+        private void btnbrowse_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            {
+                txtpath.Text = folderBrowserDialog1.SelectedPath;
+            }
+        }
+
+        private void cmbpl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cmbdata.Items.Clear();
+            if (cmbpl.SelectedIndex == 1)
+            {
+                cmbdata.Items.AddRange(new object[] { "周一", "周二", "周三", "周四", "周五", "周六", "周日" });
+            }
+            else if (cmbpl.SelectedIndex == 2)
+            {
+                for (int d = 1; d <= 31; d++)
+                {
+                    cmbdata.Items.Add(d + "号");
+                }
+            }
+            cmbdata.Visible = cmbdata.Items.Count > 0;
+            if (cmbdata.Visible)
+            {
+                cmbdata.SelectedIndex = 0;
+            }
+        }
+
+        private void ckbla_CheckedChanged(object sender, EventArgs e)
+        {
+            if (ckbla.Checked)
+            {
+                ckbyu.Checked = false;
+            }
+            txtpath.Enabled = btnbrowse.Enabled = ckbla.Checked;
+        }
+
+        private void ckbyu_CheckedChanged(object sender, EventArgs e)
+        {
+            if (ckbyu.Checked && (hc.readcloud() != "0" || !hc.IsMaturity()))
+            {
+                ckbyu.Checked = false;
+                MessageBox.Show("云存储尚未开通或已到期，不能备份到云存储。");
+            }
+            else if (ckbyu.Checked)
+            {
+                ckbla.Checked = false;
+            }
+        }
+
+        private void ckbok_CheckedChanged(object sender, EventArgs e)
+        {
+            if (ckbok.Checked)
+            {
+                ckbno.Checked = false;
+            }
+        }
+
+        private void ckbno_CheckedChanged(object sender, EventArgs e)
+        {
+            if (ckbno.Checked)
+            {
+                ckbok.Checked = false;
+            }
+        }
+
+        private void btnsaverule_Click(object sender, EventArgs e)
+        {
+            if (txtsitelist.Text.Trim() == "")
+            {
+                MessageBox.Show("请选择站点！");
+                return;
+            }
+            if (!ckbla.Checked && !ckbyu.Checked)
+            {
+                MessageBox.Show("请选择备份到本地或云存储！");
+                return;
+            }
+            if (ckbla.Checked && txtpath.Text.Trim() == "")
+            {
+                MessageBox.Show("请选择本地备份目录！");
+                return;
+            }
+            string backfre = cmbpl.SelectedIndex.ToString();
+            string msg = new BackupXml().backRule(txtsitelist.Text.Trim(), backfre, cmbdata.Visible ? cmbdata.Text : "", combtime.Text,
+                ckbla.Checked ? "baklocal" : "bakcloud", ckbla.Checked ? txtpath.Text.Trim() : "", ckbok.Checked ? "true" : "false");
+            MessageBox.Show(msg == "0" ? "保存成功！" : msg);
+            RuletabCon.SelectedIndex = cmbpl.SelectedIndex;
+            RuleList();
+        }
+
+        private DataGridView[] RuleGrids()
+        {
+            return new DataGridView[] { dgvday, dgvweek, dgvmonth };
+        }
+
+        /// <summary>
+        /// 按当前频率页显示规则
+        /// </summary>
+        private void RuleList()
+        {
+            DataGridView grid = RuleGrids()[RuletabCon.SelectedIndex];
+            grid.AutoGenerateColumns = false;
+            grid.DataSource = hc.GetRuleList(RuletabCon.SelectedIndex.ToString());
+        }
+
+        private void RuletabCon_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            RuleList();
+        }
+
+        /// <summary>
+        /// 规则列表的修改和移除链接
+        /// </summary>
+        private void RuleCellClick(DataGridView grid, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            string col = grid.Columns[e.ColumnIndex].Name;
+            BackRuleList rule = (BackRuleList)grid.Rows[e.RowIndex].DataBoundItem;
+            if (col.StartsWith("modrule"))
+            {
+                txtsitelist.Text = rule.siteName;
+                cmbpl.SelectedIndex = RuletabCon.SelectedIndex;
+                cmbdata.Text = rule.backData;
+                combtime.Text = rule.backTime;
+                ckbyu.Checked = rule.backType == "bakcloud";
+                ckbla.Checked = rule.backType != "bakcloud";
+                txtpath.Text = rule.backTo;
+                ckbok.Checked = rule.backDb == "true";
+                ckbno.Checked = rule.backDb != "true";
+            }
+            else if (col.StartsWith("delrule"))
+            {
+                new BackupXml().delRuleTarget(rule.siteName, RuletabCon.SelectedIndex.ToString());
+                RuleList();
+            }
+        }
+
+        private void dgvday_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            RuleCellClick(dgvday, e);
+        }
+
+        private void dgvweek_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            RuleCellClick(dgvweek, e);
+        }
+
+        private void dgvmonth_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            RuleCellClick(dgvmonth, e);
+        }
+
+        private void btnback_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(hc.BackupRuleNow(RuletabCon.SelectedIndex.ToString()));
+        }
+
+        private void llbrulep_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            MessageBox.Show(hc.restartRuleService());
+        }
+        #endregion
+
+        #region 防火墙
+        private void chkopen_CheckedChanged(object sender, EventArgs e)
+        {
+            chkclose.Checked = !chkopen.Checked;
+        }
+
+        private void chkclose_CheckedChanged(object sender, EventArgs e)
+        {
+            chkopen.Checked = !chkclose.Checked;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            hc.SetFirewall(chkopen.Checked);
+            MessageBox.Show(chkopen.Checked ? "防火墙已开启。" : "防火墙已关闭。");
+            NetFwList();
+        }
+
+        private void llbaddport_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            InputDialog d = new InputDialog("添加例外端口", "名称：", "端口：", "协议(TCP/UDP)：");
+            d.SetValues("", "", "TCP");
+            if (d.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            string[] v = d.Values;
+            int port;
+            string protocol = v[2].ToUpper();
+            if (v[0] == "" || !int.TryParse(v[1], out port) || port < 1 || port > 65535 || (protocol != "TCP" && protocol != "UDP"))
+            {
+                MessageBox.Show("请输入名称、1-65535之间的端口和协议TCP或UDP！");
+                return;
+            }
+            hc.AddFwPort(v[0], port.ToString(), protocol);
+            NetFwList();
+        }
+
+        private void dgvNetFw_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && dgvNetFw.Columns[e.ColumnIndex].Name == "delFwPort")
+            {
+                hc.DelFwPort(Cell(dgvNetFw, "fwPort"), Cell(dgvNetFw, "fwCol"));
+                NetFwList();
+            }
+        }
+        #endregion
+    }
+}
