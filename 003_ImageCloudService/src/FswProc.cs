@@ -45,7 +45,7 @@ namespace ImageCloudService
                 Default.ACCESSKEY,
             Default.SECRETKEY,
             
-            conf.BucketName, args.FullPath, path, parentFolder, ref isCloudPath);
+            conf.BucketName, args.FullPath, path, parentFolder, out isCloudPath);
 
             Util.log(val + "..." + isCloudPath);
 
@@ -133,7 +133,7 @@ namespace ImageCloudService
             int val = Commons.Cloud.CloudUtil.uploadFile(
                 Default.ACCESSKEY,
             Default.SECRETKEY,
-            conf.BucketName, args.FullPath, path, parentFolder, ref isCloudPath);
+            conf.BucketName, args.FullPath, path, parentFolder, out isCloudPath);
 
             if (creatting != null)
             {
@@ -255,7 +255,7 @@ namespace ImageCloudService
                 Default.ACCESSKEY,
                 Default.SECRETKEY,
 
-            conf.BucketName,parentFolder,oldpath,path);
+            conf.BucketName,oldpath,path,parentFolder);
 
             if (boolv)
             {
@@ -455,7 +455,7 @@ namespace ImageCloudService
                             result = Commons.Cloud.CloudUtil.uploadFile(
                                 Default.ACCESSKEY,
                             Default.SECRETKEY,
-                            conf.BucketName, fl.FullName, fl.Name, parentf, ref iscloudpath
+                            conf.BucketName, fl.FullName, fl.Name, parentf, out iscloudpath
                             );
                             
                             if (result == 0)
@@ -523,7 +523,7 @@ namespace ImageCloudService
                                 result = Commons.Cloud.CloudUtil.uploadFile(
                                         Default.ACCESSKEY,
                                     Default.SECRETKEY,
-                                    conf.BucketName, fl.FullName, fl.Name, parentf, ref iscloudpath
+                                    conf.BucketName, fl.FullName, fl.Name, parentf, out iscloudpath
                                     );
 
                                 if (result != 0)

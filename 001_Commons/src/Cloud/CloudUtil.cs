@@ -195,6 +195,7 @@ namespace Commons.Cloud
             }
             else
             {
+                status = 1;
                 string desktop = null;
                 try
                 {
