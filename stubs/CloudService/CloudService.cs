@@ -1,0 +1,216 @@
+// Stand-in for the vendor's servers the code calls over HTTP: the cloud-storage API
+// (cloudstorageapi.cdn-storage.example/api/cloudstorage/...), its billing and account endpoints, the buckets'
+// public file URLs (<bucket>.lorsanex.com/<bucket>/<key>) and the update feed (updates.example//update//...).
+// The program reaches it as its http_proxy, so each request line carries the full URL.
+// Buckets are folders under the data folder; the update feed is the update folder beside this program.
+// Billing answers unpaid: only setPaid (a test's own call, or POST /admin/paid sent straight to the port) makes
+// an account paid; storage calls need the keys of a paid account.
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Web;
+using Newtonsoft.Json;
+
+namespace Stubs
+{
+    public class CloudService
+    {
+        static HttpListener listener;
+        static string root;
+        // Paid accounts: orderId, signs, accessKey, secretKey, email, createTime.
+        static readonly List<string[]> paid = new List<string[]>();
+
+        static void Main(string[] args)
+        {
+            int port = int.Parse(args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("CLOUDSERVICE_PORT") ?? "8089");
+            string data = args.Length > 1 ? args[1] : AppDomain.CurrentDomain.BaseDirectory + "data";
+            start(port, data);
+            Console.WriteLine("CloudService on 127.0.0.1:{0}, buckets in {1}", port, data);
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        public static void start(int port, string dataFolder)
+        {
+            root = dataFolder;
+            Directory.CreateDirectory(root);
+            listener = new HttpListener();
+            listener.Prefixes.Add("http://+:" + port + "/");
+            listener.Start();
+            new Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    try { serve(listener.GetContext()); } catch { }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public static void stop()
+        {
+            listener.Close();
+            lock (paid) paid.Clear();
+        }
+
+        public static void setPaid(string orderId, string signs, string accessKey, string secretKey)
+        {
+            lock (paid) paid.Add(new[] { orderId, signs, accessKey, secretKey, "", DateTime.Now.ToString("yyyy-MM-dd") });
+        }
+
+        static string[] account(int field, string value)
+        {
+            lock (paid) return paid.FirstOrDefault(a => a[field] == value);
+        }
+
+        static void serve(HttpListenerContext c)
+        {
+            HttpListenerRequest r = c.Request;
+            int status = 200;
+            string text = null;
+            string file = null;
+            if (!IPAddress.IsLoopback(r.RemoteEndPoint.Address))
+                status = 403;
+            else if (r.RawUrl.StartsWith("/admin/paid"))
+            {
+                NameValueCollection q = HttpUtility.ParseQueryString(r.Url.Query);
+                setPaid(q["orderId"], q["signs"], q["accessKey"], q["secretKey"]);
+                text = "paid";
+            }
+            else
+            {
+                Uri u = new Uri(r.RawUrl);
+                string[] path = u.AbsolutePath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Select(Uri.UnescapeDataString).ToArray();
+                if (u.Host == "cloudstorageapi.cdn-storage.example" && path.Length == 3)
+                {
+                    NameValueCollection p = HttpUtility.ParseQueryString(u.Query);
+                    if (path[2] != "uploadfile")
+                        p = HttpUtility.ParseQueryString(new StreamReader(r.InputStream).ReadToEnd());
+                    try { text = api(path[2], p, r.InputStream); }
+                    catch (Exception ex) { text = result(false, ex.Message); }
+                }
+                else if (u.Host == "updates.example")
+                    file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Join("/", path));
+                else if (u.Host.EndsWith(".lorsanex.com"))
+                    file = Path.Combine(root, string.Join("/", path));
+                if (text == null && (file == null || !File.Exists(file)))
+                    status = 404;
+            }
+            c.Response.StatusCode = status;
+            byte[] body = status != 200 ? new byte[0] : file != null ? File.ReadAllBytes(file) : Encoding.UTF8.GetBytes(text);
+            c.Response.ContentLength64 = body.Length;
+            if (r.HttpMethod != "HEAD")
+                c.Response.OutputStream.Write(body, 0, body.Length);
+            c.Response.Close();
+        }
+
+        static string json(object o)
+        {
+            return JsonConvert.SerializeObject(o);
+        }
+
+        static string result(bool ok, string detail = null)
+        {
+            return json(new { result = ok ? "0" : "1", detail = detail });
+        }
+
+        static string userinfo(string[] a)
+        {
+            if (a == null)
+                return json(new { result = "1", detail = "未支付" });
+            return json(new
+            {
+                result = "0", detail = "",
+                userinfo = new { ip = "127.0.0.1", signs = a[1], quota = "10", accessKey = a[2], secretKey = a[3], createTime = a[5], endTime = DateTime.Parse(a[5]).AddYears(1).ToString("yyyy-MM-dd"), email = a[4], bucketNum = "10" }
+            });
+        }
+
+        static string api(string name, NameValueCollection p, Stream body)
+        {
+            switch (name)
+            {
+                case "userInfo": return userinfo(account(1, p["signs"]));
+                case "processOrder": return userinfo(account(0, p["orderId"]));
+                case "sumPrice":
+                case "WeChatPayment": return json(new { code = "1", info = "未支付", qrcode = new { code = "1", info = "" } });
+                case "updateEmail":
+                    string[] e = account(1, p["signs"]);
+                    if (e != null) e[4] = p["email"];
+                    return json(new { code = e == null ? "1" : "0", info = e == null ? "未支付" : "修改成功" });
+                case "getUserKeys":
+                    string[] k = account(1, p["userName"]);
+                    return k == null ? result(false, "未支付") : json(new { result = "0", detail = "", accessKey = k[2], secretKey = k[3] });
+                case "refreshUrl": return result(true);
+                case "getymbucket": return json(new { result = "false" });
+            }
+            string[] a = account(2, p["accessKey"] ?? p["acccessKey"]);
+            if (a == null || a[3] != p["secretKey"])
+                return result(false, "未支付或密钥错误");
+            string bucket = p["bucketName"] == null ? root : Path.Combine(root, p["bucketName"]);
+            string prefix = p["fileNamePrefix"] == "/" ? "" : p["fileNamePrefix"];
+            switch (name)
+            {
+                case "checkKey":
+                case "sendEmail": return result(true);
+                case "isBucketExit": return result(Directory.Exists(bucket));
+                case "checkBucketAcl": return result(Directory.Exists(bucket), "2");
+                case "getHostString": return result(false);
+                case "createBucketNew":
+                    if (Directory.Exists(bucket)) return result(false, "已存在");
+                    Directory.CreateDirectory(bucket);
+                    return result(true);
+                case "webBackup":
+                    string backup = "backup-" + a[1].ToLower();
+                    Directory.CreateDirectory(Path.Combine(root, backup));
+                    return json(new { result = "0", bucketName = backup });
+                case "createFolder":
+                    Directory.CreateDirectory(Path.Combine(bucket, prefix ?? "", p["folderName"]));
+                    return result(true);
+                case "bucketList":
+                case "fileList":
+                    string dir = name == "bucketList" ? root : Path.Combine(bucket, p["folderName"] ?? "");
+                    string names = string.Concat(Directory.GetDirectories(dir).Select(d => Path.GetFileName(d) + ";"));
+                    return names == "" ? "无文件夹" : names;
+                case "getAllFile":
+                    string folder = Path.Combine(bucket, p["folderName"] ?? "");
+                    if (!Directory.Exists(folder)) return "获取失败";
+                    return string.Join(";", Directory.GetFiles(folder).Select(f => p["folderName"] + "/" + Path.GetFileName(f)));
+                case "getUserQuota":
+                    long used = Directory.GetFiles(root, "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length);
+                    return (used / 1073741824.0).ToString("0.00") + ";10";
+                case "uploadfile":
+                    if (!Directory.Exists(bucket)) return result(false, "空间不存在");
+                    string to = Path.Combine(bucket, p["folder"] == "/" ? "" : p["folder"]);
+                    Directory.CreateDirectory(to);
+                    using (FileStream fs = File.Create(Path.Combine(to, p["fileName"])))
+                        body.CopyTo(fs);
+                    return result(true);
+                case "renamefile":
+                case "renamefloder":
+                    string from = Path.Combine(bucket, prefix, p["oldfileName"]), dest = Path.Combine(bucket, prefix, p["newfileName"]);
+                    if (File.Exists(from)) File.Move(from, dest);
+                    else if (Directory.Exists(from)) Directory.Move(from, dest);
+                    else return result(false, "不存在");
+                    return result(true);
+                case "getFileUrl":
+                    if (!File.Exists(Path.Combine(bucket, p["keyName"]))) return result(false, "不存在");
+                    return json(new { result = "0", url = string.Format("http://{0}.lorsanex.com/{0}/{1}", p["bucketName"], p["keyName"]) });
+                case "deleteFile":
+                    string key = Path.Combine(bucket, p["keyName"]);
+                    if (!File.Exists(key)) return result(false, "不存在");
+                    File.Delete(key);
+                    return result(true);
+                case "deletefloder":
+                case "deletebucket":
+                    string gone = name == "deletebucket" ? bucket : Path.Combine(bucket, prefix, p["floderName"]);
+                    if (!Directory.Exists(gone)) return result(false, "不存在");
+                    Directory.Delete(gone, true);
+                    return result(true);
+            }
+            return result(false, "未知接口");
+        }
+    }
+}
