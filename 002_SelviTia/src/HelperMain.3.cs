@@ -188,6 +188,26 @@ namespace SelviTia
             }
         }
 
+        private void IISJK_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Form f = new Form();
+                f.Text = "IIS监控";
+                f.Size = new System.Drawing.Size(900, 400);
+                DataGridView grid = new DataGridView();
+                grid.Dock = DockStyle.Fill;
+                grid.ReadOnly = true;
+                grid.DataSource = hc.GetIISJKList();
+                f.Controls.Add(grid);
+                f.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("无法读取IIS性能计数器：" + ex.Message);
+            }
+        }
+
         private void FTPMana_Click(object sender, EventArgs e)
         {
             int type = hc.FTPType();
@@ -333,9 +353,84 @@ namespace SelviTia
             }
             else if (col == "isOpen")
             {
-                MessageBox.Show(hc.setImageCloud(Cell(dataGridView5, "sid")));
+                ToggleImageCloud(Cell(dataGridView5, "sid"));
                 SiteList();
             }
+        }
+
+        /// <summary>
+        /// 开启或关闭站点的图片云加速（backup.xml的isicc、iccs、bucekt），再重启加速服务
+        /// </summary>
+        private void ToggleImageCloud(string sid)
+        {
+            string[] b = Binding();
+            using (BackupXml x = new BackupXml(Application.StartupPath + "\\backup.xml"))
+            {
+                WebSiteInfo filter = new WebSiteInfo();
+                filter.sid = sid;
+                foreach (WebSiteInfo w in x.getWebSite(filter))
+                {
+                    if (w.isicc == "1")
+                    {
+                        w.isicc = "0";
+                        w.iccs = "";
+                    }
+                    else
+                    {
+                        if (hc.readcloud() != "0" || !hc.IsMaturity())
+                        {
+                            MessageBox.Show("云存储尚未开通或已到期，请先配置云存储。");
+                            return;
+                        }
+                        if (string.IsNullOrEmpty(w.bucekt))
+                        {
+                            string[] r = CloudUtil.randomNameWithCreate(b[2], b[3], w.dns, w.siteName).Split('|');
+                            if (r[0] != "1")
+                            {
+                                MessageBox.Show(r[1]);
+                                return;
+                            }
+                            w.bucekt = r[1];
+                        }
+                        w.isicc = "1";
+                        w.iccs = "同步中";
+                    }
+                    x.WriteWebSite(w);
+                }
+                x.save();
+            }
+            hc.initImageCloudService();
+        }
+
+        /// <summary>
+        /// 重新上传图片加速失败的文件（waitUpload.txt：bucket,fullPath,name,parentFolder），成功的从列表去掉
+        /// </summary>
+        private void llbrefresh_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            string file = Application.StartupPath + "\\waitUpload.txt";
+            string[] b = Binding();
+            if (!File.Exists(file) || b.Length < 4)
+            {
+                MessageBox.Show("没有需要刷新的图片。");
+                return;
+            }
+            List<string> left = new List<string>();
+            int done = 0;
+            foreach (string line in File.ReadAllLines(file, System.Text.Encoding.Default))
+            {
+                string[] v = line.Split(',');
+                string param;
+                if (v.Length < 4 || !File.Exists(v[1]) || CloudUtil.uploadFile(b[2], b[3], v[0], v[1], v[2], v[3], out param) == 0)
+                {
+                    done++;
+                }
+                else
+                {
+                    left.Add(line);
+                }
+            }
+            File.WriteAllLines(file, left.ToArray(), System.Text.Encoding.Default);
+            MessageBox.Show("已刷新" + done + "个，失败" + left.Count + "个。");
         }
 
         private void dataGridView5_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -1177,6 +1177,40 @@ namespace SelviTia.Helper
         }
 
         /// <summary>
+        /// IIS监控：每个站点的Web Service性能计数器，按站点名排序
+        /// </summary>
+        public List<IISJKList> GetIISJKList()
+        {
+            List<IISJKList> list = new List<IISJKList>();
+            using (ServerManager sm = new ServerManager())
+            {
+                foreach (ConfigurationElement site in sm.GetApplicationHostConfiguration().GetSection("system.applicationHost/sites").GetCollection())
+                {
+                    string name = (string)site["name"];
+                    Func<string, string> counter = n => new System.Diagnostics.PerformanceCounter("Web Service", n, name, true).NextValue().ToString();
+                    IISJKList jk = new IISJKList();
+                    jk.iisNum = list.Count + 1;
+                    jk.siteName = name;
+                    jk.dqNum = counter("Current Connections");
+                    jk.maxNum = counter("Maximum Connections");
+                    jk.webSent = counter("Bytes Sent/sec");
+                    jk.webReceived = counter("Bytes Received/sec");
+                    jk.webTotal = counter("Bytes Total/sec");
+                    jk.tGet = counter("Total Get Requests");
+                    jk.tPost = counter("Total Post Requests");
+                    jk.filesSent = counter("Total Files Sent");
+                    jk.filesReceived = counter("Total Files Received");
+                    jk.filesTransferred = counter("Total Files Transferred");
+                    jk.notFoundErrors = counter("Total Not Found Errors");
+                    jk.sUptime = counter("Service Uptime");
+                    list.Add(jk);
+                }
+            }
+            list.Sort(c);
+            return list;
+        }
+
+        /// <summary>
         /// 用来排序的方法，以名字正序排序
         /// </summary>
         static Comparison<IISJKList> c = delegate (IISJKList i1, IISJKList i2)
