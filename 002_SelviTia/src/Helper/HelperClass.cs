@@ -1271,13 +1271,7 @@ namespace SelviTia.Helper
 						appendapachexml(sv[0], sv[3] == "" ? "localhost:" + sv[2] : sv[3], sv[2], sv[1], "", pl == null ? "" : pl.ftpPwd, null, "nginxpro.xml");
 					}
 				}
-				foreach (ProjectList pl in xmllist)
-				{
-					if (!filelist.Contains(pl.proName))
-					{
-						DelnginxXml(pl.proName);
-					}
-				}
+				xmllist.FindAll(pl => !filelist.Contains(pl.proName)).ForEach(pl => DelnginxXml(pl.proName));
 				return "同步成功";
 			}
 			catch (Exception ex)
@@ -1351,13 +1345,7 @@ namespace SelviTia.Helper
 						appendapachexml(name, "localhost:" + port, port, root + "webapps\\" + name, "", "", null, "tomcatpro.xml");
 					}
 				}
-				foreach (ProjectList pl in xmllist)
-				{
-					if (!names.Contains(pl.proName))
-					{
-						DeltomcatXml(pl.proName);
-					}
-				}
+				xmllist.FindAll(pl => !names.Contains(pl.proName)).ForEach(pl => DeltomcatXml(pl.proName));
 				return "同步成功";
 			}
 			catch (Exception ex)
