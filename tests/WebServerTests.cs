@@ -1,0 +1,160 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using SelviTia;
+using SelviTia.Helper;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Apache, Nginx and Tomcat site management on install folders made here (the forms' dialogs through their handlers).
+    /// </summary>
+    public class WebServerTests
+    {
+        HelperClass hc = new HelperClass();
+
+        static object Member(object form, string name)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null)
+                {
+                    return f.GetValue(form);
+                }
+            }
+            return null;
+        }
+
+        static void Click(Form form, string handler, params string[] fieldsAndTexts)
+        {
+            for (int i = 0; i < fieldsAndTexts.Length; i += 2)
+            {
+                ((Control)Member(form, fieldsAndTexts[i])).Text = fieldsAndTexts[i + 1];
+            }
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (m != null)
+                {
+                    m.Invoke(form, new object[] { null, EventArgs.Empty });
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// An install folder with the given files (ROOT in a text is the folder), deleted with the panel's list file.
+        /// </summary>
+        sealed class Install : IDisposable
+        {
+            public string Root = Path.Combine(Path.GetTempPath(), "selvitia-web-" + Guid.NewGuid().ToString("N")) + "/";
+            string list;
+
+            public Install(string list, params string[] filesAndTexts)
+            {
+                this.list = Application.StartupPath + "\\" + list;
+                File.Delete(this.list);
+                for (int i = 0; i < filesAndTexts.Length; i += 2)
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(Root + filesAndTexts[i]));
+                    File.WriteAllText(Root + filesAndTexts[i], filesAndTexts[i + 1].Replace("ROOT", Root));
+                }
+            }
+
+            public void Dispose()
+            {
+                Directory.Delete(Root, true);
+                File.Delete(list);
+            }
+        }
+
+        [Fact]
+        public void ApacheSiteIsAddedAndANamePresentOrAPortUsedIsRefused()
+        {
+            using (Install install = new Install("apachepro.xml", "conf/httpd.conf", "Listen 80\r\nDocumentRoot \"ROOThtdocs\"\r\nInclude conf/vhosts.conf\r\n", "conf/vhosts.conf", "", "htdocs/old/index.html", ""))
+            {
+                string root = install.Root;
+                Assert.Equal("old", Assert.Single(hc.GetApachesiteList(root)).proName);
+                Click(new NewAddSite(0, root, "Apache"), "btnOK_Click", "txtname", "s1", "txtport", "8081", "txtdns", "a.test\r\nb.test");
+                string vhosts = File.ReadAllText(root + "conf/vhosts.conf");
+                Assert.Contains("Listen 8081 ", vhosts);
+                Assert.Contains("ServerAlias a.test b.test", vhosts);
+                Assert.True(Directory.Exists(root + "htdocs/s1"));
+                SelviTia.ListClass.ProjectList site = hc.GetApachesiteList(root).Find(p => p.proName == "s1");
+                Assert.Equal("8081", site.proPort);
+                Assert.Equal("a.test,b.test", site.proDns);
+
+                NewAddSite again = new NewAddSite(0, root, "Apache");
+                Click(again, "btnOK_Click", "txtname", "s1");
+                Assert.Equal("站点名称已存在", ((Label)Member(again, "lbmsg")).Text);
+                ModApachePort port = new ModApachePort(root, "Apache");
+                Click(port, "btnOK_Click", "txtnewport", "8081");
+                Assert.Contains("已被使用", ((Label)Member(port, "label2")).Text);
+                Assert.Equal("80", hc.selectconfport(root));
+                Assert.Equal(vhosts, File.ReadAllText(root + "conf/vhosts.conf"));
+            }
+        }
+
+        [Fact]
+        public void NginxSiteIsAddedSyncedDeletedAndItsPortChanged()
+        {
+            using (Install install = new Install("nginxpro.xml", "conf/nginx.conf", "http {\n    server {\n        listen       80;\n        location / {\n            root   ROOThtml;\n        }\n    }\n    include vhosts.conf;\n}\n", "conf/vhosts.conf", "", "html/index.html", ""))
+            {
+                string ng = install.Root.TrimEnd('/');
+                string root = install.Root;
+                Assert.Empty(hc.GetNginxsiteList(ng));
+                Click(new NewAddSite(1, ng, ""), "btnOK_Click", "txtname", "s1", "txtport", "8082", "txtdns", "n.test");
+                string[] site = Assert.Single(hc.nginxservers(ng));
+                Assert.Equal(new[] { "s1", root + "html/s1", "8082", "n.test" }, new[] { site[0], site[1].Replace('\\', '/'), site[2], site[3] });
+                Assert.True(Directory.Exists(root + "html/s1"));
+                Assert.Equal("n.test", Assert.Single(hc.GetNginxsiteList(ng)).proDns);
+
+                // Sync follows the site folders: s1's folder gone, s2's new.
+                Directory.Delete(root + "html/s1");
+                Directory.CreateDirectory(root + "html/s2");
+                Assert.Equal("同步成功", hc.syncnginxxml(hc.nginxroot(ng), ng));
+                Assert.Equal("s2", Assert.Single(hc.nginxservers(ng))[0]);
+                Assert.Equal("localhost:80", Assert.Single(hc.GetNginxsiteList(ng)).proDns);
+                hc.removenginxnode(ng, "s2");
+                Assert.Empty(hc.nginxservers(ng));
+
+                Assert.True(hc.modport(1, ng, "8088"));
+                Assert.Equal("8088", hc.selectnginxport(ng));
+                Assert.Contains("        listen       8088;", File.ReadAllText(root + "conf/nginx.conf"));
+            }
+        }
+
+        [Fact]
+        public void TomcatWarIsAddedModifiedAndSyncFollowsWebapps()
+        {
+            using (Install install = new Install("tomcatpro.xml", "conf/server.xml", "<Server port=\"8005\">\n  <Service name=\"Catalina\">\n    <Connector port=\"8009\" protocol=\"AJP/1.3\" />\n    <Connector port=\"8080\" protocol=\"HTTP/1.1\" />\n  </Service>\n</Server>\n", "webapps/ROOT/index.jsp", "", "upload/app.war", "war"))
+            {
+                string root = install.Root;
+                hc.settomcatxml(root);
+                Assert.Equal("ROOT", Assert.Single(hc.GetProjectList()).proName);
+                AddWarForm add = new AddWarForm(root + "webapps\\");
+                Click(add, "btnOK_Click", "txtwar", root + "upload/app.war");
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+                Assert.Equal("war", File.ReadAllText(root + "webapps/app.war"));
+                Assert.Equal("localhost:8080", hc.GetProjectList().Find(p => p.proName == "app").proDns);
+                AddWarForm mod = new AddWarForm("app", "localhost:8080", root + "webapps\\app.war");
+                Click(mod, "btnOK_Click", "txtdns", "t.test");
+                Assert.Equal("t.test", hc.GetProjectList().Find(p => p.proName == "app").proDns);
+
+                // Sync adds what webapps holds and drops what it lost.
+                File.Delete(root + "webapps/app.war");
+                Directory.CreateDirectory(root + "webapps/shop");
+                Assert.Equal("同步成功", hc.synctomcatxml(root));
+                Assert.Equal(new[] { "ROOT", "shop" }, hc.GetProjectList().ConvertAll(p => p.proName).ToArray());
+
+                Assert.True(hc.PortUsed(2, root, "8009"));
+                Assert.True(hc.modport(2, root, "8090"));
+                Assert.Equal("8090", hc.selecttomcatport(root));
+                Assert.Contains("<Connector port=\"8009\" protocol=\"AJP/1.3\" />", File.ReadAllText(root + "conf/server.xml"));
+            }
+        }
+    }
+}
