@@ -13,6 +13,8 @@ using System.Xml;
 namespace System.DirectoryServices {
   public class DirectoryEntry : IDisposable {
     const string UsersFile = "/var/lib/selvitia-stubs/users.xml";
+    // A missing applicationHost.config reads as IIS with no pools and no sites, as the IIS configuration stand-in has it.
+    const string EmptyIis = "<configuration><system.applicationHost><applicationPools /><sites /></system.applicationHost><system.webServer /></configuration>";
     static readonly string IisFile = Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\inetsrv\\config\\applicationHost.config";
 
     internal XmlElement node;
@@ -44,13 +46,13 @@ namespace System.DirectoryServices {
         SchemaClassName = "Computer";
       } else if (path.StartsWith("IIS://localhost/W3SVC/", StringComparison.OrdinalIgnoreCase) && p.Length == 5) {
         file = IisFile;
-        XmlElement root = Load(null);
+        XmlElement root = Load(EmptyIis);
         node = p[4].Equals("INFO", StringComparison.OrdinalIgnoreCase) ? Load(root.OwnerDocument, "<info MajorIISVersionNumber=\"10\"/>")
           : p[4].Equals("AppPools", StringComparison.OrdinalIgnoreCase) ? (XmlElement)root.SelectSingleNode("system.applicationHost/applicationPools")
           : (XmlElement)root.SelectSingleNode("system.applicationHost/sites/site[@id='" + int.Parse(p[4]) + "']");
       } else if (path.StartsWith("IIS://localhost/MSFTPSVC/", StringComparison.OrdinalIgnoreCase) && p.Length == 6 && p[5] == "Root") {
         file = IisFile;
-        node = (XmlElement)Load(null).SelectSingleNode("system.applicationHost/sites/site[@id='" + int.Parse(p[4]) + "' and bindings/binding/@protocol='ftp']/application[@path='/']");
+        node = (XmlElement)Load(EmptyIis).SelectSingleNode("system.applicationHost/sites/site[@id='" + int.Parse(p[4]) + "' and bindings/binding/@protocol='ftp']/application[@path='/']");
       }
       if (node == null) {
         throw new COMException("Unknown error (0x80005000)", unchecked((int)0x80005000));
@@ -58,10 +60,10 @@ namespace System.DirectoryServices {
       Name = p[p.Length - 1];
     }
 
-    // The file's root element, read anew; a users file that is missing starts with the machine's built-in groups.
+    // The file's root element, read anew; a missing file is the given empty one (users: the machine's built-in groups).
     XmlElement Load(string empty) {
       XmlDocument doc = new XmlDocument();
-      if (File.Exists(file) || empty == null) {
+      if (File.Exists(file)) {
         using (FileStream s = File.OpenRead(file)) {
           doc.Load(s);
         }

@@ -72,12 +72,12 @@ static class Cmd {
           }
           return 0;
         case "copy":
-          List<string> files = a.Skip(1).Where(s => !s.StartsWith("/")).Select(Unix).ToList();
+          List<string> files = a.Skip(1).Where(s => !Switch(s)).Select(Unix).ToList();
           File.Copy(files[0], Directory.Exists(files[1]) ? Path.Combine(files[1], Path.GetFileName(files[0])) : files[1], true);
           Console.WriteLine("        1 file(s) copied.");
           return 0;
         case "del":
-          foreach (string f in a.Skip(1).Where(s => !s.StartsWith("/"))) {
+          foreach (string f in a.Skip(1).Where(s => !Switch(s))) {
             File.Delete(Unix(f));
           }
           return 0;
@@ -104,6 +104,11 @@ static class Cmd {
     Process sh = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"" + Unix(line).Replace("\"", "\\\"") + "\"") { UseShellExecute = false });
     sh.WaitForExit();
     return sh.ExitCode;
+  }
+
+  // A switch such as /Y or /Q, not a path (paths here start with / too).
+  static bool Switch(string s) {
+    return Regex.IsMatch(s, "^/-?[A-Za-z]$");
   }
 
   static string Unix(string path) {
