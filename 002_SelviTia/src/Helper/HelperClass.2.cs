@@ -643,10 +643,13 @@ namespace SelviTia.Helper
                 using (Process p = new Process())
                 {
                     p.StartInfo.FileName = "cmd.exe";
-                    p.StartInfo.Arguments = "/c " + command;
                     p.StartInfo.UseShellExecute = false;
+                    p.StartInfo.RedirectStandardInput = true;
                     p.StartInfo.CreateNoWindow = true;
                     p.Start();
+                    // The line goes in as typed (as StartCmd does): as an argument Mono's parsing drops its backslashes.
+                    p.StandardInput.WriteLine(command);
+                    p.StandardInput.WriteLine("exit");
                     p.WaitForExit();
                 }
             }
