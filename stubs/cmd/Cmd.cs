@@ -84,6 +84,7 @@ static class Cmd {
         case "start":
           bool wait = a[1].Equals("/WAIT", StringComparison.OrdinalIgnoreCase);
           string program = Unix(a[wait ? 2 : 1]);
+          program = program.Contains("/") ? Path.GetFullPath(program) : program; // a relative path is taken from the current folder, as cmd does
           Process started = Process.Start(new ProcessStartInfo(program, string.Join(" ", quoted.Skip(wait ? 3 : 2))) { UseShellExecute = false });
           if (wait) {
             started.WaitForExit();

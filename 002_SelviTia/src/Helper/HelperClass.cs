@@ -1285,7 +1285,7 @@ namespace SelviTia.Helper
 		/// </summary>
 		public void restartNginx(string ngDir)
 		{
-			string exe = ngDir + "\\nginx.exe -p " + ngDir + "\\";
+			string exe = ngDir + "\\nginx.exe -p " + ngDir.Replace("\\", "/") + "/";
 			Cmd(new string[] { "start /WAIT " + exe + " -s stop", "start " + exe });
 		}
 		#endregion
