@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Net;
+using Microsoft.Win32;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -154,6 +157,43 @@ namespace Tests
                 Assert.True(hc.modport(2, root, "8090"));
                 Assert.Equal("8090", hc.selecttomcatport(root));
                 Assert.Contains("<Connector port=\"8009\" protocol=\"AJP/1.3\" />", File.ReadAllText(root + "conf/server.xml"));
+            }
+        }
+    
+        [Fact]
+        public void InstallerOffersWhatIsMissingAndDownloadsThroughTheCloudStandIn()
+        {
+            // Tomcat8 is a service (stubs/setup registers it; made here when missing), no JRE is installed.
+            string service = @"SYSTEM\CurrentControlSet\Services\Tomcat8";
+            bool made = Registry.LocalMachine.OpenSubKey(service) == null;
+            Registry.LocalMachine.CreateSubKey(service).Close();
+            string soft = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "soft/most/web/");
+            string got = Application.StartupPath + "/SoftMgr/jre187-x64.exe";
+            Directory.CreateDirectory(soft);
+            File.WriteAllText(soft + "jre187-x64.exe", "jre installer");
+            int port = new Random().Next(20000, 40000);
+            Stubs.CloudService.start(port, Path.GetTempPath() + "selvitia-web-cloud");
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
+            HelperClass.MirrorIP = "127.0.0.1";
+            try
+            {
+                JdkAndTomcatInstall form = new JdkAndTomcatInstall();
+                Assert.False(((CheckBox)Member(form, "tomcat8")).Enabled);
+                Assert.True(((CheckBox)Member(form, "jre8")).Enabled);
+                // The mirror (MirrorIP:8888) does not answer; the download comes through the proxy, the cloud stand-in.
+                form.Install64(new List<string> { "jre187" });
+                Assert.Equal("安装完成", ((Label)Member(form, "lbmsg")).Text);
+                Assert.Equal("jre installer", File.ReadAllText(got));
+            }
+            finally
+            {
+                Stubs.CloudService.stop();
+                Directory.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "soft"), true);
+                File.Delete(got);
+                if (made)
+                {
+                    Registry.LocalMachine.DeleteSubKey(service);
+                }
             }
         }
     }

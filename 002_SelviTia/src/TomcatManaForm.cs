@@ -411,6 +411,15 @@ namespace SelviTia
             this.btnUninstall = new System.Windows.Forms.Button();
             this.btninstall = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgwProjectList)).BeginInit();
+            // The columns join the grid before their link colours are set (Mono's link column needs its grid for that).
+            this.dgwProjectList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.proNum,
+            this.proName,
+            this.proDns,
+            this.btnbak,
+            this.btnre,
+            this.btnmod,
+            this.btndel});
             this.SuspendLayout();
             // 
             // btnsync
@@ -556,14 +565,6 @@ namespace SelviTia
             dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgwProjectList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle6;
             this.dgwProjectList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgwProjectList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.proNum,
-            this.proName,
-            this.proDns,
-            this.btnbak,
-            this.btnre,
-            this.btnmod,
-            this.btndel});
             this.dgwProjectList.Location = new System.Drawing.Point(19, 24);
             this.dgwProjectList.MultiSelect = false;
             this.dgwProjectList.Name = "dgwProjectList";

@@ -1,6 +1,7 @@
 // Stand-in for the vendor's servers the code calls over HTTP: the cloud-storage API
 // (cloudstorageapi.cdn-storage.example/api/cloudstorage/...), its billing and account endpoints, the buckets'
-// public file URLs (<bucket>.lorsanex.com/<bucket>/<key>) and the update feed (updates.example//update//...).
+// public file URLs (<bucket>.lorsanex.com/<bucket>/<key>), the update feed (updates.example//update//...) and the
+// software downloads (downloads.example/..., from the soft folder beside this program: what it holds, else 404).
 // The program reaches it as its http_proxy, so each request line carries the full URL.
 // Buckets are folders under the data folder; the update feed is the update folder beside this program.
 // Billing answers unpaid: only setPaid (a test's own call, or POST /admin/paid sent straight to the port) makes
@@ -94,6 +95,8 @@ namespace Stubs
                 }
                 else if (u.Host == "updates.example")
                     file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Join("/", path));
+                else if (u.Host == "downloads.example")
+                    file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "soft", string.Join("/", path));
                 else if (u.Host.EndsWith(".lorsanex.com"))
                     file = Path.Combine(root, string.Join("/", path));
                 if (text == null && (file == null || !File.Exists(file)))
