@@ -59,6 +59,7 @@ namespace Tests
             finally
             {
                 Thread.Sleep(1000);
+                Program.rules.Dispose();
                 Stubs.CloudService.stop();
                 Directory.Delete(dir, true);
             }

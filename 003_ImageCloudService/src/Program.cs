@@ -10,7 +10,7 @@ namespace ImageCloudService
     {
         static void Main(string[] args)
         {
-            List<FileSystemWatcher> watchers;
+            List<FileSystemWatcher> watchers = null;
             try
             {
                 watchers = start();
@@ -18,11 +18,12 @@ namespace ImageCloudService
             catch (Exception ex)
             {
                 Util.log("启动失败：" + ex.Message);
-                return;
             }
             Thread.Sleep(Timeout.Infinite);
             GC.KeepAlive(watchers);
         }
+
+        public static Timer rules;
 
         /// <summary>
         /// Watches the folder of each site of backup.xml with image acceleration on (WebSite@isicc "1", bucket in
@@ -30,6 +31,9 @@ namespace ImageCloudService
         /// </summary>
         public static List<FileSystemWatcher> start()
         {
+            // The backup rules of backrule.xml: each minute, the rules whose time has come (also without a cloud binding).
+            rules?.Dispose();
+            rules = new Timer(o => new SelviTia.Helper.HelperClass().RunDueRules(DateTime.Now).ForEach(Util.log), null, 0, 60000);
             Default.readBind();
             List<FileSystemWatcher> watchers = new List<FileSystemWatcher>();
             foreach (Commons.Backup.WebSiteInfo w in new Commons.Backup.BackupXml(Default.BASEPATH + "backup.xml").getAllWebSite())

@@ -3,7 +3,7 @@
 // public file URLs (<bucket>.lorsanex.com/<bucket>/<key>) and the update feed (updates.example//update//...).
 // The program reaches it as its http_proxy, so each request line carries the full URL.
 // Buckets are folders under the data folder; the update feed is the update folder beside this program.
-// Billing answers unpaid: only setPaid (a test's own call, or POST /admin/paid sent straight to the port) makes
+// Billing prices orders and hands out payment codes, but answers unpaid: only setPaid (a test's own call, or POST /admin/paid sent straight to the port) makes
 // an account paid; storage calls need the keys of a paid account.
 using System;
 using System.Collections.Generic;
@@ -56,9 +56,15 @@ namespace Stubs
             lock (paid) paid.Clear();
         }
 
-        public static void setPaid(string orderId, string signs, string accessKey, string secretKey)
+        public static void setPaid(string orderId, string signs, string accessKey, string secretKey, DateTime? created = null)
         {
-            lock (paid) paid.Add(new[] { orderId, signs, accessKey, secretKey, "", DateTime.Now.ToString("yyyy-MM-dd") });
+            lock (paid) paid.Add(new[] { orderId, signs, accessKey, secretKey, "", (created ?? DateTime.Now).ToString("yyyy-MM-dd") });
+        }
+
+        // 10 yuan a GB a year.
+        static int price(NameValueCollection p)
+        {
+            return int.Parse(p["space"]) * int.Parse(p["year"]) * 10;
         }
 
         static string[] account(int field, string value)
@@ -134,8 +140,11 @@ namespace Stubs
             {
                 case "userInfo": return userinfo(account(1, p["signs"]));
                 case "processOrder": return userinfo(account(0, p["orderId"]));
-                case "sumPrice":
-                case "WeChatPayment": return json(new { code = "1", info = "未支付", qrcode = new { code = "1", info = "" } });
+                case "sumPrice": return json(new { code = "0", info = price(p).ToString() });
+                case "WeChatPayment":
+                    // A new order, unpaid until setPaid names it.
+                    string order = "o" + DateTime.Now.Ticks;
+                    return json(new { code = "0", info = order, qrcode = new { code = "0", info = "weixin://wxpay/bizpayurl?pr=" + order + "&fee=" + price(p) } });
                 case "updateEmail":
                     string[] e = account(1, p["signs"]);
                     if (e != null) e[4] = p["email"];

@@ -848,7 +848,7 @@ namespace Commons.Backup
         #region Log
         public static void log(string message)
         {
-            Monitor.Enter(AppDomain.CurrentDomain.BaseDirectory + "log");
+            Monitor.Enter(string.Intern(AppDomain.CurrentDomain.BaseDirectory + "log"));
             try
             {
                 // One file per day under the log folder beside the program, named yyyy-MM-dd.log.
@@ -865,7 +865,7 @@ namespace Commons.Backup
             }
             finally
             {
-                Monitor.Exit(AppDomain.CurrentDomain.BaseDirectory + "log");
+                Monitor.Exit(string.Intern(AppDomain.CurrentDomain.BaseDirectory + "log"));
             }
         }
         #endregion
@@ -1138,6 +1138,19 @@ namespace Commons.Backup
         }
 
 
+
+        //移除规则中一个站点的备份目标
+        public void delRuleTarget(string sitename, string backfre)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Application.StartupPath + "\\backrule.xml");
+            XmlNode node = doc.SelectSingleNode("//backrule/rules[@backfre='" + backfre + "']/target[@sitename='" + sitename + "']");
+            if (node != null)
+            {
+                node.ParentNode.RemoveChild(node);
+                doc.Save(Application.StartupPath + "\\backrule.xml");
+            }
+        }
 
         //转换星期几
         public string ToChineseWeekday(string weekName)

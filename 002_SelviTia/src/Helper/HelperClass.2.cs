@@ -10,6 +10,7 @@ using System.ServiceProcess;
 using Commons;
 using System.Xml;
 using System.Collections;
+using System.Collections.Generic;
 using SelviTia.Helper;
 
 namespace SelviTia.Helper
@@ -1061,11 +1062,61 @@ namespace SelviTia.Helper
         }
 
         /// <summary>
+        /// 保存云存储绑定信息（readBind读取的bind.txt）
+        /// </summary>
+        public void saveBind(string orderId, string signs, string accessKey, string secretKey)
+        {
+            File.WriteAllText(Application.StartupPath + "\\bind.txt", string.Join(";", orderId, signs, accessKey, secretKey));
+        }
+
+        /// <summary>
+        /// 云存储空间管理页的参数："已用 / 总大小 GB;空间数 / 最大空间数  个"，未开通时为空
+        /// </summary>
+        public string readcloudPara()
+        {
+            Commons.Cloud.DealResultObject info = getCloudAccount(readBind());
+            if (info == null || info.result != "0")
+            {
+                return "";
+            }
+            string used = Commons.Cloud.CloudUtil.getUserQuota(info.userinfo.accessKey, info.userinfo.secretKey).Split(';')[0];
+            return string.Format("{0} / {1} GB;{2} / {3}  个", used, info.userinfo.quota, GetSpaceList().Count, info.userinfo.bucketNum);
+        }
+
+        /// <summary>
+        /// 云存储的空间（bucket）列表；是否使用：有站点的图片加速用它
+        /// </summary>
+        public List<ListClass.SpaceList> GetSpaceList()
+        {
+            List<ListClass.SpaceList> list = new List<ListClass.SpaceList>();
+            string[] binding = readBind().Split(';');
+            if (binding.Length < 4)
+            {
+                return list;
+            }
+            string buckets = Commons.Cloud.CloudUtil.getBucketList(binding[2], binding[3]);
+            if (string.IsNullOrEmpty(buckets) || buckets.Contains("无文件夹"))
+            {
+                return list;
+            }
+            List<Commons.Backup.WebSiteInfo> sites = new Commons.Backup.BackupXml(Application.StartupPath + "\\backup.xml").getAllWebSite();
+            foreach (string name in buckets.TrimEnd(';').Split(';'))
+            {
+                ListClass.SpaceList space = new ListClass.SpaceList();
+                space.spaceNum = (list.Count + 1).ToString();
+                space.spaceName = name;
+                space.spaceState = sites.Exists(w => w.bucekt == name) ? "是" : "否";
+                list.Add(space);
+            }
+            return list;
+        }
+
+        /// <summary>
         /// 云存储是否开通："0" 已开通（账户服务返回 result 0）
         /// </summary>
         public string readcloud()
         {
-            Commons.Cloud.DealResultObject info = getCloudAccount();
+            Commons.Cloud.DealResultObject info = getCloudAccount(readBind());
             return info != null && info.result == "0" ? "0" : "1";
         }
 
@@ -1074,19 +1125,19 @@ namespace SelviTia.Helper
         /// </summary>
         public bool IsMaturity()
         {
-            Commons.Cloud.DealResultObject info = getCloudAccount();
+            Commons.Cloud.DealResultObject info = getCloudAccount(readBind());
             DateTime end;
             return info != null && info.result == "0" && DateTime.TryParse(info.userinfo.endTime, out end) && end > DateTime.Now;
         }
 
         /// <summary>
-        /// 按绑定信息向账户服务查询账户（没有signs时按订单号），失败为null
+        /// 按绑定信息（orderId;signs…）向账户服务查询账户（没有signs时按订单号），失败为null
         /// </summary>
-        private Commons.Cloud.DealResultObject getCloudAccount()
+        public Commons.Cloud.DealResultObject getCloudAccount(string bind)
         {
             try
             {
-                string[] arr = readBind().Split(';');
+                string[] arr = bind.Split(';');
                 if (arr.Length < 2)
                 {
                     return null;

@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Windows.Forms;
+using Commons.Cloud;
+using SelviTia;
+using SelviTia.Helper;
+using Xunit;
+
+namespace Tests
+{
+    public class CloudAccountTests
+    {
+        HelperClass hc = new HelperClass();
+        string bind = Application.StartupPath + "\\bind.txt";
+        string data = Path.Combine(Path.GetTempPath(), "cloud-" + Guid.NewGuid().ToString("N"));
+
+        internal static T Find<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        internal static void Click(Form f, string button)
+        {
+            Find<Button>(f, button).PerformClick();
+        }
+
+        void Cloud(Action test)
+        {
+            File.Delete(bind);
+            int port = new Random().Next(20000, 40000);
+            Stubs.CloudService.start(port, data);
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
+            try
+            {
+                test();
+            }
+            finally
+            {
+                Stubs.CloudService.stop();
+                File.Delete(bind);
+                Directory.Delete(data, true);
+            }
+        }
+
+        [Fact]
+        public void BuyActivateAndChangeEmailThroughTheDialogs()
+        {
+            Cloud(() =>
+            {
+                using (StorageSpace s = new StorageSpace())
+                {
+                    s.Show();
+                    Assert.True(Find<Panel>(s, "panel2").Visible);
+                }
+                string order;
+                using (Parameter p = new Parameter("open"))
+                {
+                    p.Show();
+                    Find<ComboBox>(p, "cmbspace").SelectedIndex = 1;
+                    Assert.Equal("200 元", Find<Label>(p, "labprice").Text);
+                    Click(p, "btnpay");
+                    string code = Find<TextBox>(p, "txtqrcode").Text;
+                    Assert.StartsWith("weixin://wxpay/bizpayurl?pr=o", code);
+                    Click(p, "btncheck");
+                    Assert.Equal("尚未支付", Find<Label>(p, "labmsg").Text);
+                    Assert.False(File.Exists(bind));
+                    // Paid by this test's own call: the order check saves the binding.
+                    order = code.Substring(code.IndexOf("pr=") + 3).Split('&')[0];
+                    Stubs.CloudService.setPaid(order, "s1", "ak", "sk");
+                    Click(p, "btncheck");
+                    Assert.Equal(order + ";s1;ak;sk", File.ReadAllText(bind));
+                }
+                Assert.Equal("0", hc.readcloud());
+                Assert.True(hc.IsMaturity());
+                Assert.True(CloudUtil.createBucket("ak", "sk", "bkt"));
+                Assert.Equal("bkt", hc.GetSpaceList().Find(x => x.spaceState == "否").spaceName);
+                Assert.Equal("0.00 / 10 GB;1 / 10  个", hc.readcloudPara());
+                using (StorageSpace s = new StorageSpace())
+                {
+                    s.Show();
+                    Assert.True(Find<Panel>(s, "panel1").Visible);
+                    Assert.Equal("0.00 / 10 GB", Find<Label>(s, "labspace").Text);
+                    Assert.Equal(DateTime.Now.AddYears(1).ToString("yyyy-MM-dd"), Find<Label>(s, "endtime").Text);
+                }
+                ModEmail m = new ModEmail("s1");
+                m.Show();
+                m.SetValues("me@example.com");
+                Click(m, "btnOK");
+                Assert.False(m.Visible);
+                Assert.Equal("me@example.com", hc.getCloudAccount(";s1").userinfo.email);
+                // After a reinstall: unknown signs are refused, the account's signs bind it again.
+                File.Delete(bind);
+                using (Activation a = new Activation())
+                {
+                    a.Show();
+                    a.SetValues("nobody");
+                    Click(a, "btnOK");
+                    Assert.True(a.Visible);
+                    Assert.False(File.Exists(bind));
+                    a.SetValues("s1");
+                    Click(a, "btnOK");
+                    Assert.Equal(";s1;ak;sk", File.ReadAllText(bind));
+                }
+            });
+        }
+
+        [Fact]
+        public void CloudGateNeedsPaidAccountBeforeItsEnd()
+        {
+            Cloud(() =>
+            {
+                hc.saveBind("o9", "s9", "k9", "x9");
+                Assert.Equal("1", hc.readcloud());
+                Assert.False(hc.IsMaturity());
+                Assert.Equal("", hc.readcloudPara());
+                Stubs.CloudService.setPaid("o9", "s9", "k9", "x9", DateTime.Now.AddYears(-2));
+                Assert.Equal("0", hc.readcloud());
+                Assert.False(hc.IsMaturity());
+            });
+        }
+    }
+}
