@@ -1331,6 +1331,129 @@ namespace SelviTia.Helper
             { }
 
         }
+
+        //添加特征码（统一小写，已有的不重复添加）
+        public string appendFeature(string code)
+        {
+            try
+            {
+                code = code.ToLower();
+                if (featurelibraryXml().Contains(code))
+                {
+                    return "该特征码已存在！";
+                }
+                XmlDocument doc = new XmlDocument();
+                doc.Load(System.Windows.Forms.Application.StartupPath + "\\Featurelibrary.xml");
+                XmlElement child = doc.CreateElement("Feature");
+                child.SetAttribute("tzname", code);
+                doc.DocumentElement.AppendChild(child);
+                doc.Save(System.Windows.Forms.Application.StartupPath + "\\Featurelibrary.xml");
+                return "succeed";
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        //删除特征码
+        public string DelFeature(string code)
+        {
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.Load(System.Windows.Forms.Application.StartupPath + "\\Featurelibrary.xml");
+                foreach (XmlElement e in doc.SelectNodes("Featurelibrary/Feature"))
+                {
+                    if (e.GetAttribute("tzname") == code)
+                    {
+                        e.ParentNode.RemoveChild(e);
+                        doc.Save(System.Windows.Forms.Application.StartupPath + "\\Featurelibrary.xml");
+                        return "succeed";
+                    }
+                }
+                return "该特征码不存在！";
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+        #endregion
+
+        #region 邮件模板与到期提醒
+        //邮箱格式
+        public bool IsEmail(string email)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(email, @"^[\w.+-]+@[\w-]+(\.[\w-]+)+$");
+        }
+
+        //保存邮件模板：设置存EmailXml.xml，邮件内容存EmailXml.html
+        public string crtEmailXml(string addresser, string pwd, string days, string body, string name, string time, string title, string smtp, string port)
+        {
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                XmlElement root = doc.CreateElement("EmailXml");
+                string[] fields = { "addresser", addresser, "pwd", pwd, "days", days, "name", name, "time", time, "title", title, "smtp", smtp, "port", port };
+                for (int i = 0; i < fields.Length; i += 2)
+                {
+                    root.SetAttribute(fields[i], fields[i + 1]);
+                }
+                doc.AppendChild(root);
+                doc.Save(System.Windows.Forms.Application.StartupPath + "\\EmailXml.xml");
+                File.WriteAllText(System.Windows.Forms.Application.StartupPath + "\\EmailXml.html", body);
+                return "保存成功";
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        //读取邮件模板：发件人＃授权码＃天数＃显示名称＃时间＃主题＃SMTP＃端口
+        public string readEmailXml()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(System.Windows.Forms.Application.StartupPath + "\\EmailXml.xml");
+            XmlElement root = doc.DocumentElement;
+            return string.Join("＃", new string[] { root.GetAttribute("addresser"), root.GetAttribute("pwd"), root.GetAttribute("days"), root.GetAttribute("name"), root.GetAttribute("time"), root.GetAttribute("title"), root.GetAttribute("smtp"), root.GetAttribute("port") });
+        }
+
+        //读取邮件内容
+        public string readEmailHtml()
+        {
+            return File.ReadAllText(System.Windows.Forms.Application.StartupPath + "\\EmailXml.html");
+        }
+
+        //到期日正好在days天后、填了通知邮箱的网站（backup.xml）
+        public List<Commons.Backup.WebSiteInfo> dueSites(int days, DateTime today)
+        {
+            return new Commons.Backup.BackupXml(System.Windows.Forms.Application.StartupPath + "\\backup.xml").getAllWebSite().FindAll(s => s.emaildz != "" && DateTime.TryParse(s.duedate, out DateTime d) && (d.Date - today.Date).Days == days);
+        }
+
+        //按邮件模板给到期的网站各发一封提醒邮件（@X域名，@Y剩余天数），返回发出的封数
+        public int sendRemindMail(DateTime today)
+        {
+            string[] t = readEmailXml().Split('＃');
+            string body = readEmailHtml();
+            int count = 0;
+            using (System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(t[6], t[7] == "" ? 25 : int.Parse(t[7])))
+            {
+                client.Credentials = new NetworkCredential(t[0], t[1]);
+                foreach (Commons.Backup.WebSiteInfo site in dueSites(int.Parse(t[2]), today))
+                {
+                    string domain = site.dns == "" ? site.siteName : site.dns;
+                    System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage(new System.Net.Mail.MailAddress(t[0], t[3]), new System.Net.Mail.MailAddress(site.emaildz));
+                    mail.Subject = t[5].Replace("@X", domain).Replace("@Y", t[2]);
+                    mail.Body = body.Replace("@X", domain).Replace("@Y", t[2]);
+                    mail.IsBodyHtml = true;
+                    client.Send(mail);
+                    count++;
+                }
+            }
+            return count;
+        }
         #endregion
         #endregion
         #endregion

@@ -34,7 +34,7 @@ namespace SelviTia.Helper {
     public void CheckFTPList(string FTPName, string FTPPwd, string FTPPath, string FTPQX, string FTPType) {
       try {
         XmlDocument xnxml = new XmlDocument();
-        XmlDocument xn2 = new XmlDocument();
+        XmlDocument xn2 = xnxml;
         xnxml.Load(Application.StartupPath + "\\FTPList.xml");      //加载xml文件
         XmlNode xnode;
         if (FTPType == "FTPSVC") {
@@ -50,8 +50,8 @@ namespace SelviTia.Helper {
             xnxml.Save(Application.StartupPath + "\\FTPList.xml");
           } else {
             XmlNode xn = xn2.CreateElement("FTPSVCList");
-            xn2.AppendChild(xn);
-            XmlNode xn1 = xn2.SelectSingleNode("FTPSVCList");
+            xn2.DocumentElement.AppendChild(xn);
+            XmlNode xn1 = xn2.SelectSingleNode("//FTPSVCList");
             XmlNodeList xnList = xn1.ChildNodes;
             XmlElement xe = xn2.CreateElement("FTPSVCNode");
             xe.SetAttribute("FTPName", FTPName);
@@ -75,8 +75,8 @@ namespace SelviTia.Helper {
             xnxml.Save(Application.StartupPath + "\\FTPList.xml");
           } else {
             XmlNode xn = xn2.CreateElement("FileZillaList");
-            xn2.AppendChild(xn);
-            XmlNode xn1 = xn2.SelectSingleNode("FileZillaList");
+            xn2.DocumentElement.AppendChild(xn);
+            XmlNode xn1 = xn2.SelectSingleNode("//FileZillaList");
             XmlNodeList xnList = xn1.ChildNodes;
             XmlElement xe = xn2.CreateElement("FileZillaNode");
             xe.SetAttribute("FTPName", FTPName);
@@ -181,6 +181,9 @@ namespace SelviTia.Helper {
                 XmlNodeList ll = nel.ChildNodes;
                 foreach (XmlNode kk in ll) {
                   XmlElement kel = (XmlElement)kk;
+                  if (kel.Name == "Option" && kel.GetAttribute("Name") == "Pass" && fpwd != "") {
+                    kel.InnerText = FzPass(fpwd);
+                  }
                   if (kel.Name == "Permissions") {
                     XmlNodeList jl = kel.ChildNodes;
                     XmlElement ttl = (XmlElement)jl[0];
@@ -758,7 +761,8 @@ namespace SelviTia.Helper {
     /// <param name="ftppwd"></param>
     /// <param name="ftppath"></param>
     /// <param name="type"></param>
-    public void SaveFTPList(string ftpaccount, string ftppwd, string ftppath, string type) {
+    /// <param name="qx">读写权限</param>
+    public void SaveFTPList(string ftpaccount, string ftppwd, string ftppath, string type, string qx = "读-写") {
       try {
         if (string.IsNullOrEmpty(type)) {
           int tp = FTPType();
@@ -770,33 +774,161 @@ namespace SelviTia.Helper {
         }
         if (type == "ms") {
           if (!File.Exists(Application.StartupPath + "\\FTPList.xml")) {
-            crtFTPListXml(ftpaccount, ftppwd, ftppath, "读-写" , "FTPSVC");
+            crtFTPListXml(ftpaccount, ftppwd, ftppath, qx, "FTPSVC");
           } else {
             bool isftp = IsFtpName(ftpaccount, "FTPSVC");
             if (isftp) {
               //修改FTP账户
-              ModFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FTPSVC");
+              ModFTPList(ftpaccount, ftppwd, ftppath, qx, "FTPSVC");
             } else {
               //新增FTP账户
-              CheckFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FTPSVC");
+              CheckFTPList(ftpaccount, ftppwd, ftppath, qx, "FTPSVC");
             }
           }
         } else {
           if (!File.Exists(Application.StartupPath + "\\FTPList.xml")) {
-            crtFTPListXml(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
+            crtFTPListXml(ftpaccount, ftppwd, ftppath, qx, "FileZilla");
           } else {
             bool isftp = IsFtpName(ftpaccount, "FileZilla");
             if (isftp) {
               //修改FTP账户
-              ModFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
+              ModFTPList(ftpaccount, ftppwd, ftppath, qx, "FileZilla");
             } else {
               //新增FTP账户
-              CheckFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
+              CheckFTPList(ftpaccount, ftppwd, ftppath, qx, "FileZilla");
             }
           }
         }
       } catch {
       }
+    }
+
+    /// <summary>
+    /// FTP账户列表（FTPList.xml）：type为1时FileZilla的账户，否则IIS FTP的账户
+    /// </summary>
+    public List<FTPUserList> GetFTPUserList(int type) {
+      List<FTPUserList> list = new List<FTPUserList>();
+      string ftype = type == 1 ? "FileZilla" : "FTPSVC";
+      try {
+        XmlDocument doc = new XmlDocument();
+        doc.Load(Application.StartupPath + "\\FTPList.xml");
+        foreach (XmlElement xe in doc.SelectNodes("//" + ftype + "List/" + ftype + "Node")) {
+          list.Add(new FTPUserList { ftpNum = (list.Count + 1).ToString(), ftpName = xe.GetAttribute("FTPName"), ftpPwd = xe.GetAttribute("FTPPwd"), ftpPath = xe.GetAttribute("FTPPath"), ftpQX = xe.GetAttribute("FTPQX") });
+        }
+      } catch {
+      }
+      return list;
+    }
+
+    /// <summary>
+    /// FileZilla Server的程序路径（服务的ImagePath）
+    /// </summary>
+    public string FZExePath() {
+      RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\FileZilla Server");
+      return key.GetValue("ImagePath").ToString().Replace("\"", "");
+    }
+
+    /// <summary>
+    /// FileZilla Server.xml的路径（程序所在目录）
+    /// </summary>
+    public string FZXmlPath() {
+      string exe = FZExePath();
+      return exe.Substring(0, exe.LastIndexOf(@"\")) + "\\FileZilla Server.xml";
+    }
+
+    /// <summary>
+    /// 让FileZilla Server重新读取配置
+    /// </summary>
+    public void ReloadFZ() {
+      Cmd(new string[] { "\"" + FZExePath() + "\" /reload-config" });
+    }
+
+    /// <summary>
+    /// FileZilla保存的密码（MD5）
+    /// </summary>
+    public string FzPass(string pwd) {
+      using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create()) {
+        return BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(pwd))).Replace("-", "").ToLower();
+      }
+    }
+
+    /// <summary>
+    /// 在FileZilla Server.xml里新增账户：密码和主目录（qx为"只读"时不可写）
+    /// </summary>
+    public void AddFzUser(string ftpxmlfile, string fname, string fpwd, string fpath, string qx) {
+      XmlDocument doc = new XmlDocument();
+      doc.Load(ftpxmlfile);
+      XmlNode users = doc.SelectSingleNode("FileZillaServer/Users") ?? doc.DocumentElement.AppendChild(doc.CreateElement("Users"));
+      XmlElement user = doc.CreateElement("User");
+      user.SetAttribute("Name", fname);
+      XmlElement perm = doc.CreateElement("Permission");
+      perm.SetAttribute("Dir", fpath);
+      string w = qx == "只读" ? "0" : "1";
+      string[] options = { "User", "Pass", FzPass(fpwd), "User", "Enabled", "1", "Perm", "FileRead", "1", "Perm", "FileWrite", w, "Perm", "FileDelete", w, "Perm", "FileAppend", w,
+        "Perm", "DirCreate", w, "Perm", "DirDelete", w, "Perm", "DirList", "1", "Perm", "DirSubdirs", "1", "Perm", "IsHome", "1", "Perm", "AutoCreate", "0" };
+      for (int i = 0; i < options.Length; i += 3) {
+        XmlElement option = doc.CreateElement("Option");
+        option.SetAttribute("Name", options[i + 1]);
+        option.InnerText = options[i + 2];
+        (options[i] == "User" ? user : perm).AppendChild(option);
+      }
+      user.AppendChild(doc.CreateElement("Permissions")).AppendChild(perm);
+      users.AppendChild(user);
+      doc.Save(ftpxmlfile);
+    }
+
+    /// <summary>
+    /// 从FileZilla Server.xml里删除账户
+    /// </summary>
+    public void DelFzUser(string ftpxmlfile, string fname) {
+      XmlDocument doc = new XmlDocument();
+      doc.Load(ftpxmlfile);
+      foreach (XmlElement user in doc.SelectNodes("FileZillaServer/Users/User").Cast<XmlElement>().Where(u => u.GetAttribute("Name") == fname).ToList()) {
+        user.ParentNode.RemoveChild(user);
+      }
+      doc.Save(ftpxmlfile);
+    }
+
+    /// <summary>
+    /// IIS里21端口FTP站点下账户的虚拟目录：fpath为null时删除，否则新建（已有则替换）；没有FTP站点时返回false
+    /// </summary>
+    public bool SetFtpVirDir(string fname, string fpath) {
+      using (ServerManager serverManager = new ServerManager()) {
+        ConfigurationElementCollection sites = serverManager.GetApplicationHostConfiguration().GetSection("system.applicationHost/sites").GetCollection();
+        foreach (KeyValuePair<string, ConfigurationElement> w in GetIIS7FtpBindingsInfo(sites)) {
+          string[] data = w.Key.Split(':');
+          ConfigurationElement app = FindElement(w.Value.GetCollection(), "application", "path", "/");
+          if (data.Length == 3 && data[1] == "21" && app != null) {
+            ConfigurationElementCollection dirs = app.GetCollection();
+            ConfigurationElement dir = FindElement(dirs, "virtualDirectory", "path", "/" + fname);
+            if (dir != null) {
+              dirs.Remove(dir);
+            }
+            if (fpath != null) {
+              dir = dirs.CreateElement("virtualDirectory");
+              dir["path"] = "/" + fname;
+              dir["physicalPath"] = fpath;
+              dirs.Add(dir);
+            }
+            serverManager.CommitChanges();
+            return true;
+          }
+        }
+      }
+      return false;
+    }
+
+    /// <summary>
+    /// 删除FTP账户：服务器配置里的账户（FileZilla的账户并重新加载；IIS FTP的虚拟目录）和FTPList.xml里的记录
+    /// </summary>
+    public void DelFTPUser(string fname) {
+      if (FTPType() == 1) {
+        DelFzUser(FZXmlPath(), fname);
+        ReloadFZ();
+      } else {
+        SetFtpVirDir(fname, null);
+      }
+      DelXMLNode(fname);
     }
 
     #endregion
