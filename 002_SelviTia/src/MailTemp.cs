@@ -421,7 +421,7 @@ namespace SelviTia
             try
             {
                 // The default time is 10:10. The date part is never shown.
-                this.dtptime.Text = "9099/9/9 10:10:10";
+                this.dtptime.Value = DateTime.Parse("9099/9/9 10:10:10");
                 if (File.Exists(Application.StartupPath + @"\EmailXml.xml") && File.Exists(Application.StartupPath + @"\EmailXml.html"))
                 {
                     // Fields are split on a full-width '＃' and read by position: sender, password,
@@ -450,7 +450,7 @@ namespace SelviTia
                     }
                     // The saved "H:m" gets ":10" appended as seconds, so "9:5" becomes "9099/9/9
                     // 9:5:10".
-                    this.dtptime.Text = string.Format("9099/9/9 {0}:10", strArray[4].Trim());
+                    this.dtptime.Value = DateTime.Parse(string.Format("9099/9/9 {0}:10", strArray[4].Trim()));
                     string str2 = this.hc.readEmailHtml();
                     this.htmlTextBoxBody.Text = str2;
                 }

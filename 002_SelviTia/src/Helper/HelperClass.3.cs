@@ -1267,7 +1267,7 @@ namespace SelviTia.Helper
         {
             try
             {
-                bool exists = File.Exists(System.Windows.Forms.Application.StartupPath + ("\\featurelibrary.xml"));
+                bool exists = File.Exists(System.Windows.Forms.Application.StartupPath + ("\\Featurelibrary.xml"));
                 if (!exists)
                 {
                     setfeaturelibraryxml();

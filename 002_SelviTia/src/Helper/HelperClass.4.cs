@@ -953,14 +953,19 @@ namespace SelviTia.Helper {
     /// <summary>
     /// 删除FTP账户：服务器配置里的账户（FileZilla的账户并重新加载；IIS FTP的虚拟目录）和FTPList.xml里的记录
     /// </summary>
-    public void DelFTPUser(string fname) {
-      if (FTPType() == 1) {
-        DelFzUser(FZXmlPath(), fname);
-        ReloadFZ();
-      } else {
-        SetFtpVirDir(fname, null);
+    public string DelFTPUser(string fname) {
+      try {
+        DelXMLNode(fname);
+        if (FTPType() == 1) {
+          DelFzUser(FZXmlPath(), fname);
+          ReloadFZ();
+        } else {
+          SetFtpVirDir(fname, null);
+        }
+        return "删除成功";
+      } catch (Exception ex) {
+        return ex.Message;
       }
-      DelXMLNode(fname);
     }
 
     #endregion
