@@ -30,6 +30,15 @@ namespace SelviTia
 
         }
 
+        /// <summary>
+        /// Restores the given folder instead of the site's recorded one (sites the panel keeps
+        /// elsewhere, such as Apache's).
+        /// </summary>
+        public SiteRestore(string sname, string spath) : this(sname)
+        {
+            SitePath = spath;
+        }
+
         //定时显示效果
         public void theout(object source, ElapsedEventArgs e)
         {
@@ -43,6 +52,7 @@ namespace SelviTia
         }
 
         public string SiteName;
+        public string SitePath;
         HelperClass hc = new HelperClass();
         CloudUtil cu = new CloudUtil();
         #region 本地恢复
@@ -52,7 +62,7 @@ namespace SelviTia
             if (!string.IsNullOrEmpty(wupath))
             {
                 hc.setClick(2, 10);
-                string c = hc.ReplaceFile(SiteName, wupath);
+                string c = hc.ReplaceFile(SiteName, wupath, SitePath);
                 // Success is recognised only by the success text in the message; otherwise the
                 // message is shown and the form stays open.
                 if (c.Contains("还原成功"))
@@ -80,7 +90,7 @@ namespace SelviTia
                 // cloud storage.
                 if (hc.readcloud() == "0")
                 {
-                    RestoreCloud fm = new RestoreCloud("baksite", SiteName, null);
+                    RestoreCloud fm = new RestoreCloud("baksite", SiteName, SitePath);
                     fm.ShowDialog();
                 }
                 else
@@ -111,7 +121,7 @@ namespace SelviTia
         {
             try
             {
-                UploadFTP fm = new UploadFTP("download", SiteName, "");
+                UploadFTP fm = new UploadFTP("download", SiteName, SitePath);
                 fm.ShowDialog();
                 this.Dispose();
                 this.Close();

@@ -62,6 +62,12 @@ namespace Microsoft.Web.Administration
             return Walk(location, sectionPath);
         }
 
+        /// <summary>Removes the location[@path=locationPath] sections (a site's own settings).</summary>
+        public void RemoveLocationPath(string locationPath)
+        {
+            foreach (XmlNode n in doc.DocumentElement.SelectNodes("location[@path='" + locationPath.Replace("'", "") + "']")) doc.DocumentElement.RemoveChild(n);
+        }
+
         private static ConfigurationSection Walk(XmlElement e, string sectionPath)
         {
             foreach (string part in sectionPath.Split('/')) e = ConfigurationElement.Child(e, part);

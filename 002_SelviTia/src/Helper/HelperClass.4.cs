@@ -17,6 +17,8 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Microsoft.Win32;
 using SelviTia.ListClass;
+using Commons.Backup;
+using Commons.Cloud;
 using Application = System.Windows.Forms.Application;
 
 namespace SelviTia.Helper {
@@ -1198,6 +1200,406 @@ namespace SelviTia.Helper {
       }
       return "C:\\";
     }
+
+    #region 站点列表、同步、备份、还原、删除
+
+    /// <summary>
+    /// 面板的站点记录（backup.xml的WebSite）
+    /// </summary>
+    static string SiteXml { get { return Application.StartupPath + "\\backup.xml"; } }
+
+    ConfigurationElementCollection iisSites(ServerManager sm) {
+      return sm.GetApplicationHostConfiguration().GetSection("system.applicationHost/sites").GetCollection();
+    }
+
+    /// <summary>
+    /// 站点的http/https绑定（ip:port:host）
+    /// </summary>
+    List<string> siteBindings(ConfigurationElement site) {
+      List<string> list = new List<string>();
+      foreach (ConfigurationElement b in site.GetCollection("bindings")) {
+        if (((string)b["protocol"] ?? "").StartsWith("http")) {
+          list.Add((string)b["bindingInformation"]);
+        }
+      }
+      return list;
+    }
+
+    /// <summary>
+    /// IIS里站点的http/https绑定，没有该站点时为空
+    /// </summary>
+    public List<string> GetSiteBindings(string siteName) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElement site = FindElement(iisSites(sm), "site", "name", siteName);
+        return site == null ? new List<string>() : siteBindings(site);
+      }
+    }
+
+    /// <summary>
+    /// 站点根应用的根虚拟目录
+    /// </summary>
+    ConfigurationElement siteRootDir(ConfigurationElement site) {
+      return FindElement(FindElement(site.GetCollection(), "application", "path", "/").GetCollection(), "virtualDirectory", "path", "/");
+    }
+
+    /// <summary>
+    /// 绑定列表：每个域名一条 ip:port:host，没有域名时一条 ip:port:（与crtSite相同）
+    /// </summary>
+    public List<string> bindingList(string ip, string port, string domains) {
+      List<string> hosts = new List<string>(GetString(domains.Replace("\r\n", ",").Split(',')));
+      if (hosts.Count == 0) {
+        hosts.Add("");
+      }
+      return hosts.ConvertAll(h => ip + ":" + port + ":" + h.Trim());
+    }
+
+    /// <summary>
+    /// 按IIS里的站点（编号、名称、绑定、根目录、状态）写backup.xml的站点记录；记录里的其他信息保留，php、ftppwd为null时不改
+    /// </summary>
+    void putSiteRecord(BackupXml bx, ConfigurationElement site, string php, string ftppwd) {
+      string sid = (string)site["id"];
+      WebSiteInfo w = bx.getWebSite(new WebSiteInfo { sid = sid }).FirstOrDefault() ?? new WebSiteInfo { sid = sid, isicc = "0", iccs = "未开启", phpver = "暂无", ftptype = FTPType() == 1 ? "fz" : "ms", crtdate = DateTime.Now.ToString("yyyy-MM-dd") };
+      List<string> bindings = siteBindings(site);
+      List<string> hosts = bindings.ConvertAll(b => b.Split(':')[2]).FindAll(h => h != "");
+      w.siteName = (string)site["name"];
+      w.port = bindings[0].Split(':')[1];
+      w.dns = hosts.Count > 0 ? hosts[0] : "";
+      w.dnslist = string.Join(",", hosts);
+      w.path = (string)siteRootDir(site)["physicalPath"];
+      w.status = string.Equals((string)site["serverAutoStart"], "false", StringComparison.OrdinalIgnoreCase) ? "已停止" : "运行中";
+      w.phpver = php ?? w.phpver;
+      w.ftppwd = ftppwd ?? w.ftppwd;
+      bx.WriteWebSite(w);
+    }
+
+    /// <summary>
+    /// 把IIS里的一个站点写进站点记录（建站、修改站点后）
+    /// </summary>
+    public void WriteSiteRecord(string siteName, string php, string ftppwd) {
+      using (ServerManager sm = new ServerManager())
+      using (BackupXml bx = new BackupXml(SiteXml)) {
+        putSiteRecord(bx, FindElement(iisSites(sm), "site", "name", siteName), php, ftppwd);
+      }
+    }
+
+    /// <summary>
+    /// 站点列表
+    /// </summary>
+    public List<SiteList> GetSiteList() {
+      List<SiteList> list = new List<SiteList>();
+      foreach (WebSiteInfo w in new BackupXml(SiteXml).getAllWebSite()) {
+        list.Add(new SiteList { siteNum = (list.Count + 1).ToString(), sid = w.sid, siteName = w.siteName, phpVersions = w.phpver, sitePort = w.port, siteDns = w.dns, siteDnsList = w.dnslist, sitePath = w.path, dueDate = w.duedate, siteState = w.status, isOpen = w.iccs, ftpType = w.ftptype, ftpPwd1 = w.ftppwd, emaildz = w.emaildz, emailtype = w.emailtype });
+      }
+      return list;
+    }
+
+    /// <summary>
+    /// 备份规则可选的站点
+    /// </summary>
+    public List<BackSiteList> GetBackList() {
+      return new BackupXml(SiteXml).getAllWebSite().ConvertAll(w => new BackSiteList { siteName = w.siteName, sitePath = w.path });
+    }
+
+    /// <summary>
+    /// 同步IIS里的网站到站点记录
+    /// </summary>
+    public string appendSiteName() {
+      try {
+        using (ServerManager sm = new ServerManager())
+        using (BackupXml bx = new BackupXml(SiteXml)) {
+          foreach (ConfigurationElement site in iisSites(sm)) {
+            if (siteBindings(site).Count > 0) {
+              putSiteRecord(bx, site, null, null);
+            }
+          }
+        }
+        return "同步成功";
+      } catch (Exception ex) {
+        return ex.Message;
+      }
+    }
+
+    /// <summary>
+    /// PHP版本（如PHP5.6）对应的FastCGI程序
+    /// </summary>
+    string phpHandler(string php) {
+      string p = getDisk().Substring(0, 1) + ":\\webroot\\zzidcconf\\php\\" + php.ToLower() + "\\php-cgi.exe";
+      return File.Exists(p) ? p : "C:" + p.Substring(2);
+    }
+
+    /// <summary>
+    /// 修改站点的绑定、根目录和PHP版本，并更新站点记录；成功返回null
+    /// </summary>
+    public string modSite(string siteName, List<string> bindings, string path, string php) {
+      try {
+        using (ServerManager sm = new ServerManager()) {
+          ConfigurationElement site = FindElement(iisSites(sm), "site", "name", siteName);
+          if (site == null) {
+            return "站点不存在";
+          }
+          ConfigurationElementCollection bs = site.GetCollection("bindings");
+          foreach (ConfigurationElement b in bs) {
+            if ((string)b["protocol"] == "http") {
+              bs.Remove(b);
+            }
+          }
+          foreach (string b in bindings) {
+            ConfigurationElement binding = bs.Add(bs.CreateElement("binding"));
+            binding["protocol"] = "http";
+            binding["bindingInformation"] = b;
+          }
+          siteRootDir(site)["physicalPath"] = path;
+          sm.CommitChanges();
+        }
+        if (php != "暂无") {
+          changePhpVersion(siteName, phpHandler(php));
+        }
+        WriteSiteRecord(siteName, php, null);
+        return null;
+      } catch (Exception ex) {
+        return ex.Message;
+      }
+    }
+
+    /// <summary>
+    /// 站点禁止访问的IP（ipSecurity里allowed=false的条目）
+    /// </summary>
+    public List<string> GetDenyIP(string siteName) {
+      using (ServerManager sm = new ServerManager()) {
+        List<string> ips = new List<string>();
+        foreach (ConfigurationElement e in sm.GetApplicationHostConfiguration().GetSection("system.webServer/security/ipSecurity", siteName).GetCollection()) {
+          ips.Add((string)e["ipAddress"]);
+        }
+        return ips;
+      }
+    }
+
+    /// <summary>
+    /// 设置站点禁止访问的IP
+    /// </summary>
+    public void SetDenyIP(string siteName, List<string> ips) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElementCollection c = sm.GetApplicationHostConfiguration().GetSection("system.webServer/security/ipSecurity", siteName).GetCollection();
+        foreach (ConfigurationElement e in c) {
+          c.Remove(e);
+        }
+        foreach (string ip in ips) {
+          ConfigurationElement e = c.Add(c.CreateElement("add"));
+          e["ipAddress"] = ip;
+          e["allowed"] = "false";
+        }
+        sm.CommitChanges();
+      }
+    }
+
+    /// <summary>
+    /// 站点目录打包到本地文件夹并记录；超出保存份数的旧备份文件删除
+    /// </summary>
+    public string BackSiteLocal(string name, string path, string folder) {
+      string time = DateTime.Now.ToString("yyyyMMddHHmmss");
+      string zip = Path.Combine(folder, name + "_" + time + ".zip");
+      ZipHelper.Zip(path, zip);
+      using (BackupXml bx = new BackupXml(SiteXml)) {
+        List<BackupRecord> old = bx.putBackupRecord(name, "site", time, folder, zip);
+        if (old != null) {
+          old.ForEach(r => File.Delete(r.cfile));
+        }
+      }
+      return "站点" + name + "备份成功：" + zip;
+    }
+
+    /// <summary>
+    /// 云备份空间 {accessKey, secretKey, bucket}；未开通、已到期或取不到时为null
+    /// </summary>
+    string[] cloudBackupBucket() {
+      if (readcloud() != "0" || !IsMaturity()) {
+        return null;
+      }
+      string[] b = readBind().Split(';');
+      string bucket = CloudUtil.webBackup(b[2], b[3], b[1]);
+      return string.IsNullOrEmpty(bucket) ? null : new string[] { b[2], b[3], bucket };
+    }
+
+    /// <summary>
+    /// 站点目录打包上传到云备份空间（文件夹“站点名站点备份”）
+    /// </summary>
+    public string BackSiteCloud(string name, string path) {
+      string[] c = cloudBackupBucket();
+      if (c == null) {
+        return "您还未开通云存储空间或已到期";
+      }
+      string zip = Path.Combine(Path.GetTempPath(), name + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip");
+      ZipHelper.Zip(path, zip);
+      bool ok = CloudUtil.uploadFile(c[0], c[1], c[2], zip, Path.GetFileName(zip), name + "站点备份");
+      File.Delete(zip);
+      return ok ? "站点" + name + "备份成功" : "站点" + name + "上传云端失败";
+    }
+
+    /// <summary>
+    /// 站点在云备份空间里的备份文件名
+    /// </summary>
+    public List<string> GetCloudSiteBackups(string name) {
+      List<string> list = new List<string>();
+      string[] c = cloudBackupBucket();
+      string all = c == null ? null : CloudUtil.getAllFile(c[0], c[1], c[2], name + "站点备份");
+      if (!string.IsNullOrEmpty(all) && !all.Contains("获取失败")) {
+        foreach (string key in GetString(all.Split(';'))) {
+          list.Add(key.Substring(key.IndexOf('/') + 1));
+        }
+      }
+      return list;
+    }
+
+    /// <summary>
+    /// 取回云端的站点备份并还原（sitePath为空时按站点名找目录）
+    /// </summary>
+    public string RestoreSiteCloud(string name, string file, string sitePath) {
+      string[] c = cloudBackupBucket();
+      if (c == null) {
+        return "您还未开通云存储空间或已到期";
+      }
+      string url = CloudUtil.getfileUrl2(c[0], c[1], c[2], name + "站点备份/" + file);
+      string zip = Path.Combine(Path.GetTempPath(), file);
+      if (string.IsNullOrEmpty(url) || !NetDownloadFile(url, 600000, zip)) {
+        return "下载云端备份失败";
+      }
+      string r = ReplaceFile(name, zip, sitePath);
+      File.Delete(zip);
+      return r;
+    }
+
+    /// <summary>
+    /// 选择站点备份文件
+    /// </summary>
+    public string selectZIP() {
+      OpenFileDialog op = new OpenFileDialog();
+      op.Title = "请选择文件";
+      op.Filter = "ZIP文件|*.zip";
+      return op.ShowDialog() == DialogResult.OK ? op.FileName : "";
+    }
+
+    /// <summary>
+    /// 用备份zip还原站点目录
+    /// </summary>
+    public string ReplaceFile(string siteName, string zipPath) {
+      return ReplaceFile(siteName, zipPath, null);
+    }
+
+    /// <summary>
+    /// 用备份zip还原目录sitePath（为空时取站点记录里的目录）；成功时含“还原成功”
+    /// </summary>
+    public string ReplaceFile(string siteName, string zipPath, string sitePath) {
+      try {
+        if (string.IsNullOrEmpty(sitePath)) {
+          WebSiteInfo w = new BackupXml(SiteXml).getAllWebSite().Find(s => s.siteName == siteName);
+          if (w == null) {
+            return "站点" + siteName + "不存在";
+          }
+          sitePath = w.path;
+        }
+        ZipHelper.UnZip(zipPath, sitePath);
+        return "站点" + siteName + "还原成功";
+      } catch (Exception ex) {
+        return "站点" + siteName + "还原失败：" + ex.Message;
+      }
+    }
+
+    /// <summary>
+    /// 关闭站点目录的图片加速（图片加速服务只监控isicc为1的站点目录）
+    /// </summary>
+    public void stopsubservice(string sitePath) {
+      using (BackupXml bx = new BackupXml(SiteXml)) {
+        foreach (WebSiteInfo w in bx.getWebSite(new WebSiteInfo { path = sitePath })) {
+          w.isicc = "0";
+          bx.WriteWebSite(w);
+        }
+      }
+    }
+
+    /// <summary>
+    /// 删除站点根应用所用的程序池（别的站点不用它时）
+    /// </summary>
+    public void deleteWebSitePool(string site) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElement s = FindElement(iisSites(sm), "site", "name", site);
+        ConfigurationElement app = s == null ? null : FindElement(s.GetCollection(), "application", "path", "/");
+        string pool = app == null ? null : (string)app["applicationPool"];
+        if (pool == null || iisSites(sm).Any(o => o != s && o.GetCollection().Any(a => (string)a["applicationPool"] == pool))) {
+          return;
+        }
+        ConfigurationElementCollection pools = sm.GetApplicationHostConfiguration().GetSection("system.applicationHost/applicationPools").GetCollection();
+        ConfigurationElement p = FindElement(pools, "add", "name", pool);
+        if (p != null) {
+          pools.Remove(p);
+          sm.CommitChanges();
+        }
+      }
+    }
+
+    /// <summary>
+    /// 删除站点记录
+    /// </summary>
+    public void deleteWebSite(string site) {
+      using (BackupXml bx = new BackupXml(SiteXml)) {
+        foreach (WebSiteInfo w in bx.getAllWebSite().FindAll(w => w.siteName == site && w.sid != "")) {
+          bx.delWebSite(new WebSiteInfo { sid = w.sid });
+        }
+      }
+    }
+
+    /// <summary>
+    /// 删除站点的FTP：FTP列表里的账户和IIS FTP站点下的同名虚拟目录
+    /// </summary>
+    public void deleteWebSitei(string site) {
+      DelXMLNode(site);
+      using (ServerManager sm = new ServerManager()) {
+        foreach (ConfigurationElement ftp in GetIIS7FtpBindingsInfo(iisSites(sm)).Values.Distinct()) {
+          ConfigurationElement app = FindElement(ftp.GetCollection(), "application", "path", "/");
+          ConfigurationElement dir = app == null ? null : FindElement(app.GetCollection(), "virtualDirectory", "path", "/" + site);
+          if (dir != null) {
+            app.GetCollection().Remove(dir);
+          }
+        }
+        sm.CommitChanges();
+      }
+    }
+
+    /// <summary>
+    /// 删除CreateUser建的站点系统用户
+    /// </summary>
+    public void deleteWebSiteii(string site) {
+      try {
+        DirectoryEntry sys = new DirectoryEntry("WinNT://" + System.Environment.MachineName + ",computer");
+        sys.Children.Remove(sys.Children.Find(site, "user"));
+      } catch {
+      }
+    }
+
+    /// <summary>
+    /// 从IIS删除站点和它的站点级配置
+    /// </summary>
+    public void DeleteIIS(string site) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElementCollection sites = iisSites(sm);
+        ConfigurationElement s = FindElement(sites, "site", "name", site);
+        if (s != null) {
+          sites.Remove(s);
+        }
+        sm.GetApplicationHostConfiguration().RemoveLocationPath(site);
+        sm.CommitChanges();
+      }
+    }
+
+    /// <summary>
+    /// 删除站点目录
+    /// </summary>
+    public void DeleteSiteFile(string sitePath) {
+      if (Directory.Exists(sitePath)) {
+        Directory.Delete(sitePath, true);
+      }
+    }
+
+    #endregion
 
     public bool existsPHP() {
       bool result = false;

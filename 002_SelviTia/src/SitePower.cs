@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Windows.Forms;
+using SelviTia.Helper;
+
+namespace SelviTia
+{
+    /// <summary>
+    /// 限制IP访问：站点禁止访问的IP列表（IIS的ipSecurity），一行一个IP
+    /// </summary>
+    public partial class SitePower : Form
+    {
+        HelperClass hc = new HelperClass();
+        public string SiteName;
+
+        public SitePower(string sname)
+        {
+            InitializeComponent();
+            SiteName = sname;
+            txtIPs.Text = string.Join("\r\n", hc.GetDenyIP(sname));
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            List<string> ips = new List<string>(hc.GetString(txtIPs.Text.Replace("\r\n", "\n").Split('\n')));
+            IPAddress ip;
+            string bad = ips.Find(s => !IPAddress.TryParse(s.Trim(), out ip));
+            if (bad != null)
+            {
+                MessageBox.Show("IP地址格式不正确：" + bad);
+                return;
+            }
+            hc.SetDenyIP(SiteName, ips.ConvertAll(s => s.Trim()));
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+    }
+}
