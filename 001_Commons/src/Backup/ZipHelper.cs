@@ -63,9 +63,9 @@ namespace Commons.Backup
                     string root = source;
                     // The trailing backslash makes entry names relative. With source C:\site, the
                     // file C:\site\img\a.png becomes img\a.png.
-                    if (!root.EndsWith("\\"))
+                    if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        root += "\\";
+                        root += Path.DirectorySeparatorChar;
                     }
                     Compress(source, s, root);
                 }

@@ -1619,7 +1619,7 @@ namespace SelviTia.Helper {
         ConfigurationElement s = FindElement(iisSites(sm), "site", "name", site);
         ConfigurationElement app = s == null ? null : FindElement(s.GetCollection(), "application", "path", "/");
         string pool = app == null ? null : (string)app["applicationPool"];
-        if (pool == null || iisSites(sm).Any(o => o != s && o.GetCollection().Any(a => (string)a["applicationPool"] == pool))) {
+        if (pool == null || iisSites(sm).Any(o => (string)o["name"] != site && o.GetCollection().Any(a => (string)a["applicationPool"] == pool))) {
           return;
         }
         ConfigurationElementCollection pools = sm.GetApplicationHostConfiguration().GetSection("system.applicationHost/applicationPools").GetCollection();

@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Microsoft.Web.Administration;
+using SelviTia;
+using SelviTia.Helper;
+using Xunit;
+
+namespace Tests
+{
+    public class SiteTests : IDisposable
+    {
+        HelperClass hc = new HelperClass();
+        string root = Path.Combine(Path.GetTempPath(), "sitetest" + DateTime.Now.Ticks);
+
+        public SiteTests()
+        {
+            File.Delete(ServerManager.ConfigPath);
+            File.Delete(Application.StartupPath + "\\backup.xml");
+            Directory.CreateDirectory(root);
+        }
+
+        public void Dispose()
+        {
+            File.Delete(ServerManager.ConfigPath);
+            File.Delete(Application.StartupPath + "\\backup.xml");
+            Directory.Delete(root, true);
+        }
+
+        // Runs the call while closing every message box it shows; returns their texts.
+        internal static List<string> Dismiss(Action call)
+        {
+            List<string> shown = new List<string>();
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        shown.Add((string)text.GetValue(f));
+                        f.Close();
+                        break;
+                    }
+                }
+            };
+            t.Start();
+            try { call(); } finally { t.Dispose(); }
+            return shown;
+        }
+
+        internal static T Ctl<T>(Form f, string name)
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        internal static List<string> Click(Form f, string handler)
+        {
+            MethodInfo m = f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+            return Dismiss(() => m.Invoke(f, new object[] { null, EventArgs.Empty }));
+        }
+
+        // An IIS site as crtSite makes it, then synced into the panel's records.
+        string Site(string name)
+        {
+            string path = Path.Combine(root, name);
+            Directory.CreateDirectory(path);
+            File.WriteAllText(Path.Combine(path, "index.html"), "v1");
+            Assert.Null(hc.createSiteIIS7(name, "http", new List<string> { "*:80:a." + name, "*:80:b." + name }, path, true, name, ProcessModelIdentityType.NetworkService, null, null, ManagedPipelineMode.Integrated, null));
+            return path;
+        }
+
+        [Fact]
+        public void SyncListsIisSitesWithTheirDomains()
+        {
+            string path = Site("s1");
+            new SynchroData("tbsite").Show();
+            SelviTia.ListClass.SiteList s = hc.GetSiteList().Find(x => x.siteName == "s1");
+            Assert.Equal("1", s.siteNum);
+            Assert.Equal("a.s1", s.siteDns);
+            Assert.Equal("a.s1,b.s1", s.siteDnsList);
+            Assert.Equal("80", s.sitePort);
+            Assert.Equal(path, s.sitePath);
+            Assert.Equal("运行中", s.siteState);
+            Assert.Equal(path, hc.GetBackList()[0].sitePath);
+        }
+
+        [Fact]
+        public void SiteBackedUpAndRestoredFromTheZip()
+        {
+            string path = Site("s2");
+            Directory.CreateDirectory(Path.Combine(path, "img"));
+            File.WriteAllText(Path.Combine(path, "img", "a.txt"), "a");
+            Assert.Equal("同步成功", hc.appendSiteName());
+            SiteBack back = new SiteBack("s2", path);
+            Ctl<TextBox>(back, "txtFolder").Text = Path.Combine(root, "bak");
+            Assert.Contains("备份成功", Click(back, "btnBack_Click")[0]);
+            string zip = Directory.GetFiles(Path.Combine(root, "bak"))[0];
+            File.WriteAllText(Path.Combine(path, "index.html"), "changed");
+            File.Delete(Path.Combine(path, "img", "a.txt"));
+            UploadFTP ftp = new UploadFTP("download", "s2", "");
+            Ctl<TextBox>(ftp, "txtUrl").Text = new Uri(zip).AbsoluteUri;
+            Assert.Contains("还原成功", Click(ftp, "btnDownload_Click")[0]);
+            Assert.Equal("v1", File.ReadAllText(Path.Combine(path, "index.html")));
+            Assert.Equal("a", File.ReadAllText(Path.Combine(path, "img", "a.txt")));
+        }
+
+        [Fact]
+        public void ReplaceFileRefusesABadZipAndAnUnknownSite()
+        {
+            string bad = Path.Combine(root, "bad.zip");
+            File.WriteAllText(bad, "not a zip");
+            Assert.Contains("还原失败", hc.ReplaceFile("x", bad, root));
+            Assert.Contains("不存在", hc.ReplaceFile("nosite", bad));
+        }
+
+        [Fact]
+        public void CrtSiteRefusesAnExistingNameAndAnEmptyPassword()
+        {
+            Site("s3");
+            string r = null;
+            Assert.Contains("站点已经存在", Dismiss(() => r = hc.crtSite("S3", "*", "", "80", root, "", "", "", "pw", "暂无", false, "", ""))[0]);
+            Assert.Equal("", r);
+            Assert.Contains("密码不能为空", Dismiss(() => r = hc.crtSite("s4", "*", "", "80", root, "", "", "", "", "暂无", false, "", ""))[0]);
+            Assert.Equal("", r);
+            Assert.True(hc.GetSiteEnavaible("s4"));
+        }
+
+        [Fact]
+        public void ModifiedSiteGetsNewBindingsPathAndDeniedIPs()
+        {
+            Site("s5");
+            hc.appendSiteName();
+            ModSite mod = new ModSite("s5");
+            Assert.Equal("a.s5\r\nb.s5", Ctl<TextBox>(mod, "txtDomain").Text);
+            Ctl<TextBox>(mod, "txtPort").Text = "8080";
+            Ctl<TextBox>(mod, "txtDomain").Text = "c.s5";
+            Ctl<TextBox>(mod, "txtPath").Text = root;
+            Click(mod, "btnOK_Click");
+            Assert.Equal(new List<string> { "*:8080:c.s5" }, hc.GetSiteBindings("s5"));
+            SelviTia.ListClass.SiteList s = hc.GetSiteList()[0];
+            Assert.Equal("8080", s.sitePort);
+            Assert.Equal(root, s.sitePath);
+            SitePower power = new SitePower("s5");
+            Ctl<TextBox>(power, "txtIPs").Text = "1.2.3.4\r\nbad";
+            Assert.Contains("bad", Click(power, "btnSave_Click")[0]);
+            Ctl<TextBox>(power, "txtIPs").Text = "1.2.3.4\r\n5.6.7.8";
+            Click(power, "btnSave_Click");
+            Assert.Equal(new List<string> { "1.2.3.4", "5.6.7.8" }, hc.GetDenyIP("s5"));
+        }
+
+        [Fact]
+        public void DeletedSiteLeavesNoFolderPoolIisSiteOrRecord()
+        {
+            string path = Site("s6");
+            hc.appendSiteName();
+            DelSite del = new DelSite("s6", path);
+            Ctl<CheckBox>(del, "ckbpath").Checked = true;
+            Ctl<CheckBox>(del, "ckbpool").Checked = true;
+            Click(del, "btnDel_Click");
+            Assert.False(Directory.Exists(path));
+            Assert.True(hc.GetSiteEnavaible("s6"));
+            Assert.Empty(hc.GetSiteList());
+            XmlDocument doc = new XmlDocument();
+            doc.Load(ServerManager.ConfigPath);
+            Assert.Null(doc.SelectSingleNode("//applicationPools/add[@name='s6']"));
+            Assert.Null(doc.SelectSingleNode("//location[@path='s6']"));
+        }
+    }
+}
