@@ -75,6 +75,37 @@ namespace Tests
         }
 
         [Fact]
+        public void SiteCreatedWithTwoDomainsIsListedAndDeletedWithItsUser()
+        {
+            string path = Path.Combine(root, "s7");
+            CrtSite crt = new CrtSite();
+            Ctl<TextBox>(crt, "txtSite").Text = "s7";
+            Ctl<TextBox>(crt, "txtDomain").Text = "a.s7\r\nb.s7";
+            Ctl<TextBox>(crt, "txtPath").Text = path;
+            Ctl<TextBox>(crt, "txtFtpPwd").Text = "pw";
+            Assert.Equal(new List<string> { "站点创建成功。" }, Click(crt, "btnOK_Click"));
+            Assert.Equal("a.s7,b.s7", hc.GetSiteList().Find(s => s.siteName == "s7").siteDnsList);
+            Assert.Equal(new List<string> { "*:80:a.s7", "*:80:b.s7" }, hc.GetSiteBindings("s7"));
+            Assert.True(File.Exists(Path.Combine(path, "index.html")));
+            Assert.True(hc.ExistWinUser("s7"));
+            CrtSite again = new CrtSite();
+            Ctl<TextBox>(again, "txtSite").Text = "S7";
+            Assert.Contains("站点已经存在", Click(again, "btnOK_Click")[0]);
+            DelSite del = new DelSite("s7", path);
+            Ctl<CheckBox>(del, "ckbpath").Checked = true;
+            Ctl<CheckBox>(del, "ckbpool").Checked = true;
+            Click(del, "btnDel_Click");
+            Assert.False(hc.ExistWinUser("s7"));
+            Assert.False(Directory.Exists(path));
+            Assert.Empty(hc.GetSiteList());
+            Assert.True(hc.GetSiteEnavaible("s7"));
+            XmlDocument doc = new XmlDocument();
+            doc.Load(ServerManager.ConfigPath);
+            Assert.Null(doc.SelectSingleNode("//applicationPools/add[@name='s7']"));
+            Assert.Null(doc.SelectSingleNode("//location[@path='s7']"));
+        }
+
+        [Fact]
         public void SyncListsIisSitesWithTheirDomains()
         {
             string path = Site("s1");
@@ -119,15 +150,13 @@ namespace Tests
         }
 
         [Fact]
-        public void CrtSiteRefusesAnExistingNameAndAnEmptyPassword()
+        public void CrtSiteRefusesAnEmptyPasswordAndMakesNothing()
         {
-            Site("s3");
             string r = null;
-            Assert.Contains("站点已经存在", Dismiss(() => r = hc.crtSite("S3", "*", "", "80", root, "", "", "", "pw", "暂无", false, "", ""))[0]);
-            Assert.Equal("", r);
             Assert.Contains("密码不能为空", Dismiss(() => r = hc.crtSite("s4", "*", "", "80", root, "", "", "", "", "暂无", false, "", ""))[0]);
             Assert.Equal("", r);
             Assert.True(hc.GetSiteEnavaible("s4"));
+            Assert.False(hc.ExistWinUser("s4"));
         }
 
         [Fact]
@@ -151,24 +180,6 @@ namespace Tests
             Ctl<TextBox>(power, "txtIPs").Text = "1.2.3.4\r\n5.6.7.8";
             Click(power, "btnSave_Click");
             Assert.Equal(new List<string> { "1.2.3.4", "5.6.7.8" }, hc.GetDenyIP("s5"));
-        }
-
-        [Fact]
-        public void DeletedSiteLeavesNoFolderPoolIisSiteOrRecord()
-        {
-            string path = Site("s6");
-            hc.appendSiteName();
-            DelSite del = new DelSite("s6", path);
-            Ctl<CheckBox>(del, "ckbpath").Checked = true;
-            Ctl<CheckBox>(del, "ckbpool").Checked = true;
-            Click(del, "btnDel_Click");
-            Assert.False(Directory.Exists(path));
-            Assert.True(hc.GetSiteEnavaible("s6"));
-            Assert.Empty(hc.GetSiteList());
-            XmlDocument doc = new XmlDocument();
-            doc.Load(ServerManager.ConfigPath);
-            Assert.Null(doc.SelectSingleNode("//applicationPools/add[@name='s6']"));
-            Assert.Null(doc.SelectSingleNode("//location[@path='s6']"));
         }
     }
 }

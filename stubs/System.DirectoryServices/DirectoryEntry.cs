@@ -123,7 +123,7 @@ namespace System.DirectoryServices {
       Save();
     }
 
-    void Save() {
+    internal void Save() {
       Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file.Replace('\\', '/')));
       using (FileStream s = File.Create(file)) {
         node.OwnerDocument.Save(s);
@@ -158,6 +158,15 @@ namespace System.DirectoryServices {
         throw new COMException("The " + schemaClassName.ToLower() + " name could not be found.", unchecked((int)0x800708AD));
       }
       return found;
+    }
+
+    // Removes a user (and its group memberships) or another child, and writes the file.
+    public void Remove(DirectoryEntry entry) {
+      foreach (XmlElement m in parent.node.SelectNodes("group/member").OfType<XmlElement>().Where(m => m.InnerText == entry.Path).ToList()) {
+        m.ParentNode.RemoveChild(m);
+      }
+      entry.node.ParentNode.RemoveChild(entry.node);
+      parent.Save();
     }
 
     public DirectoryEntry Add(string name, string schemaClassName) {
