@@ -574,7 +574,7 @@ namespace SelviTia
             string name = Cell(dataGridView3, "ftpName");
             if (col == "ftpmod")
             {
-                new ModFTPUser(name, Cell(dataGridView3, "ftpPath")).ShowDialog();
+                new CrtFTPUser(name, Cell(dataGridView3, "ftpPwd"), Cell(dataGridView3, "ftpPath"), Cell(dataGridView3, "ftpQX")).ShowDialog();
             }
             else if (col == "ftpdel")
             {
