@@ -36,6 +36,37 @@ namespace SelviTia
             NewVersions.Visible = true;
         }
 
+        private System.Threading.Timer remindTimer;
+
+        /// <summary>
+        /// 站点到期邮件提醒：在days天后（0为今天）模板设定的时间发送，之后每天一次；没有模板时不提醒
+        /// </summary>
+        private void setAutoRemind(int days)
+        {
+            try
+            {
+                DateTime at = DateTime.Today.AddDays(days).Add(TimeSpan.Parse(hc.readEmailXml().Split('＃')[4]));
+                if (at < DateTime.Now)
+                {
+                    at = at.AddDays(1);
+                }
+                remindTimer = new System.Threading.Timer(o =>
+                {
+                    try
+                    {
+                        hc.sendRemindMail(DateTime.Today);
+                    }
+                    catch
+                    {
+                    }
+                    setAutoRemind(1);
+                }, null, at - DateTime.Now, System.Threading.Timeout.InfiniteTimeSpan);
+            }
+            catch
+            {
+            }
+        }
+
         private void NewVersions_Click(object sender, EventArgs e)
         {
             string f = Application.StartupPath + "\\SoftMgr\\update.exe";

@@ -366,6 +366,21 @@ namespace SelviTia.Helper {
       return installedParts().Where(p => !p.Value && File.Exists(Application.StartupPath + "\\SoftMgr\\" + p.Key + ".exe")).Select(p => p.Key).ToList();
     }
 
+    static Process imageCloudService;
+
+    /// <summary>
+    /// 启动图片加速服务（与面板同目录的ImageCloudService.exe）；面板已启动过的先停止，让它重新读取配置
+    /// </summary>
+    public void initImageCloudService() {
+      try {
+        if (imageCloudService != null && !imageCloudService.HasExited) {
+          imageCloudService.Kill();
+        }
+        imageCloudService = Process.Start(Path.Combine(Application.StartupPath, "ImageCloudService.exe"));
+      } catch {
+      }
+    }
+
     /// <summary>
     /// 检测IIS："YN" 已安装IIS，可以继续
     /// </summary>
