@@ -497,9 +497,9 @@ namespace SelviTia.Helper
                     return null;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return null;
+                return ex.Message;
             }
             finally
             {
@@ -915,7 +915,7 @@ namespace SelviTia.Helper
                 ProcessStartInfo dumpInfo = new ProcessStartInfo(basePath + "bin\\mysqldump.exe");
                 dumpInfo.Arguments = QuoteArgument("-u" + username)
                     + " " + QuoteArgument("-p" + password)
-                    + " " + QuoteArgument(dbName) + " --lock-tables=false "
+                    + " --databases " + QuoteArgument(dbName) + " --lock-tables=false "
                     + QuoteArgument("--result-file=" + filepath);
                 dumpInfo.UseShellExecute = false;
                 dumpInfo.CreateNoWindow = true;

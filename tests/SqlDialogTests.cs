@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using MySql.Data.MySqlClient;
+using SelviTia;
+using SelviTia.Helper;
+using Xunit;
+
+namespace Tests
+{
+    // MariaDB's root password is the one stubs/setup gives it.
+    public class SqlDialogTests : IDisposable
+    {
+        const string Root = "selvitia";
+        static readonly string Dir = Path.Combine(Path.GetTempPath(), "sv_sql");
+        HelperClass hc = new HelperClass();
+
+        public SqlDialogTests()
+        {
+            Directory.CreateDirectory(Dir);
+            Clean();
+        }
+
+        public void Dispose()
+        {
+            Clean();
+            Directory.Delete(Dir, true);
+            foreach (string f in new[] { "dbconf.txt", "MySqlList.xml", "MSSqlList.xml" })
+            {
+                File.Delete(Application.StartupPath + "\\" + f);
+            }
+        }
+
+        static void Clean()
+        {
+            Sql("drop database if exists sv_a; drop database if exists sv_b; drop user if exists sv_user@'%'; drop user if exists sv_user@localhost");
+        }
+
+        static object Sql(string sql)
+        {
+            using (MySqlConnection c = new MySqlConnection("server=localhost;user id=root;password=" + Root))
+            {
+                c.Open();
+                return new MySqlCommand(sql, c).ExecuteScalar();
+            }
+        }
+
+        // Runs act and answers every message box it shows (MessageBox blocks under Xvfb); returns their texts.
+        static List<string> Shown(Action act, DialogResult answer = DialogResult.Yes)
+        {
+            List<string> texts = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && seen.Add(f)).ToList())
+                {
+                    texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    f.DialogResult = answer;
+                }
+            };
+            t.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                t.Dispose();
+            }
+            return texts;
+        }
+
+        static List<string> Click(Form f, string button, params string[] fields)
+        {
+            f.Show();
+            for (int i = 0; i + 1 < fields.Length; i += 2)
+            {
+                Control c = f.Controls.Find(fields[i], true)[0];
+                if (c is CheckBox)
+                {
+                    ((CheckBox)c).Checked = fields[i + 1] == "true";
+                }
+                else
+                {
+                    c.Text = fields[i + 1];
+                }
+            }
+            return Shown(() => ((Button)f.Controls.Find(button, true)[0]).PerformClick());
+        }
+
+        [Fact]
+        public void PZRootStoresRightPasswordAndRefusesWrong()
+        {
+            Assert.Equal(new[] { "密码不正确" }, Click(new PZRoot(), "btnOK", "txtPwd", "wrong"));
+            Assert.Null(hc.getRoot());
+            PZRoot pr = new PZRoot();
+            Assert.Empty(Click(pr, "btnOK", "txtPwd", Root));
+            Assert.Equal(DialogResult.OK, pr.DialogResult);
+            Assert.Equal(Root, hc.getRoot());
+        }
+
+        [Fact]
+        public void CreateMysqlDataBaseChecksItsInput()
+        {
+            Assert.Equal("请输入您的ROOT密码", hc.CreateMysqlDataBase("sv_user", "Pwd_1", "utf8", "sv_a", true));
+            hc.saveRoot(Root);
+            Assert.Equal("新用户名不能为 root ", hc.CreateMysqlDataBase("root", "Pwd_1", "utf8", "sv_a", true));
+            Assert.Equal("用户名不能小于4位", hc.CreateMysqlDataBase("sv", "Pwd_1", "utf8", "sv_a", true));
+            Assert.Equal("数据库密码须以字母开头，只能包含字母、数字、下划线！", hc.CreateMysqlDataBase("sv_user", "1pwd", "utf8", "sv_a", true));
+            Assert.Equal("数据库名须以字母开头，只能包含字母、数字、下划线！", hc.CreateMysqlDataBase("sv_user", "Pwd_1", "utf8", "sv-a", true));
+            Assert.Equal("请选择数据库编码", hc.CreateMysqlDataBase("sv_user", "Pwd_1", "", "sv_a", true));
+            Assert.False(File.Exists(Application.StartupPath + "\\MySqlList.xml"));
+        }
+
+        [Fact]
+        public void CrtMySQLCreatesDatabaseListedThenDeleted()
+        {
+            hc.saveRoot(Root);
+            string xml = Application.StartupPath + "\\MySqlList.xml";
+            Assert.Equal(new[] { "恭喜，您的MySQL数据库创建成功。" }, Click(new CrtMySQL(), "btnOK", "txtDb", "sv_a", "txtUser", "sv_user", "txtPwd", "Pwd_1"));
+            Assert.Equal(new[] { "数据库已存在" }, Click(new CrtMySQL(), "btnOK", "txtDb", "sv_a", "txtUser", "sv_user", "txtPwd", "Pwd_1"));
+            // A second database for the same user keeps the user's stored password (local-only access would
+            // run the given UPDATE of mysql.user, which MariaDB refuses).
+            Assert.Equal(new[] { "恭喜，您的MySQL数据库创建成功。 创建管理用户失败，原因是管理用户已存在，现已关联管理用户。" }, Click(new CrtMySQL(), "btnOK", "txtDb", "sv_b", "txtUser", "sv_user", "txtPwd", "Other_2", "chkRemote", "true"));
+            var row = hc.GetMySqlList("root", Root).Single(r => r.dbName == "sv_b");
+            Assert.Equal(new[] { "sv_user", "Pwd_1" }, new[] { row.userName, row.userPwd });
+            string res = null;
+            Assert.Equal(new[] { "确定要删除该数据库？" }, Shown(() => res = hc.delMySQL("root", Root, "sv_a")));
+            Assert.Equal("数据库删除成功。", res);
+            Assert.DoesNotContain("sv_a", hc.joinMySQL("root", Root).Substring(1).Split(','));
+            XmlDocument doc = new XmlDocument();
+            doc.Load(xml);
+            Assert.Equal(new[] { "sv_b" }, doc.SelectNodes("MySqlList/MySqlNode").Cast<XmlElement>().Select(e => e.GetAttribute("dbname")));
+        }
+
+        [Fact]
+        public void MySqlModShowsTheServersRefusal()
+        {
+            hc.saveRoot(Root);
+            Sql("create user sv_user@'%' identified by 'Pwd_1'");
+            MySqlMod mm = new MySqlMod(Root, "sv_a", "sv_user");
+            Assert.True(((CheckBox)mm.Controls.Find("chkRemote", true)[0]).Checked);
+            string refusal = Click(mm, "btnOK", "txtPwd", "New_2").Single();
+            Assert.Contains("View 'mysql.user' references invalid table(s)", refusal);
+            Assert.Equal(new[] { refusal + " " + refusal }, Click(mm, "btnOK", "chkRemote", "false"));
+        }
+
+        [Fact]
+        public void MySqlBackUpToFolderAndRestoreIntoDroppedDatabase()
+        {
+            hc.saveRoot(Root);
+            Sql("create database sv_a; create table sv_a.t(x int); insert into sv_a.t values (7)");
+            Assert.Equal(new[] { "数据库备份成功" }, Click(new MySqlBackUp("root", Root, "sv_a"), "btnLocal", "txtPath", Dir));
+            string dump = Directory.GetFiles(Dir, "sv_a-*.sql").Single();
+            // The cloud parts stay behind the subscription check: no binding, no cloud backup.
+            Assert.Equal(new[] { "您还未开通云存储空间或已到期，请先开通云存储空间。" }, Click(new MySqlBackUp("root", Root, "sv_a"), "btnCloud"));
+            Sql("drop database sv_a");
+            Assert.Equal(new[] { "数据库还原成功" }, Click(new MySqlRestore("root", Root, "sv_a"), "btnLocal", "txtFile", dump));
+            Assert.Equal(7, Convert.ToInt32(Sql("select x from sv_a.t")));
+        }
+
+        [Fact]
+        public void ExportSqlThenImport()
+        {
+            hc.saveRoot(Root);
+            Sql("create database sv_a; create table sv_a.t(x int); insert into sv_a.t values (8)");
+            Assert.Equal(new[] { "数据库导出成功" }, Click(new ExportSql(), "btnExport", "cmbdb", "sv_a", "txtpath", Dir));
+            string file = Directory.GetFiles(Dir, "sv_a-db-*.sql").Single();
+            Sql("drop database sv_a");
+            Assert.Equal("ok", hc.ImportSqlDB(file));
+            Assert.Equal(8, Convert.ToInt32(Sql("select x from sv_a.t")));
+        }
+    
+
+        [Fact]
+        public void MSSqlDialogsShowTheServersAbsence()
+        {
+            Assert.Equal(new[] { "SQL Server 尚未正确配置，请及时进行安装。" }, Click(new CrtMSSQL(), "btnOK", "txtDb", "sv_a", "txtUser", "sv_user", "txtPwd", "Pwd_1", "txtPath", Dir));
+            Assert.Equal(new[] { "请输入密码！" }, Click(new MSSqlMod("sv_a", "sv_user"), "btnOK"));
+            string absent = Click(new MSSqlMod("sv_a", "sv_user"), "btnOK", "txtPwd", "Pwd_1").Single();
+            Assert.Equal(new[] { absent }, Click(new MSSqlBackUp("sv_a"), "btnLocal", "txtPath", Dir));
+            Assert.Equal(new[] { "没选择文件" }, Click(new MSSqlRestore("sv_a"), "btnLocal"));
+            Assert.Equal(new[] { absent }, Click(new MSSqlRestore("sv_a"), "btnLocal", "txtFile", Dir + "/sv_a.bak"));
+        }
+    }
+}
