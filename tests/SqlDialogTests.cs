@@ -187,5 +187,18 @@ namespace Tests
             Assert.Equal(new[] { "没选择文件" }, Click(new MSSqlRestore("sv_a"), "btnLocal"));
             Assert.Equal(new[] { absent }, Click(new MSSqlRestore("sv_a"), "btnLocal", "txtFile", Dir + "/sv_a.bak"));
         }
+    
+
+        [Fact]
+        public void MSSqlListKeepsOneEntryPerDatabase()
+        {
+            hc.crtmssqlXml("d1", "u1", "p1", false);
+            // u1 already exists and is listed: its stored password is kept.
+            hc.CheckmssqlXML("d2", "u1", "p2", true);
+            hc.CheckmssqlXML("d1", "u3", "p3", false);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Application.StartupPath + "\\MSSqlList.xml");
+            Assert.Equal(new[] { "d2 u1 p1", "d1 u3 p3" }, doc.SelectNodes("MSSqlList/MSSqlNode").Cast<XmlElement>().Select(e => e.GetAttribute("dbname") + " " + e.GetAttribute("dbuser") + " " + e.GetAttribute("dbuserpwd")));
+        }
     }
 }
