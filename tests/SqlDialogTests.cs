@@ -8,6 +8,7 @@ using System.Xml;
 using MySql.Data.MySqlClient;
 using SelviTia;
 using SelviTia.Helper;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Tests
@@ -180,14 +181,29 @@ namespace Tests
         [Fact]
         public void MSSqlDialogsShowTheServersAbsence()
         {
-            Assert.Equal(new[] { "SQL Server 尚未正确配置，请及时进行安装。" }, Click(new CrtMSSQL(), "btnOK", "txtDb", "sv_a", "txtUser", "sv_user", "txtPwd", "Pwd_1", "txtPath", Dir));
-            Assert.Equal(new[] { "请输入密码！" }, Click(new MSSqlMod("sv_a", "sv_user"), "btnOK"));
-            string absent = Click(new MSSqlMod("sv_a", "sv_user"), "btnOK", "txtPwd", "Pwd_1").Single();
-            Assert.Equal(new[] { absent }, Click(new MSSqlBackUp("sv_a"), "btnLocal", "txtPath", Dir));
-            Assert.Equal(new[] { "没选择文件" }, Click(new MSSqlRestore("sv_a"), "btnLocal"));
-            Assert.Equal(new[] { absent }, Click(new MSSqlRestore("sv_a"), "btnLocal", "txtFile", Dir + "/sv_a.bak"));
+            string[] input = { "txtDb", "sv_a", "txtUser", "sv_user", "txtPwd", "Pwd_1" };
+            Assert.Equal(new[] { "SQL Server 尚未正确配置，请及时进行安装。" }, Click(new CrtMSSQL(), "btnOK", input));
+            // With the service registered the gate passes and the connection fails with SqlClient's message.
+            string key = @"SYSTEM\CurrentControlSet\Services\MSSQLSERVER";
+            Registry.LocalMachine.CreateSubKey(key).Dispose();
+            try
+            {
+                Assert.Equal(new[] { "请输入要创建的数据库名！" }, Click(new CrtMSSQL(), "btnOK"));
+                Assert.Equal(new[] { "请选择数据库存放路径！" }, Click(new CrtMSSQL(), "btnOK", input));
+                string absent = Click(new CrtMSSQL(), "btnOK", input.Concat(new[] { "txtPath", Dir }).ToArray()).Single();
+                Assert.DoesNotContain("数据库创建成功", absent);
+                Assert.False(File.Exists(Application.StartupPath + "\\MSSqlList.xml"));
+                Assert.Equal(new[] { "请输入密码！" }, Click(new MSSqlMod("sv_a", "sv_user"), "btnOK"));
+                Assert.Equal(new[] { absent }, Click(new MSSqlMod("sv_a", "sv_user"), "btnOK", "txtPwd", "Pwd_1"));
+                Assert.Equal(new[] { absent }, Click(new MSSqlBackUp("sv_a"), "btnLocal", "txtPath", Dir));
+                Assert.Equal(new[] { "没选择文件" }, Click(new MSSqlRestore("sv_a"), "btnLocal"));
+                Assert.Equal(new[] { absent }, Click(new MSSqlRestore("sv_a"), "btnLocal", "txtFile", Dir + "/sv_a.bak"));
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(key);
+            }
         }
-    
 
         [Fact]
         public void MSSqlListKeepsOneEntryPerDatabase()
