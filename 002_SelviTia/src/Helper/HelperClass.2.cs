@@ -498,9 +498,9 @@ namespace SelviTia.Helper
                     return null;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return null;
+                return ex.Message;
             }
             finally
             {
@@ -644,10 +644,13 @@ namespace SelviTia.Helper
                 using (Process p = new Process())
                 {
                     p.StartInfo.FileName = "cmd.exe";
-                    p.StartInfo.Arguments = "/c " + command;
                     p.StartInfo.UseShellExecute = false;
+                    p.StartInfo.RedirectStandardInput = true;
                     p.StartInfo.CreateNoWindow = true;
                     p.Start();
+                    // The line goes in as typed (as StartCmd does): as an argument Mono's parsing drops its backslashes.
+                    p.StandardInput.WriteLine(command);
+                    p.StandardInput.WriteLine("exit");
                     p.WaitForExit();
                 }
             }
@@ -916,7 +919,7 @@ namespace SelviTia.Helper
                 ProcessStartInfo dumpInfo = new ProcessStartInfo(basePath + "bin\\mysqldump.exe");
                 dumpInfo.Arguments = QuoteArgument("-u" + username)
                     + " " + QuoteArgument("-p" + password)
-                    + " " + QuoteArgument(dbName) + " --lock-tables=false "
+                    + " --databases " + QuoteArgument(dbName) + " --lock-tables=false "
                     + QuoteArgument("--result-file=" + filepath);
                 dumpInfo.UseShellExecute = false;
                 dumpInfo.CreateNoWindow = true;
