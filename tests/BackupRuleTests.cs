@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Commons.Backup;
+using MySql.Data.MySqlClient;
 using SelviTia.Helper;
 using Xunit;
 
@@ -43,34 +44,45 @@ namespace Tests
         [Fact]
         public void RuleSavedListedRemovedAndBackedUpNow()
         {
+            // b's database has the site's name: backdb dumps it beside the zip.
+            string b = "r" + DateTime.Now.Ticks, conf = Application.StartupPath + "\\dbconf.txt";
+            MySqlConnection c = new MySqlConnection("server=localhost;user id=root;password=selvitia");
+            c.Open();
+            new MySqlCommand("create database " + b, c).ExecuteNonQuery();
+            hc.saveRoot("selvitia");
             Sites(() =>
             {
                 string to = dir + "out";
-                Assert.Equal("0", new BackupXml().backRule("a,b", "0", "", "01:00", "baklocal", to, "false"));
-                Assert.Equal(new[] { "a", "b" }, hc.GetRuleList("0").Select(r => r.siteName));
+                Assert.Equal("0", new BackupXml().backRule("a," + b, "0", "", "01:00", "baklocal", to, "true"));
+                Assert.Equal(new[] { "a", b }, hc.GetRuleList("0").Select(r => r.siteName));
                 new BackupXml().delRuleTarget("a", "0");
-                Assert.Equal("1:b:01:00:" + to, string.Join(":", hc.GetRuleList("0").Select(r => r.siteNum + ":" + r.siteName + ":" + r.backTime + ":" + r.backTo)));
+                Assert.Equal("1:" + b + ":01:00:" + to, string.Join(":", hc.GetRuleList("0").Select(r => r.siteNum + ":" + r.siteName + ":" + r.backTime + ":" + r.backTo)));
                 // An older backup of b, past MaxSave once the new one is recorded: its file goes.
                 Directory.CreateDirectory(to);
-                File.WriteAllText(to + "/b-old.zip", "old");
+                File.WriteAllText(to + "/old.zip", "old");
                 BackupXml x = new BackupXml(backup);
-                x.putBackupRecord("b", "baklocal", "old", to + "\\b-old.zip", "");
+                x.putBackupRecord(b, "site", "old", to, to + "/old.zip");
                 x.save();
                 BackupXml.MaxSave = 1;
                 try
                 {
-                    Assert.Equal("b：备份成功", hc.BackupRuleNow("0"));
+                    Assert.Matches("^站点" + b + "备份成功：.*，数据库备份成功$", hc.BackupRuleNow("0"));
                 }
                 finally
                 {
                     BackupXml.MaxSave = 7;
+                    new MySqlCommand("drop database " + b, c).ExecuteNonQuery();
+                    c.Close();
+                    File.Delete(conf);
                 }
-                string zip = Directory.GetFiles(to).Single();
-                Assert.Matches(@"/b-\d{12}\.zip$", zip);
-                Assert.True(new FileInfo(zip).Length > 0);
-                BackupRecord record = new BackupXml(backup).getBackupRecords("b", "baklocal").Single();
-                Assert.Equal(to + "\\" + Path.GetFileName(zip), record.path);
-            }, "a", "b");
+                string[] files = Directory.GetFiles(to);
+                string zip = files.Single(f => f.EndsWith(".zip"));
+                Assert.Matches("/" + b + @"_\d{14}\.zip$", zip);
+                Assert.Matches("/" + b + @"-\d{12}\.sql$", files.Single(f => f != zip));
+                using (ICSharpCode.SharpZipLib.Zip.ZipFile z = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip))
+                    Assert.NotNull(z.GetEntry("index.html"));
+                Assert.Equal(zip, new BackupXml(backup).getBackupRecords(b, "site").Single().cfile);
+            }, "a", b);
         }
 
         [Fact]
@@ -90,14 +102,14 @@ namespace Tests
                 ImageCloudService.Program.start();
                 try
                 {
-                    for (int i = 0; i < 100 && new BackupXml(backup).getBackupRecords("c", "baklocal") == null; i++)
+                    for (int i = 0; i < 100 && new BackupXml(backup).getBackupRecords("c", "site") == null; i++)
                         Thread.Sleep(100);
                 }
                 finally
                 {
                     ImageCloudService.Program.rules.Dispose();
                 }
-                Assert.Matches(@"/c-\d{12}\.zip$", Directory.GetFiles(to).Single());
+                Assert.Matches(@"/c_\d{14}\.zip$", Directory.GetFiles(to).Single());
             }, "c", "d", "e");
         }
     }

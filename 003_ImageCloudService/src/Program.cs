@@ -26,6 +26,22 @@ namespace ImageCloudService
         public static Timer rules;
 
         /// <summary>
+        /// Runs the due backup rules through the panel's HelperClass (SelviTia, which ships this program in its folder).
+        /// </summary>
+        static void runRules()
+        {
+            try
+            {
+                object hc = Activator.CreateInstance(Type.GetType("SelviTia.Helper.HelperClass, SelviTia", true));
+                ((List<string>)hc.GetType().GetMethod("RunDueRules").Invoke(hc, new object[] { DateTime.Now })).ForEach(Util.log);
+            }
+            catch (Exception ex)
+            {
+                Util.log("备份规则：" + ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Watches the folder of each site of backup.xml with image acceleration on (WebSite@isicc "1", bucket in
         /// @bucekt) and queues its first full sync.
         /// </summary>
@@ -33,7 +49,7 @@ namespace ImageCloudService
         {
             // The backup rules of backrule.xml: each minute, the rules whose time has come (also without a cloud binding).
             rules?.Dispose();
-            rules = new Timer(o => new SelviTia.Helper.HelperClass().RunDueRules(DateTime.Now).ForEach(Util.log), null, 0, 60000);
+            rules = new Timer(o => runRules(), null, 0, 60000);
             Default.readBind();
             List<FileSystemWatcher> watchers = new List<FileSystemWatcher>();
             foreach (Commons.Backup.WebSiteInfo w in new Commons.Backup.BackupXml(Default.BASEPATH + "backup.xml").getAllWebSite())

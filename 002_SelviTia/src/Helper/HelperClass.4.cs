@@ -1877,14 +1877,14 @@ namespace SelviTia.Helper {
     /// 某备份频率（"0"每天、"1"每周、其他每月）下的规则列表
     /// </summary>
     public List<BackRuleList> GetRuleList(string backfre) {
-      return Commons.Backup.BackupXml.readrulelist(backfre).Select((r, i) => new BackRuleList { siteNum = (i + 1).ToString(), siteName = r.siteName, backType = r.backType, backTo = r.backTo, backDb = r.backDb, backData = r.backData, backTime = r.backTime }).ToList();
+      return BackupXml.readrulelist(backfre).Select((r, i) => new BackRuleList { siteNum = (i + 1).ToString(), siteName = r.siteName, backType = r.backType, backTo = r.backTo, backDb = r.backDb, backData = r.backData, backTime = r.backTime }).ToList();
     }
 
     /// <summary>
     /// 立即备份：执行某备份频率下的全部规则，每个站点一行结果
     /// </summary>
     public string BackupRuleNow(string backfre) {
-      List<string> msgs = Commons.Backup.BackupXml.readrulelist(backfre).ConvertAll(BackupRuleTarget);
+      List<string> msgs = BackupXml.readrulelist(backfre).ConvertAll(BackupRuleTarget);
       return msgs.Count == 0 ? "没有备份规则" : string.Join("\r\n", msgs);
     }
 
@@ -1893,9 +1893,9 @@ namespace SelviTia.Helper {
     /// </summary>
     public List<string> RunDueRules(DateTime now) {
       List<string> msgs = new List<string>();
-      string[] days = { "", new Commons.Backup.BackupXml().ToChineseWeekday(now.DayOfWeek.ToString()), now.Day + "号" };
+      string[] days = { "", new BackupXml().ToChineseWeekday(now.DayOfWeek.ToString()), now.Day + "号" };
       for (int fre = 0; fre < 3; fre++) {
-        foreach (Commons.Backup.SiteRuleList t in Commons.Backup.BackupXml.readrulelist(fre.ToString())) {
+        foreach (SiteRuleList t in BackupXml.readrulelist(fre.ToString())) {
           DateTime time;
           if (DateTime.TryParse(t.backTime, out time) && time.Hour == now.Hour && time.Minute == now.Minute && (fre == 0 || t.backData == days[fre])) {
             msgs.Add(BackupRuleTarget(t));
@@ -1906,68 +1906,45 @@ namespace SelviTia.Helper {
     }
 
     /// <summary>
-    /// 按一条规则备份一个站点：站点目录打包（backdb为"true"时连同名MySQL数据库导出）到本地目录，
-    /// 或上传到云存储的备份空间（云存储须已开通且未到期）；记入backup.xml的备份记录，删除超出MaxSave的旧备份
+    /// 按一条规则备份一个站点：站点目录打包到本地目录（BackSiteLocal：记入备份记录，删除超出MaxSave的旧包）
+    /// 或云备份空间（BackSiteCloud）；backdb为"true"时同名MySQL数据库导出到同一处（云端为“库名数据库备份”）
     /// </summary>
-    public string BackupRuleTarget(Commons.Backup.SiteRuleList t) {
+    public string BackupRuleTarget(SiteRuleList t) {
       try {
-        Commons.Backup.BackupXml x = new Commons.Backup.BackupXml(Application.StartupPath + "\\backup.xml");
-        Commons.Backup.WebSiteInfo site = x.getAllWebSite().Find(w => w.siteName == t.siteName);
+        WebSiteInfo site = new BackupXml(SiteXml).getAllWebSite().Find(w => w.siteName == t.siteName);
         if (site == null) {
-          return t.siteName + "：站点不存在";
+          return "站点" + t.siteName + "不存在";
         }
         bool cloud = t.backType == "bakcloud";
-        if (cloud && (readcloud() != "0" || !IsMaturity())) {
-          return t.siteName + "：云存储尚未开通或已到期";
-        }
-        string dir = cloud ? Application.StartupPath + "\\temp" : t.backTo;
-        string name = t.siteName + DateTime.Now.ToString("-yyyyMMddHHmm");
-        Directory.CreateDirectory(dir);
-        string zip = dir + "\\" + name + ".zip", sql = dir + "\\" + name + ".sql";
-        Commons.Backup.ZipHelper.Zip(site.path, zip);
-        if (t.backDb != "true" || !BakMySQLLocal("root", getRoot(), t.siteName, dir) || !File.Exists(sql)) {
-          sql = "";
-        }
-        string[] b = readBind().Split(';');
-        string bucket = cloud ? Commons.Cloud.CloudUtil.webBackup(b[2], b[3], b[1]) : "";
-        // 上传后删去本地临时文件，记录里存云端的键
-        Func<string, string, string> put = (file, folder) => {
-          bool ok = Commons.Cloud.CloudUtil.uploadFile(b[2], b[3], bucket, file, name + Path.GetExtension(file), folder);
-          File.Delete(file);
-          if (!ok) {
-            throw new Exception("上传到云存储失败");
+        string r = cloud ? BackSiteCloud(t.siteName, site.path) : BackSiteLocal(t.siteName, site.path, t.backTo);
+        if (t.backDb == "true") {
+          string dir = cloud ? Path.Combine(Path.GetTempPath(), t.siteName) : t.backTo;
+          bool ok = BakMySQLLocal("root", getRoot(), t.siteName, dir);
+          if (ok && cloud) {
+            string[] c = cloudBackupBucket();
+            string zip = dir + DateTime.Now.ToString("-yyyyMMddHHmm") + ".zip";
+            ZipHelper.Zip(Directory.GetFiles(dir)[0], zip);
+            ok = c != null && CloudUtil.uploadFile(c[0], c[1], c[2], zip, Path.GetFileName(zip), t.siteName + "数据库备份");
+            Directory.Delete(dir, true);
+            File.Delete(zip);
           }
-          return folder + "/" + name + Path.GetExtension(file);
-        };
-        if (cloud) {
-          zip = put(zip, t.siteName + "网站备份");
-          sql = sql == "" ? "" : put(sql, t.siteName + "数据库备份");
+          r += ok ? "，数据库备份成功" : "，数据库备份失败";
         }
-        List<Commons.Backup.BackupRecord> old = x.putBackupRecord(t.siteName, t.backType, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), zip, sql);
-        x.save();
-        foreach (Commons.Backup.BackupRecord r in old ?? new List<Commons.Backup.BackupRecord>()) {
-          foreach (string f in new[] { r.path, r.cfile }.Where(f => f != "" && f != zip && f != sql)) {
-            if (cloud) {
-              Commons.Cloud.CloudUtil.deleteFile(b[2], b[3], bucket, f);
-            } else {
-              File.Delete(f);
-            }
-          }
-        }
-        return t.siteName + "：备份成功" + (t.backDb == "true" && sql == "" ? "，数据库备份失败" : "");
+        return r;
       } catch (Exception ex) {
-        return t.siteName + "：备份失败，" + ex.Message;
+        return "站点" + t.siteName + "备份失败：" + ex.Message;
       }
     }
 
     /// <summary>
-    /// 重启备份规则进程（执行定时规则的ImageCloudService服务）
+    /// 重启备份规则进程（执行定时规则的ImageCloudService：注册为服务时经服务管理器，否则重启面板启动的进程）
     /// </summary>
     public string restartRuleService() {
-      if (!ServiceIsExisted("ImageCloudService")) {
-        return "备份规则进程（ImageCloudService服务）尚未安装";
+      if (ServiceIsExisted("ImageCloudService")) {
+        Cmd(new string[] { "net stop ImageCloudService", "net start ImageCloudService" });
+      } else {
+        initImageCloudService();
       }
-      Cmd(new string[] { "net stop ImageCloudService", "net start ImageCloudService" });
       return "备份规则进程重启成功！";
     }
     #endregion
