@@ -8,7 +8,6 @@ using SelviTia.Properties;
 using System.IO;
 using SelviTia.Helper;
 using System.Xml;
-using SelviTia.Helper.Software;
 using System.Threading;
 using System.Diagnostics;
 using System.Media;
