@@ -10,7 +10,7 @@ namespace ImageCloudService
     {
         static void Main(string[] args)
         {
-            List<FileSystemWatcher> watchers;
+            List<FileSystemWatcher> watchers = null;
             try
             {
                 watchers = start();
@@ -18,10 +18,27 @@ namespace ImageCloudService
             catch (Exception ex)
             {
                 Util.log("启动失败：" + ex.Message);
-                return;
             }
             Thread.Sleep(Timeout.Infinite);
             GC.KeepAlive(watchers);
+        }
+
+        public static Timer rules;
+
+        /// <summary>
+        /// Runs the due backup rules through the panel's HelperClass (SelviTia, which ships this program in its folder).
+        /// </summary>
+        static void runRules()
+        {
+            try
+            {
+                object hc = Activator.CreateInstance(Type.GetType("SelviTia.Helper.HelperClass, SelviTia", true));
+                ((List<string>)hc.GetType().GetMethod("RunDueRules").Invoke(hc, new object[] { DateTime.Now })).ForEach(Util.log);
+            }
+            catch (Exception ex)
+            {
+                Util.log("备份规则：" + ex.Message);
+            }
         }
 
         /// <summary>
@@ -30,6 +47,9 @@ namespace ImageCloudService
         /// </summary>
         public static List<FileSystemWatcher> start()
         {
+            // The backup rules of backrule.xml: each minute, the rules whose time has come (also without a cloud binding).
+            rules?.Dispose();
+            rules = new Timer(o => runRules(), null, 0, 60000);
             Default.readBind();
             List<FileSystemWatcher> watchers = new List<FileSystemWatcher>();
             foreach (Commons.Backup.WebSiteInfo w in new Commons.Backup.BackupXml(Default.BASEPATH + "backup.xml").getAllWebSite())

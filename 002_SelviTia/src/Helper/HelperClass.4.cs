@@ -17,6 +17,8 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Microsoft.Win32;
 using SelviTia.ListClass;
+using Commons.Backup;
+using Commons.Cloud;
 using Application = System.Windows.Forms.Application;
 
 namespace SelviTia.Helper {
@@ -34,7 +36,7 @@ namespace SelviTia.Helper {
     public void CheckFTPList(string FTPName, string FTPPwd, string FTPPath, string FTPQX, string FTPType) {
       try {
         XmlDocument xnxml = new XmlDocument();
-        XmlDocument xn2 = new XmlDocument();
+        XmlDocument xn2 = xnxml;
         xnxml.Load(Application.StartupPath + "\\FTPList.xml");      //加载xml文件
         XmlNode xnode;
         if (FTPType == "FTPSVC") {
@@ -50,8 +52,8 @@ namespace SelviTia.Helper {
             xnxml.Save(Application.StartupPath + "\\FTPList.xml");
           } else {
             XmlNode xn = xn2.CreateElement("FTPSVCList");
-            xn2.AppendChild(xn);
-            XmlNode xn1 = xn2.SelectSingleNode("FTPSVCList");
+            xn2.DocumentElement.AppendChild(xn);
+            XmlNode xn1 = xn2.SelectSingleNode("//FTPSVCList");
             XmlNodeList xnList = xn1.ChildNodes;
             XmlElement xe = xn2.CreateElement("FTPSVCNode");
             xe.SetAttribute("FTPName", FTPName);
@@ -75,8 +77,8 @@ namespace SelviTia.Helper {
             xnxml.Save(Application.StartupPath + "\\FTPList.xml");
           } else {
             XmlNode xn = xn2.CreateElement("FileZillaList");
-            xn2.AppendChild(xn);
-            XmlNode xn1 = xn2.SelectSingleNode("FileZillaList");
+            xn2.DocumentElement.AppendChild(xn);
+            XmlNode xn1 = xn2.SelectSingleNode("//FileZillaList");
             XmlNodeList xnList = xn1.ChildNodes;
             XmlElement xe = xn2.CreateElement("FileZillaNode");
             xe.SetAttribute("FTPName", FTPName);
@@ -181,6 +183,9 @@ namespace SelviTia.Helper {
                 XmlNodeList ll = nel.ChildNodes;
                 foreach (XmlNode kk in ll) {
                   XmlElement kel = (XmlElement)kk;
+                  if (kel.Name == "Option" && kel.GetAttribute("Name") == "Pass" && fpwd != "") {
+                    kel.InnerText = FzPass(fpwd);
+                  }
                   if (kel.Name == "Permissions") {
                     XmlNodeList jl = kel.ChildNodes;
                     XmlElement ttl = (XmlElement)jl[0];
@@ -427,6 +432,21 @@ namespace SelviTia.Helper {
     /// </summary>
     public List<string> extInstall() {
       return installedParts().Where(p => !p.Value && File.Exists(Application.StartupPath + "\\SoftMgr\\" + p.Key + ".exe")).Select(p => p.Key).ToList();
+    }
+
+    static Process imageCloudService;
+
+    /// <summary>
+    /// 启动图片加速服务（与面板同目录的ImageCloudService.exe）；面板已启动过的先停止，让它重新读取配置
+    /// </summary>
+    public void initImageCloudService() {
+      try {
+        if (imageCloudService != null && !imageCloudService.HasExited) {
+          imageCloudService.Kill();
+        }
+        imageCloudService = Process.Start(Path.Combine(Application.StartupPath, "ImageCloudService.exe"));
+      } catch {
+      }
     }
 
     /// <summary>
@@ -858,7 +878,8 @@ namespace SelviTia.Helper {
     /// <param name="ftppwd"></param>
     /// <param name="ftppath"></param>
     /// <param name="type"></param>
-    public void SaveFTPList(string ftpaccount, string ftppwd, string ftppath, string type) {
+    /// <param name="qx">读写权限</param>
+    public void SaveFTPList(string ftpaccount, string ftppwd, string ftppath, string type, string qx = "读-写") {
       try {
         if (string.IsNullOrEmpty(type)) {
           int tp = FTPType();
@@ -870,32 +891,165 @@ namespace SelviTia.Helper {
         }
         if (type == "ms") {
           if (!File.Exists(Application.StartupPath + "\\FTPList.xml")) {
-            crtFTPListXml(ftpaccount, ftppwd, ftppath, "读-写" , "FTPSVC");
+            crtFTPListXml(ftpaccount, ftppwd, ftppath, qx, "FTPSVC");
           } else {
             bool isftp = IsFtpName(ftpaccount, "FTPSVC");
             if (isftp) {
               //修改FTP账户
-              ModFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FTPSVC");
+              ModFTPList(ftpaccount, ftppwd, ftppath, qx, "FTPSVC");
             } else {
               //新增FTP账户
-              CheckFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FTPSVC");
+              CheckFTPList(ftpaccount, ftppwd, ftppath, qx, "FTPSVC");
             }
           }
         } else {
           if (!File.Exists(Application.StartupPath + "\\FTPList.xml")) {
-            crtFTPListXml(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
+            crtFTPListXml(ftpaccount, ftppwd, ftppath, qx, "FileZilla");
           } else {
             bool isftp = IsFtpName(ftpaccount, "FileZilla");
             if (isftp) {
               //修改FTP账户
-              ModFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
+              ModFTPList(ftpaccount, ftppwd, ftppath, qx, "FileZilla");
             } else {
               //新增FTP账户
-              CheckFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
+              CheckFTPList(ftpaccount, ftppwd, ftppath, qx, "FileZilla");
             }
           }
         }
       } catch {
+      }
+    }
+
+    /// <summary>
+    /// FTP账户列表（FTPList.xml）：type为1时FileZilla的账户，否则IIS FTP的账户
+    /// </summary>
+    public List<FTPUserList> GetFTPUserList(int type) {
+      List<FTPUserList> list = new List<FTPUserList>();
+      string ftype = type == 1 ? "FileZilla" : "FTPSVC";
+      try {
+        XmlDocument doc = new XmlDocument();
+        doc.Load(Application.StartupPath + "\\FTPList.xml");
+        foreach (XmlElement xe in doc.SelectNodes("//" + ftype + "List/" + ftype + "Node")) {
+          list.Add(new FTPUserList { ftpNum = (list.Count + 1).ToString(), ftpName = xe.GetAttribute("FTPName"), ftpPwd = xe.GetAttribute("FTPPwd"), ftpPath = xe.GetAttribute("FTPPath"), ftpQX = xe.GetAttribute("FTPQX") });
+        }
+      } catch {
+      }
+      return list;
+    }
+
+    /// <summary>
+    /// FileZilla Server的程序路径（服务的ImagePath）
+    /// </summary>
+    public string FZExePath() {
+      RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\FileZilla Server");
+      return key.GetValue("ImagePath").ToString().Replace("\"", "");
+    }
+
+    /// <summary>
+    /// FileZilla Server.xml的路径（程序所在目录）
+    /// </summary>
+    public string FZXmlPath() {
+      string exe = FZExePath();
+      return exe.Substring(0, exe.LastIndexOf(@"\")) + "\\FileZilla Server.xml";
+    }
+
+    /// <summary>
+    /// 让FileZilla Server重新读取配置
+    /// </summary>
+    public void ReloadFZ() {
+      Cmd(new string[] { "\"" + FZExePath() + "\" /reload-config" });
+    }
+
+    /// <summary>
+    /// FileZilla保存的密码（MD5）
+    /// </summary>
+    public string FzPass(string pwd) {
+      using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create()) {
+        return BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(pwd))).Replace("-", "").ToLower();
+      }
+    }
+
+    /// <summary>
+    /// 在FileZilla Server.xml里新增账户：密码和主目录（qx为"只读"时不可写）
+    /// </summary>
+    public void AddFzUser(string ftpxmlfile, string fname, string fpwd, string fpath, string qx) {
+      XmlDocument doc = new XmlDocument();
+      doc.Load(ftpxmlfile);
+      XmlNode users = doc.SelectSingleNode("FileZillaServer/Users") ?? doc.DocumentElement.AppendChild(doc.CreateElement("Users"));
+      XmlElement user = doc.CreateElement("User");
+      user.SetAttribute("Name", fname);
+      XmlElement perm = doc.CreateElement("Permission");
+      perm.SetAttribute("Dir", fpath);
+      string w = qx == "只读" ? "0" : "1";
+      string[] options = { "User", "Pass", FzPass(fpwd), "User", "Enabled", "1", "Perm", "FileRead", "1", "Perm", "FileWrite", w, "Perm", "FileDelete", w, "Perm", "FileAppend", w,
+        "Perm", "DirCreate", w, "Perm", "DirDelete", w, "Perm", "DirList", "1", "Perm", "DirSubdirs", "1", "Perm", "IsHome", "1", "Perm", "AutoCreate", "0" };
+      for (int i = 0; i < options.Length; i += 3) {
+        XmlElement option = doc.CreateElement("Option");
+        option.SetAttribute("Name", options[i + 1]);
+        option.InnerText = options[i + 2];
+        (options[i] == "User" ? user : perm).AppendChild(option);
+      }
+      user.AppendChild(doc.CreateElement("Permissions")).AppendChild(perm);
+      users.AppendChild(user);
+      doc.Save(ftpxmlfile);
+    }
+
+    /// <summary>
+    /// 从FileZilla Server.xml里删除账户
+    /// </summary>
+    public void DelFzUser(string ftpxmlfile, string fname) {
+      XmlDocument doc = new XmlDocument();
+      doc.Load(ftpxmlfile);
+      foreach (XmlElement user in doc.SelectNodes("FileZillaServer/Users/User").Cast<XmlElement>().Where(u => u.GetAttribute("Name") == fname).ToList()) {
+        user.ParentNode.RemoveChild(user);
+      }
+      doc.Save(ftpxmlfile);
+    }
+
+    /// <summary>
+    /// IIS里21端口FTP站点下账户的虚拟目录：fpath为null时删除，否则新建（已有则替换）；没有FTP站点时返回false
+    /// </summary>
+    public bool SetFtpVirDir(string fname, string fpath) {
+      using (ServerManager serverManager = new ServerManager()) {
+        ConfigurationElementCollection sites = serverManager.GetApplicationHostConfiguration().GetSection("system.applicationHost/sites").GetCollection();
+        foreach (KeyValuePair<string, ConfigurationElement> w in GetIIS7FtpBindingsInfo(sites)) {
+          string[] data = w.Key.Split(':');
+          ConfigurationElement app = FindElement(w.Value.GetCollection(), "application", "path", "/");
+          if (data.Length == 3 && data[1] == "21" && app != null) {
+            ConfigurationElementCollection dirs = app.GetCollection();
+            ConfigurationElement dir = FindElement(dirs, "virtualDirectory", "path", "/" + fname);
+            if (dir != null) {
+              dirs.Remove(dir);
+            }
+            if (fpath != null) {
+              dir = dirs.CreateElement("virtualDirectory");
+              dir["path"] = "/" + fname;
+              dir["physicalPath"] = fpath;
+              dirs.Add(dir);
+            }
+            serverManager.CommitChanges();
+            return true;
+          }
+        }
+      }
+      return false;
+    }
+
+    /// <summary>
+    /// 删除FTP账户：服务器配置里的账户（FileZilla的账户并重新加载；IIS FTP的虚拟目录）和FTPList.xml里的记录
+    /// </summary>
+    public string DelFTPUser(string fname) {
+      try {
+        DelXMLNode(fname);
+        if (FTPType() == 1) {
+          DelFzUser(FZXmlPath(), fname);
+          ReloadFZ();
+        } else {
+          SetFtpVirDir(fname, null);
+        }
+        return "删除成功";
+      } catch (Exception ex) {
+        return ex.Message;
       }
     }
 
@@ -1362,6 +1516,406 @@ namespace SelviTia.Helper {
       return "C:\\";
     }
 
+    #region 站点列表、同步、备份、还原、删除
+
+    /// <summary>
+    /// 面板的站点记录（backup.xml的WebSite）
+    /// </summary>
+    static string SiteXml { get { return Application.StartupPath + "\\backup.xml"; } }
+
+    ConfigurationElementCollection iisSites(ServerManager sm) {
+      return sm.GetApplicationHostConfiguration().GetSection("system.applicationHost/sites").GetCollection();
+    }
+
+    /// <summary>
+    /// 站点的http/https绑定（ip:port:host）
+    /// </summary>
+    List<string> siteBindings(ConfigurationElement site) {
+      List<string> list = new List<string>();
+      foreach (ConfigurationElement b in site.GetCollection("bindings")) {
+        if (((string)b["protocol"] ?? "").StartsWith("http")) {
+          list.Add((string)b["bindingInformation"]);
+        }
+      }
+      return list;
+    }
+
+    /// <summary>
+    /// IIS里站点的http/https绑定，没有该站点时为空
+    /// </summary>
+    public List<string> GetSiteBindings(string siteName) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElement site = FindElement(iisSites(sm), "site", "name", siteName);
+        return site == null ? new List<string>() : siteBindings(site);
+      }
+    }
+
+    /// <summary>
+    /// 站点根应用的根虚拟目录
+    /// </summary>
+    ConfigurationElement siteRootDir(ConfigurationElement site) {
+      return FindElement(FindElement(site.GetCollection(), "application", "path", "/").GetCollection(), "virtualDirectory", "path", "/");
+    }
+
+    /// <summary>
+    /// 绑定列表：每个域名一条 ip:port:host，没有域名时一条 ip:port:（与crtSite相同）
+    /// </summary>
+    public List<string> bindingList(string ip, string port, string domains) {
+      List<string> hosts = new List<string>(GetString(domains.Replace("\r\n", ",").Split(',')));
+      if (hosts.Count == 0) {
+        hosts.Add("");
+      }
+      return hosts.ConvertAll(h => ip + ":" + port + ":" + h.Trim());
+    }
+
+    /// <summary>
+    /// 按IIS里的站点（编号、名称、绑定、根目录、状态）写backup.xml的站点记录；记录里的其他信息保留，php、ftppwd为null时不改
+    /// </summary>
+    void putSiteRecord(BackupXml bx, ConfigurationElement site, string php, string ftppwd) {
+      string sid = (string)site["id"];
+      WebSiteInfo w = bx.getWebSite(new WebSiteInfo { sid = sid }).FirstOrDefault() ?? new WebSiteInfo { sid = sid, isicc = "0", iccs = "未开启", phpver = "暂无", ftptype = FTPType() == 1 ? "fz" : "ms", crtdate = DateTime.Now.ToString("yyyy-MM-dd") };
+      List<string> bindings = siteBindings(site);
+      List<string> hosts = bindings.ConvertAll(b => b.Split(':')[2]).FindAll(h => h != "");
+      w.siteName = (string)site["name"];
+      w.port = bindings[0].Split(':')[1];
+      w.dns = hosts.Count > 0 ? hosts[0] : "";
+      w.dnslist = string.Join(",", hosts);
+      w.path = (string)siteRootDir(site)["physicalPath"];
+      w.status = string.Equals((string)site["serverAutoStart"], "false", StringComparison.OrdinalIgnoreCase) ? "已停止" : "运行中";
+      w.phpver = php ?? w.phpver;
+      w.ftppwd = ftppwd ?? w.ftppwd;
+      bx.WriteWebSite(w);
+    }
+
+    /// <summary>
+    /// 把IIS里的一个站点写进站点记录（建站、修改站点后）
+    /// </summary>
+    public void WriteSiteRecord(string siteName, string php, string ftppwd) {
+      using (ServerManager sm = new ServerManager())
+      using (BackupXml bx = new BackupXml(SiteXml)) {
+        putSiteRecord(bx, FindElement(iisSites(sm), "site", "name", siteName), php, ftppwd);
+      }
+    }
+
+    /// <summary>
+    /// 站点列表
+    /// </summary>
+    public List<SiteList> GetSiteList() {
+      List<SiteList> list = new List<SiteList>();
+      foreach (WebSiteInfo w in new BackupXml(SiteXml).getAllWebSite()) {
+        list.Add(new SiteList { siteNum = (list.Count + 1).ToString(), sid = w.sid, siteName = w.siteName, phpVersions = w.phpver, sitePort = w.port, siteDns = w.dns, siteDnsList = w.dnslist, sitePath = w.path, dueDate = w.duedate, siteState = w.status, isOpen = w.iccs, ftpType = w.ftptype, ftpPwd1 = w.ftppwd, emaildz = w.emaildz, emailtype = w.emailtype });
+      }
+      return list;
+    }
+
+    /// <summary>
+    /// 备份规则可选的站点
+    /// </summary>
+    public List<BackSiteList> GetBackList() {
+      return new BackupXml(SiteXml).getAllWebSite().ConvertAll(w => new BackSiteList { siteName = w.siteName, sitePath = w.path });
+    }
+
+    /// <summary>
+    /// 同步IIS里的网站到站点记录
+    /// </summary>
+    public string appendSiteName() {
+      try {
+        using (ServerManager sm = new ServerManager())
+        using (BackupXml bx = new BackupXml(SiteXml)) {
+          foreach (ConfigurationElement site in iisSites(sm)) {
+            if (siteBindings(site).Count > 0) {
+              putSiteRecord(bx, site, null, null);
+            }
+          }
+        }
+        return "同步成功";
+      } catch (Exception ex) {
+        return ex.Message;
+      }
+    }
+
+    /// <summary>
+    /// PHP版本（如PHP5.6）对应的FastCGI程序
+    /// </summary>
+    string phpHandler(string php) {
+      string p = getDisk().Substring(0, 1) + ":\\webroot\\zzidcconf\\php\\" + php.ToLower() + "\\php-cgi.exe";
+      return File.Exists(p) ? p : "C:" + p.Substring(2);
+    }
+
+    /// <summary>
+    /// 修改站点的绑定、根目录和PHP版本，并更新站点记录；成功返回null
+    /// </summary>
+    public string modSite(string siteName, List<string> bindings, string path, string php) {
+      try {
+        using (ServerManager sm = new ServerManager()) {
+          ConfigurationElement site = FindElement(iisSites(sm), "site", "name", siteName);
+          if (site == null) {
+            return "站点不存在";
+          }
+          ConfigurationElementCollection bs = site.GetCollection("bindings");
+          foreach (ConfigurationElement b in bs) {
+            if ((string)b["protocol"] == "http") {
+              bs.Remove(b);
+            }
+          }
+          foreach (string b in bindings) {
+            ConfigurationElement binding = bs.Add(bs.CreateElement("binding"));
+            binding["protocol"] = "http";
+            binding["bindingInformation"] = b;
+          }
+          siteRootDir(site)["physicalPath"] = path;
+          sm.CommitChanges();
+        }
+        if (php != "暂无") {
+          changePhpVersion(siteName, phpHandler(php));
+        }
+        WriteSiteRecord(siteName, php, null);
+        return null;
+      } catch (Exception ex) {
+        return ex.Message;
+      }
+    }
+
+    /// <summary>
+    /// 站点禁止访问的IP（ipSecurity里allowed=false的条目）
+    /// </summary>
+    public List<string> GetDenyIP(string siteName) {
+      using (ServerManager sm = new ServerManager()) {
+        List<string> ips = new List<string>();
+        foreach (ConfigurationElement e in sm.GetApplicationHostConfiguration().GetSection("system.webServer/security/ipSecurity", siteName).GetCollection()) {
+          ips.Add((string)e["ipAddress"]);
+        }
+        return ips;
+      }
+    }
+
+    /// <summary>
+    /// 设置站点禁止访问的IP
+    /// </summary>
+    public void SetDenyIP(string siteName, List<string> ips) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElementCollection c = sm.GetApplicationHostConfiguration().GetSection("system.webServer/security/ipSecurity", siteName).GetCollection();
+        foreach (ConfigurationElement e in c) {
+          c.Remove(e);
+        }
+        foreach (string ip in ips) {
+          ConfigurationElement e = c.Add(c.CreateElement("add"));
+          e["ipAddress"] = ip;
+          e["allowed"] = "false";
+        }
+        sm.CommitChanges();
+      }
+    }
+
+    /// <summary>
+    /// 站点目录打包到本地文件夹并记录；超出保存份数的旧备份文件删除
+    /// </summary>
+    public string BackSiteLocal(string name, string path, string folder) {
+      string time = DateTime.Now.ToString("yyyyMMddHHmmss");
+      string zip = Path.Combine(folder, name + "_" + time + ".zip");
+      ZipHelper.Zip(path, zip);
+      using (BackupXml bx = new BackupXml(SiteXml)) {
+        List<BackupRecord> old = bx.putBackupRecord(name, "site", time, folder, zip);
+        if (old != null) {
+          old.ForEach(r => File.Delete(r.cfile));
+        }
+      }
+      return "站点" + name + "备份成功：" + zip;
+    }
+
+    /// <summary>
+    /// 云备份空间 {accessKey, secretKey, bucket}；未开通、已到期或取不到时为null
+    /// </summary>
+    string[] cloudBackupBucket() {
+      if (readcloud() != "0" || !IsMaturity()) {
+        return null;
+      }
+      string[] b = readBind().Split(';');
+      string bucket = CloudUtil.webBackup(b[2], b[3], b[1]);
+      return string.IsNullOrEmpty(bucket) ? null : new string[] { b[2], b[3], bucket };
+    }
+
+    /// <summary>
+    /// 站点目录打包上传到云备份空间（文件夹“站点名站点备份”）
+    /// </summary>
+    public string BackSiteCloud(string name, string path) {
+      string[] c = cloudBackupBucket();
+      if (c == null) {
+        return "您还未开通云存储空间或已到期";
+      }
+      string zip = Path.Combine(Path.GetTempPath(), name + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip");
+      ZipHelper.Zip(path, zip);
+      bool ok = CloudUtil.uploadFile(c[0], c[1], c[2], zip, Path.GetFileName(zip), name + "站点备份");
+      File.Delete(zip);
+      return ok ? "站点" + name + "备份成功" : "站点" + name + "上传云端失败";
+    }
+
+    /// <summary>
+    /// 站点在云备份空间里的备份文件名
+    /// </summary>
+    public List<string> GetCloudSiteBackups(string name) {
+      List<string> list = new List<string>();
+      string[] c = cloudBackupBucket();
+      string all = c == null ? null : CloudUtil.getAllFile(c[0], c[1], c[2], name + "站点备份");
+      if (!string.IsNullOrEmpty(all) && !all.Contains("获取失败")) {
+        foreach (string key in GetString(all.Split(';'))) {
+          list.Add(key.Substring(key.IndexOf('/') + 1));
+        }
+      }
+      return list;
+    }
+
+    /// <summary>
+    /// 取回云端的站点备份并还原（sitePath为空时按站点名找目录）
+    /// </summary>
+    public string RestoreSiteCloud(string name, string file, string sitePath) {
+      string[] c = cloudBackupBucket();
+      if (c == null) {
+        return "您还未开通云存储空间或已到期";
+      }
+      string url = CloudUtil.getfileUrl2(c[0], c[1], c[2], name + "站点备份/" + file);
+      string zip = Path.Combine(Path.GetTempPath(), file);
+      if (string.IsNullOrEmpty(url) || !NetDownloadFile(url, 600000, zip)) {
+        return "下载云端备份失败";
+      }
+      string r = ReplaceFile(name, zip, sitePath);
+      File.Delete(zip);
+      return r;
+    }
+
+    /// <summary>
+    /// 选择站点备份文件
+    /// </summary>
+    public string selectZIP() {
+      OpenFileDialog op = new OpenFileDialog();
+      op.Title = "请选择文件";
+      op.Filter = "ZIP文件|*.zip";
+      return op.ShowDialog() == DialogResult.OK ? op.FileName : "";
+    }
+
+    /// <summary>
+    /// 用备份zip还原站点目录
+    /// </summary>
+    public string ReplaceFile(string siteName, string zipPath) {
+      return ReplaceFile(siteName, zipPath, null);
+    }
+
+    /// <summary>
+    /// 用备份zip还原目录sitePath（为空时取站点记录里的目录）；成功时含“还原成功”
+    /// </summary>
+    public string ReplaceFile(string siteName, string zipPath, string sitePath) {
+      try {
+        if (string.IsNullOrEmpty(sitePath)) {
+          WebSiteInfo w = new BackupXml(SiteXml).getAllWebSite().Find(s => s.siteName == siteName);
+          if (w == null) {
+            return "站点" + siteName + "不存在";
+          }
+          sitePath = w.path;
+        }
+        ZipHelper.UnZip(zipPath, sitePath);
+        return "站点" + siteName + "还原成功";
+      } catch (Exception ex) {
+        return "站点" + siteName + "还原失败：" + ex.Message;
+      }
+    }
+
+    /// <summary>
+    /// 关闭站点目录的图片加速（图片加速服务只监控isicc为1的站点目录）
+    /// </summary>
+    public void stopsubservice(string sitePath) {
+      using (BackupXml bx = new BackupXml(SiteXml)) {
+        foreach (WebSiteInfo w in bx.getWebSite(new WebSiteInfo { path = sitePath })) {
+          w.isicc = "0";
+          bx.WriteWebSite(w);
+        }
+      }
+    }
+
+    /// <summary>
+    /// 删除站点根应用所用的程序池（别的站点不用它时）
+    /// </summary>
+    public void deleteWebSitePool(string site) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElement s = FindElement(iisSites(sm), "site", "name", site);
+        ConfigurationElement app = s == null ? null : FindElement(s.GetCollection(), "application", "path", "/");
+        string pool = app == null ? null : (string)app["applicationPool"];
+        if (pool == null || iisSites(sm).Any(o => (string)o["name"] != site && o.GetCollection().Any(a => (string)a["applicationPool"] == pool))) {
+          return;
+        }
+        ConfigurationElementCollection pools = sm.GetApplicationHostConfiguration().GetSection("system.applicationHost/applicationPools").GetCollection();
+        ConfigurationElement p = FindElement(pools, "add", "name", pool);
+        if (p != null) {
+          pools.Remove(p);
+          sm.CommitChanges();
+        }
+      }
+    }
+
+    /// <summary>
+    /// 删除站点记录
+    /// </summary>
+    public void deleteWebSite(string site) {
+      using (BackupXml bx = new BackupXml(SiteXml)) {
+        foreach (WebSiteInfo w in bx.getAllWebSite().FindAll(w => w.siteName == site && w.sid != "")) {
+          bx.delWebSite(new WebSiteInfo { sid = w.sid });
+        }
+      }
+    }
+
+    /// <summary>
+    /// 删除站点的FTP：FTP列表里的账户和IIS FTP站点下的同名虚拟目录
+    /// </summary>
+    public void deleteWebSitei(string site) {
+      DelXMLNode(site);
+      using (ServerManager sm = new ServerManager()) {
+        foreach (ConfigurationElement ftp in GetIIS7FtpBindingsInfo(iisSites(sm)).Values.Distinct()) {
+          ConfigurationElement app = FindElement(ftp.GetCollection(), "application", "path", "/");
+          ConfigurationElement dir = app == null ? null : FindElement(app.GetCollection(), "virtualDirectory", "path", "/" + site);
+          if (dir != null) {
+            app.GetCollection().Remove(dir);
+          }
+        }
+        sm.CommitChanges();
+      }
+    }
+
+    /// <summary>
+    /// 删除CreateUser建的站点系统用户
+    /// </summary>
+    public void deleteWebSiteii(string site) {
+      try {
+        DirectoryEntry sys = new DirectoryEntry("WinNT://" + System.Environment.MachineName + ",computer");
+        sys.Children.Remove(sys.Children.Find(site, "user"));
+      } catch {
+      }
+    }
+
+    /// <summary>
+    /// 从IIS删除站点和它的站点级配置
+    /// </summary>
+    public void DeleteIIS(string site) {
+      using (ServerManager sm = new ServerManager()) {
+        ConfigurationElementCollection sites = iisSites(sm);
+        ConfigurationElement s = FindElement(sites, "site", "name", site);
+        if (s != null) {
+          sites.Remove(s);
+        }
+        sm.GetApplicationHostConfiguration().RemoveLocationPath(site);
+        sm.CommitChanges();
+      }
+    }
+
+    /// <summary>
+    /// 删除站点目录
+    /// </summary>
+    public void DeleteSiteFile(string sitePath) {
+      if (Directory.Exists(sitePath)) {
+        Directory.Delete(sitePath, true);
+      }
+    }
+
+    #endregion
+
     public bool existsPHP() {
       bool result = false;
       XmlDocument xnxml = new XmlDocument();
@@ -1383,6 +1937,83 @@ namespace SelviTia.Helper {
         }
       }
       return result;
+    }
+    #endregion
+
+    #region 多规则备份
+    /// <summary>
+    /// 某备份频率（"0"每天、"1"每周、其他每月）下的规则列表
+    /// </summary>
+    public List<BackRuleList> GetRuleList(string backfre) {
+      return BackupXml.readrulelist(backfre).Select((r, i) => new BackRuleList { siteNum = (i + 1).ToString(), siteName = r.siteName, backType = r.backType, backTo = r.backTo, backDb = r.backDb, backData = r.backData, backTime = r.backTime }).ToList();
+    }
+
+    /// <summary>
+    /// 立即备份：执行某备份频率下的全部规则，每个站点一行结果
+    /// </summary>
+    public string BackupRuleNow(string backfre) {
+      List<string> msgs = BackupXml.readrulelist(backfre).ConvertAll(BackupRuleTarget);
+      return msgs.Count == 0 ? "没有备份规则" : string.Join("\r\n", msgs);
+    }
+
+    /// <summary>
+    /// 备份规则进程每分钟调用：执行时间（每周的星期、每月的几号）到了的规则，返回各自的结果
+    /// </summary>
+    public List<string> RunDueRules(DateTime now) {
+      List<string> msgs = new List<string>();
+      string[] days = { "", new BackupXml().ToChineseWeekday(now.DayOfWeek.ToString()), now.Day + "号" };
+      for (int fre = 0; fre < 3; fre++) {
+        foreach (SiteRuleList t in BackupXml.readrulelist(fre.ToString())) {
+          DateTime time;
+          if (DateTime.TryParse(t.backTime, out time) && time.Hour == now.Hour && time.Minute == now.Minute && (fre == 0 || t.backData == days[fre])) {
+            msgs.Add(BackupRuleTarget(t));
+          }
+        }
+      }
+      return msgs;
+    }
+
+    /// <summary>
+    /// 按一条规则备份一个站点：站点目录打包到本地目录（BackSiteLocal：记入备份记录，删除超出MaxSave的旧包）
+    /// 或云备份空间（BackSiteCloud）；backdb为"true"时同名MySQL数据库导出到同一处（云端为“库名数据库备份”）
+    /// </summary>
+    public string BackupRuleTarget(SiteRuleList t) {
+      try {
+        WebSiteInfo site = new BackupXml(SiteXml).getAllWebSite().Find(w => w.siteName == t.siteName);
+        if (site == null) {
+          return "站点" + t.siteName + "不存在";
+        }
+        bool cloud = t.backType == "bakcloud";
+        string r = cloud ? BackSiteCloud(t.siteName, site.path) : BackSiteLocal(t.siteName, site.path, t.backTo);
+        if (t.backDb == "true") {
+          string dir = cloud ? Path.Combine(Path.GetTempPath(), t.siteName) : t.backTo;
+          bool ok = BakMySQLLocal("root", getRoot(), t.siteName, dir);
+          if (ok && cloud) {
+            string[] c = cloudBackupBucket();
+            string zip = dir + DateTime.Now.ToString("-yyyyMMddHHmm") + ".zip";
+            ZipHelper.Zip(Directory.GetFiles(dir)[0], zip);
+            ok = c != null && CloudUtil.uploadFile(c[0], c[1], c[2], zip, Path.GetFileName(zip), t.siteName + "数据库备份");
+            Directory.Delete(dir, true);
+            File.Delete(zip);
+          }
+          r += ok ? "，数据库备份成功" : "，数据库备份失败";
+        }
+        return r;
+      } catch (Exception ex) {
+        return "站点" + t.siteName + "备份失败：" + ex.Message;
+      }
+    }
+
+    /// <summary>
+    /// 重启备份规则进程（执行定时规则的ImageCloudService：注册为服务时经服务管理器，否则重启面板启动的进程）
+    /// </summary>
+    public string restartRuleService() {
+      if (ServiceIsExisted("ImageCloudService")) {
+        Cmd(new string[] { "net stop ImageCloudService", "net start ImageCloudService" });
+      } else {
+        initImageCloudService();
+      }
+      return "备份规则进程重启成功！";
     }
     #endregion
   }
