@@ -360,9 +360,7 @@ namespace SelviTia.Helper {
     /// 递归删除目录
     /// </summary>
     public void DeleteDirectory(string dir) {
-      if (Directory.Exists(dir)) {
-        Directory.Delete(dir, true);
-      }
+      DeleteSiteFile(dir);
     }
 
     /// <summary>
