@@ -15,16 +15,6 @@ namespace Tests
         string bind = Application.StartupPath + "\\bind.txt";
         string data = Path.Combine(Path.GetTempPath(), "cloud-" + Guid.NewGuid().ToString("N"));
 
-        internal static T Find<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
-        internal static void Click(Form f, string button)
-        {
-            Find<Button>(f, button).PerformClick();
-        }
-
         void Cloud(Action test)
         {
             File.Delete(bind);
@@ -51,24 +41,24 @@ namespace Tests
                 using (StorageSpace s = new StorageSpace())
                 {
                     s.Show();
-                    Assert.True(Find<Panel>(s, "panel2").Visible);
+                    Assert.True(Ui.Field<Panel>(s, "panel2").Visible);
                 }
                 string order;
                 using (Parameter p = new Parameter("open"))
                 {
                     p.Show();
-                    Find<ComboBox>(p, "cmbspace").SelectedIndex = 1;
-                    Assert.Equal("200 元", Find<Label>(p, "labprice").Text);
-                    Click(p, "btnpay");
-                    string code = Find<TextBox>(p, "txtqrcode").Text;
+                    Ui.Field<ComboBox>(p, "cmbspace").SelectedIndex = 1;
+                    Assert.Equal("200 元", Ui.Field<Label>(p, "labprice").Text);
+                    Ui.Click(p, "btnpay");
+                    string code = Ui.Field<TextBox>(p, "txtqrcode").Text;
                     Assert.StartsWith("weixin://wxpay/bizpayurl?pr=o", code);
-                    Click(p, "btncheck");
-                    Assert.Equal("尚未支付", Find<Label>(p, "labmsg").Text);
+                    Ui.Click(p, "btncheck");
+                    Assert.Equal("尚未支付", Ui.Field<Label>(p, "labmsg").Text);
                     Assert.False(File.Exists(bind));
                     // Paid by this test's own call: the order check saves the binding.
                     order = code.Substring(code.IndexOf("pr=") + 3).Split('&')[0];
                     Stubs.CloudService.setPaid(order, "s1", "ak", "sk");
-                    Click(p, "btncheck");
+                    Ui.Click(p, "btncheck");
                     Assert.Equal(order + ";s1;ak;sk", File.ReadAllText(bind));
                 }
                 Assert.Equal("0", hc.readcloud());
@@ -79,14 +69,14 @@ namespace Tests
                 using (StorageSpace s = new StorageSpace())
                 {
                     s.Show();
-                    Assert.True(Find<Panel>(s, "panel1").Visible);
-                    Assert.Equal("0.00 / 10 GB", Find<Label>(s, "labspace").Text);
-                    Assert.Equal(DateTime.Now.AddYears(1).ToString("yyyy-MM-dd"), Find<Label>(s, "endtime").Text);
+                    Assert.True(Ui.Field<Panel>(s, "panel1").Visible);
+                    Assert.Equal("0.00 / 10 GB", Ui.Field<Label>(s, "labspace").Text);
+                    Assert.Equal(DateTime.Now.AddYears(1).ToString("yyyy-MM-dd"), Ui.Field<Label>(s, "endtime").Text);
                 }
                 ModEmail m = new ModEmail("s1");
                 m.Show();
                 m.SetValues("me@example.com");
-                Click(m, "btnOK");
+                Ui.Click(m, "btnOK");
                 Assert.False(m.Visible);
                 Assert.Equal("me@example.com", hc.getCloudAccount(";s1").userinfo.email);
                 // After a reinstall: unknown signs are refused, the account's signs bind it again.
@@ -95,11 +85,11 @@ namespace Tests
                 {
                     a.Show();
                     a.SetValues("nobody");
-                    Click(a, "btnOK");
+                    Ui.Click(a, "btnOK");
                     Assert.True(a.Visible);
                     Assert.False(File.Exists(bind));
                     a.SetValues("s1");
-                    Click(a, "btnOK");
+                    Ui.Click(a, "btnOK");
                     Assert.Equal(";s1;ak;sk", File.ReadAllText(bind));
                 }
             });

@@ -58,11 +58,7 @@ namespace Tests
                 Assert.Equal("hello", File.ReadAllText(path + "/index.html"));
                 Assert.False(hc.GetSiteEnavaible(site));
                 // A taken name: crtSite says so in a message box, closed here as a user would, and makes nothing.
-                Timer close = new Timer { Interval = 300 };
-                close.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
-                close.Start();
-                Assert.Equal("", hc.crtSite(site, "*", "b.test", "80", path, "21", "", "", "pw1", "", false, "", site));
-                close.Stop();
+                Ui.Shown(() => Assert.Equal("", hc.crtSite(site, "*", "b.test", "80", path, "21", "", "", "pw1", "", false, "", site)));
             }
             finally
             {

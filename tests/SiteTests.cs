@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Web.Administration;
@@ -30,40 +29,6 @@ namespace Tests
             Directory.Delete(root, true);
         }
 
-        // Runs the call while closing every message box it shows; returns their texts.
-        internal static List<string> Dismiss(Action call)
-        {
-            List<string> shown = new List<string>();
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null)
-                    {
-                        shown.Add((string)text.GetValue(f));
-                        f.Close();
-                        break;
-                    }
-                }
-            };
-            t.Start();
-            try { call(); } finally { t.Dispose(); }
-            return shown;
-        }
-
-        internal static T Ctl<T>(Form f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
-        internal static List<string> Click(Form f, string handler)
-        {
-            MethodInfo m = f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-            return Dismiss(() => m.Invoke(f, new object[] { null, EventArgs.Empty }));
-        }
-
         // An IIS site as crtSite makes it, then synced into the panel's records.
         string Site(string name)
         {
@@ -79,22 +44,22 @@ namespace Tests
         {
             string path = Path.Combine(root, "s7");
             CrtSite crt = new CrtSite();
-            Ctl<TextBox>(crt, "txtSite").Text = "s7";
-            Ctl<TextBox>(crt, "txtDomain").Text = "a.s7\r\nb.s7";
-            Ctl<TextBox>(crt, "txtPath").Text = path;
-            Ctl<TextBox>(crt, "txtFtpPwd").Text = "pw";
-            Assert.Equal(new List<string> { "站点创建成功。" }, Click(crt, "btnOK_Click"));
+            Ui.Field<TextBox>(crt, "txtSite").Text = "s7";
+            Ui.Field<TextBox>(crt, "txtDomain").Text = "a.s7\r\nb.s7";
+            Ui.Field<TextBox>(crt, "txtPath").Text = path;
+            Ui.Field<TextBox>(crt, "txtFtpPwd").Text = "pw";
+            Assert.Equal(new List<string> { "站点创建成功。" }, Ui.Click(crt, "btnOK_Click"));
             Assert.Equal("a.s7,b.s7", hc.GetSiteList().Find(s => s.siteName == "s7").siteDnsList);
             Assert.Equal(new List<string> { "*:80:a.s7", "*:80:b.s7" }, hc.GetSiteBindings("s7"));
             Assert.True(File.Exists(Path.Combine(path, "index.html")));
             Assert.True(hc.ExistWinUser("s7"));
             CrtSite again = new CrtSite();
-            Ctl<TextBox>(again, "txtSite").Text = "S7";
-            Assert.Contains("站点已经存在", Click(again, "btnOK_Click")[0]);
+            Ui.Field<TextBox>(again, "txtSite").Text = "S7";
+            Assert.Contains("站点已经存在", Ui.Click(again, "btnOK_Click")[0]);
             DelSite del = new DelSite("s7", path);
-            Ctl<CheckBox>(del, "ckbpath").Checked = true;
-            Ctl<CheckBox>(del, "ckbpool").Checked = true;
-            Click(del, "btnDel_Click");
+            Ui.Field<CheckBox>(del, "ckbpath").Checked = true;
+            Ui.Field<CheckBox>(del, "ckbpool").Checked = true;
+            Ui.Click(del, "btnDel_Click");
             Assert.False(hc.ExistWinUser("s7"));
             Assert.False(Directory.Exists(path));
             Assert.Empty(hc.GetSiteList());
@@ -128,14 +93,14 @@ namespace Tests
             File.WriteAllText(Path.Combine(path, "img", "a.txt"), "a");
             Assert.Equal("同步成功", hc.appendSiteName());
             SiteBack back = new SiteBack("s2", path);
-            Ctl<TextBox>(back, "txtFolder").Text = Path.Combine(root, "bak");
-            Assert.Contains("备份成功", Click(back, "btnBack_Click")[0]);
+            Ui.Field<TextBox>(back, "txtFolder").Text = Path.Combine(root, "bak");
+            Assert.Contains("备份成功", Ui.Click(back, "btnBack_Click")[0]);
             string zip = Directory.GetFiles(Path.Combine(root, "bak"))[0];
             File.WriteAllText(Path.Combine(path, "index.html"), "changed");
             File.Delete(Path.Combine(path, "img", "a.txt"));
             UploadFTP ftp = new UploadFTP("download", "s2", "");
-            Ctl<TextBox>(ftp, "txtUrl").Text = new Uri(zip).AbsoluteUri;
-            Assert.Contains("还原成功", Click(ftp, "btnDownload_Click")[0]);
+            Ui.Field<TextBox>(ftp, "txtUrl").Text = new Uri(zip).AbsoluteUri;
+            Assert.Contains("还原成功", Ui.Click(ftp, "btnDownload_Click")[0]);
             Assert.Equal("v1", File.ReadAllText(Path.Combine(path, "index.html")));
             Assert.Equal("a", File.ReadAllText(Path.Combine(path, "img", "a.txt")));
         }
@@ -153,7 +118,7 @@ namespace Tests
         public void CrtSiteRefusesAnEmptyPasswordAndMakesNothing()
         {
             string r = null;
-            Assert.Contains("密码不能为空", Dismiss(() => r = hc.crtSite("s4", "*", "", "80", root, "", "", "", "", "暂无", false, "", ""))[0]);
+            Assert.Contains("密码不能为空", Ui.Shown(() => r = hc.crtSite("s4", "*", "", "80", root, "", "", "", "", "暂无", false, "", ""))[0]);
             Assert.Equal("", r);
             Assert.True(hc.GetSiteEnavaible("s4"));
             Assert.False(hc.ExistWinUser("s4"));
@@ -165,20 +130,20 @@ namespace Tests
             Site("s5");
             hc.appendSiteName();
             ModSite mod = new ModSite("s5");
-            Assert.Equal("a.s5\r\nb.s5", Ctl<TextBox>(mod, "txtDomain").Text);
-            Ctl<TextBox>(mod, "txtPort").Text = "8080";
-            Ctl<TextBox>(mod, "txtDomain").Text = "c.s5";
-            Ctl<TextBox>(mod, "txtPath").Text = root;
-            Click(mod, "btnOK_Click");
+            Assert.Equal("a.s5\r\nb.s5", Ui.Field<TextBox>(mod, "txtDomain").Text);
+            Ui.Field<TextBox>(mod, "txtPort").Text = "8080";
+            Ui.Field<TextBox>(mod, "txtDomain").Text = "c.s5";
+            Ui.Field<TextBox>(mod, "txtPath").Text = root;
+            Ui.Click(mod, "btnOK_Click");
             Assert.Equal(new List<string> { "*:8080:c.s5" }, hc.GetSiteBindings("s5"));
             SelviTia.ListClass.SiteList s = hc.GetSiteList()[0];
             Assert.Equal("8080", s.sitePort);
             Assert.Equal(root, s.sitePath);
             SitePower power = new SitePower("s5");
-            Ctl<TextBox>(power, "txtIPs").Text = "1.2.3.4\r\nbad";
-            Assert.Contains("bad", Click(power, "btnSave_Click")[0]);
-            Ctl<TextBox>(power, "txtIPs").Text = "1.2.3.4\r\n5.6.7.8";
-            Click(power, "btnSave_Click");
+            Ui.Field<TextBox>(power, "txtIPs").Text = "1.2.3.4\r\nbad";
+            Assert.Contains("bad", Ui.Click(power, "btnSave_Click")[0]);
+            Ui.Field<TextBox>(power, "txtIPs").Text = "1.2.3.4\r\n5.6.7.8";
+            Ui.Click(power, "btnSave_Click");
             Assert.Equal(new List<string> { "1.2.3.4", "5.6.7.8" }, hc.GetDenyIP("s5"));
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using MySql.Data.MySqlClient;
@@ -50,57 +49,13 @@ namespace Tests
             }
         }
 
-        // Runs act and answers every message box it shows (MessageBox blocks under Xvfb); returns their texts.
-        static List<string> Shown(Action act, DialogResult answer = DialogResult.Yes)
-        {
-            List<string> texts = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>();
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && seen.Add(f)).ToList())
-                {
-                    texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.DialogResult = answer;
-                }
-            };
-            t.Start();
-            try
-            {
-                act();
-            }
-            finally
-            {
-                t.Dispose();
-            }
-            return texts;
-        }
-
-        static List<string> Click(Form f, string button, params string[] fields)
-        {
-            f.Show();
-            for (int i = 0; i + 1 < fields.Length; i += 2)
-            {
-                Control c = f.Controls.Find(fields[i], true)[0];
-                if (c is CheckBox)
-                {
-                    ((CheckBox)c).Checked = fields[i + 1] == "true";
-                }
-                else
-                {
-                    c.Text = fields[i + 1];
-                }
-            }
-            return Shown(() => ((Button)f.Controls.Find(button, true)[0]).PerformClick());
-        }
-
         [Fact]
         public void PZRootStoresRightPasswordAndRefusesWrong()
         {
-            Assert.Equal(new[] { "密码不正确" }, Click(new PZRoot(), "btnOK", "txtPwd", "wrong"));
+            Assert.Equal(new[] { "密码不正确" }, Ui.Click(new PZRoot(), "btnOK", "txtPwd", "wrong"));
             Assert.Null(hc.getRoot());
             PZRoot pr = new PZRoot();
-            Assert.Empty(Click(pr, "btnOK", "txtPwd", Root));
+            Assert.Empty(Ui.Click(pr, "btnOK", "txtPwd", Root));
             Assert.Equal(DialogResult.OK, pr.DialogResult);
             Assert.Equal(Root, hc.getRoot());
         }
@@ -123,15 +78,15 @@ namespace Tests
         {
             hc.saveRoot(Root);
             string xml = Application.StartupPath + "\\MySqlList.xml";
-            Assert.Equal(new[] { "恭喜，您的MySQL数据库创建成功。" }, Click(new CrtMySQL(), "btnOK", "txtDb", "sv_a", "txtUser", "sv_user", "txtPwd", "Pwd_1"));
-            Assert.Equal(new[] { "数据库已存在" }, Click(new CrtMySQL(), "btnOK", "txtDb", "sv_a", "txtUser", "sv_user", "txtPwd", "Pwd_1"));
+            Assert.Equal(new[] { "恭喜，您的MySQL数据库创建成功。" }, Ui.Click(new CrtMySQL(), "btnOK", "txtDb", "sv_a", "txtUser", "sv_user", "txtPwd", "Pwd_1"));
+            Assert.Equal(new[] { "数据库已存在" }, Ui.Click(new CrtMySQL(), "btnOK", "txtDb", "sv_a", "txtUser", "sv_user", "txtPwd", "Pwd_1"));
             // A second database for the same user keeps the user's stored password (local-only access would
             // run the given UPDATE of mysql.user, which MariaDB refuses).
-            Assert.Equal(new[] { "恭喜，您的MySQL数据库创建成功。 创建管理用户失败，原因是管理用户已存在，现已关联管理用户。" }, Click(new CrtMySQL(), "btnOK", "txtDb", "sv_b", "txtUser", "sv_user", "txtPwd", "Other_2", "chkRemote", "true"));
+            Assert.Equal(new[] { "恭喜，您的MySQL数据库创建成功。 创建管理用户失败，原因是管理用户已存在，现已关联管理用户。" }, Ui.Click(new CrtMySQL(), "btnOK", "txtDb", "sv_b", "txtUser", "sv_user", "txtPwd", "Other_2", "chkRemote", "true"));
             var row = hc.GetMySqlList("root", Root).Single(r => r.dbName == "sv_b");
             Assert.Equal(new[] { "sv_user", "Pwd_1" }, new[] { row.userName, row.userPwd });
             string res = null;
-            Assert.Equal(new[] { "确定要删除该数据库？" }, Shown(() => res = hc.delMySQL("root", Root, "sv_a")));
+            Assert.Equal(new[] { "确定要删除该数据库？" }, Ui.Shown(() => res = hc.delMySQL("root", Root, "sv_a")));
             Assert.Equal("数据库删除成功。", res);
             Assert.DoesNotContain("sv_a", hc.joinMySQL("root", Root).Substring(1).Split(','));
             XmlDocument doc = new XmlDocument();
@@ -146,9 +101,9 @@ namespace Tests
             Sql("create user sv_user@'%' identified by 'Pwd_1'");
             MySqlMod mm = new MySqlMod(Root, "sv_a", "sv_user");
             Assert.True(((CheckBox)mm.Controls.Find("chkRemote", true)[0]).Checked);
-            string refusal = Click(mm, "btnOK", "txtPwd", "New_2").Single();
+            string refusal = Ui.Click(mm, "btnOK", "txtPwd", "New_2").Single();
             Assert.Contains("View 'mysql.user' references invalid table(s)", refusal);
-            Assert.Equal(new[] { refusal + " " + refusal }, Click(mm, "btnOK", "chkRemote", "false"));
+            Assert.Equal(new[] { refusal + " " + refusal }, Ui.Click(mm, "btnOK", "chkRemote", "false"));
         }
 
         [Fact]
@@ -156,12 +111,12 @@ namespace Tests
         {
             hc.saveRoot(Root);
             Sql("create database sv_a; create table sv_a.t(x int); insert into sv_a.t values (7)");
-            Assert.Equal(new[] { "数据库备份成功" }, Click(new MySqlBackUp("root", Root, "sv_a"), "btnLocal", "txtPath", Dir));
+            Assert.Equal(new[] { "数据库备份成功" }, Ui.Click(new MySqlBackUp("root", Root, "sv_a"), "btnLocal", "txtPath", Dir));
             string dump = Directory.GetFiles(Dir, "sv_a-*.sql").Single();
             // The cloud parts stay behind the subscription check: no binding, no cloud backup.
-            Assert.Equal(new[] { "您还未开通云存储空间或已到期，请先开通云存储空间。" }, Click(new MySqlBackUp("root", Root, "sv_a"), "btnCloud"));
+            Assert.Equal(new[] { "您还未开通云存储空间或已到期，请先开通云存储空间。" }, Ui.Click(new MySqlBackUp("root", Root, "sv_a"), "btnCloud"));
             Sql("drop database sv_a");
-            Assert.Equal(new[] { "数据库还原成功" }, Click(new MySqlRestore("root", Root, "sv_a"), "btnLocal", "txtFile", dump));
+            Assert.Equal(new[] { "数据库还原成功" }, Ui.Click(new MySqlRestore("root", Root, "sv_a"), "btnLocal", "txtFile", dump));
             Assert.Equal(7, Convert.ToInt32(Sql("select x from sv_a.t")));
         }
 
@@ -170,7 +125,7 @@ namespace Tests
         {
             hc.saveRoot(Root);
             Sql("create database sv_a; create table sv_a.t(x int); insert into sv_a.t values (8)");
-            Assert.Equal(new[] { "数据库导出成功" }, Click(new ExportSql(), "btnExport", "cmbdb", "sv_a", "txtpath", Dir));
+            Assert.Equal(new[] { "数据库导出成功" }, Ui.Click(new ExportSql(), "btnExport", "cmbdb", "sv_a", "txtpath", Dir));
             string file = Directory.GetFiles(Dir, "sv_a-db-*.sql").Single();
             Sql("drop database sv_a");
             Assert.Equal("ok", hc.ImportSqlDB(file));
@@ -182,22 +137,22 @@ namespace Tests
         public void MSSqlDialogsShowTheServersAbsence()
         {
             string[] input = { "txtDb", "sv_a", "txtUser", "sv_user", "txtPwd", "Pwd_1" };
-            Assert.Equal(new[] { "SQL Server 尚未正确配置，请及时进行安装。" }, Click(new CrtMSSQL(), "btnOK", input));
+            Assert.Equal(new[] { "SQL Server 尚未正确配置，请及时进行安装。" }, Ui.Click(new CrtMSSQL(), "btnOK", input));
             // With the service registered the gate passes and the connection fails with SqlClient's message.
             string key = @"SYSTEM\CurrentControlSet\Services\MSSQLSERVER";
             Registry.LocalMachine.CreateSubKey(key).Dispose();
             try
             {
-                Assert.Equal(new[] { "请输入要创建的数据库名！" }, Click(new CrtMSSQL(), "btnOK"));
-                Assert.Equal(new[] { "请选择数据库存放路径！" }, Click(new CrtMSSQL(), "btnOK", input));
-                string absent = Click(new CrtMSSQL(), "btnOK", input.Concat(new[] { "txtPath", Dir }).ToArray()).Single();
+                Assert.Equal(new[] { "请输入要创建的数据库名！" }, Ui.Click(new CrtMSSQL(), "btnOK"));
+                Assert.Equal(new[] { "请选择数据库存放路径！" }, Ui.Click(new CrtMSSQL(), "btnOK", input));
+                string absent = Ui.Click(new CrtMSSQL(), "btnOK", input.Concat(new[] { "txtPath", Dir }).ToArray()).Single();
                 Assert.DoesNotContain("数据库创建成功", absent);
                 Assert.False(File.Exists(Application.StartupPath + "\\MSSqlList.xml"));
-                Assert.Equal(new[] { "请输入密码！" }, Click(new MSSqlMod("sv_a", "sv_user"), "btnOK"));
-                Assert.Equal(new[] { absent }, Click(new MSSqlMod("sv_a", "sv_user"), "btnOK", "txtPwd", "Pwd_1"));
-                Assert.Equal(new[] { absent }, Click(new MSSqlBackUp("sv_a"), "btnLocal", "txtPath", Dir));
-                Assert.Equal(new[] { "没选择文件" }, Click(new MSSqlRestore("sv_a"), "btnLocal"));
-                Assert.Equal(new[] { absent }, Click(new MSSqlRestore("sv_a"), "btnLocal", "txtFile", Dir + "/sv_a.bak"));
+                Assert.Equal(new[] { "请输入密码！" }, Ui.Click(new MSSqlMod("sv_a", "sv_user"), "btnOK"));
+                Assert.Equal(new[] { absent }, Ui.Click(new MSSqlMod("sv_a", "sv_user"), "btnOK", "txtPwd", "Pwd_1"));
+                Assert.Equal(new[] { absent }, Ui.Click(new MSSqlBackUp("sv_a"), "btnLocal", "txtPath", Dir));
+                Assert.Equal(new[] { "没选择文件" }, Ui.Click(new MSSqlRestore("sv_a"), "btnLocal"));
+                Assert.Equal(new[] { absent }, Ui.Click(new MSSqlRestore("sv_a"), "btnLocal", "txtFile", Dir + "/sv_a.bak"));
             }
             finally
             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net;
 using Microsoft.Win32;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using SelviTia;
 using SelviTia.Helper;
@@ -17,36 +16,6 @@ namespace Tests
     public class WebServerTests
     {
         HelperClass hc = new HelperClass();
-
-        static object Member(object form, string name)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null)
-                {
-                    return f.GetValue(form);
-                }
-            }
-            return null;
-        }
-
-        static void Click(Form form, string handler, params string[] fieldsAndTexts)
-        {
-            for (int i = 0; i < fieldsAndTexts.Length; i += 2)
-            {
-                ((Control)Member(form, fieldsAndTexts[i])).Text = fieldsAndTexts[i + 1];
-            }
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (m != null)
-                {
-                    m.Invoke(form, new object[] { null, EventArgs.Empty });
-                    return;
-                }
-            }
-        }
 
         /// <summary>
         /// An install folder with the given files (ROOT in a text is the folder), deleted with the panel's list file.
@@ -81,7 +50,7 @@ namespace Tests
             {
                 string root = install.Root;
                 Assert.Equal("old", Assert.Single(hc.GetApachesiteList(root)).proName);
-                Click(new NewAddSite(0, root, "Apache"), "btnOK_Click", "txtname", "s1", "txtport", "8081", "txtdns", "a.test\r\nb.test");
+                Ui.Click(new NewAddSite(0, root, "Apache"), "btnOK_Click", "txtname", "s1", "txtport", "8081", "txtdns", "a.test\r\nb.test");
                 string vhosts = File.ReadAllText(root + "conf/vhosts.conf");
                 Assert.Contains("Listen 8081 ", vhosts);
                 Assert.Contains("ServerAlias a.test b.test", vhosts);
@@ -91,11 +60,11 @@ namespace Tests
                 Assert.Equal("a.test,b.test", site.proDns);
 
                 NewAddSite again = new NewAddSite(0, root, "Apache");
-                Click(again, "btnOK_Click", "txtname", "s1");
-                Assert.Equal("站点名称已存在", ((Label)Member(again, "lbmsg")).Text);
+                Ui.Click(again, "btnOK_Click", "txtname", "s1");
+                Assert.Equal("站点名称已存在", Ui.Field<Label>(again, "lbmsg").Text);
                 ModApachePort port = new ModApachePort(root, "Apache");
-                Click(port, "btnOK_Click", "txtnewport", "8081");
-                Assert.Contains("已被使用", ((Label)Member(port, "label2")).Text);
+                Ui.Click(port, "btnOK_Click", "txtnewport", "8081");
+                Assert.Contains("已被使用", Ui.Field<Label>(port, "label2").Text);
                 Assert.Equal("80", hc.selectconfport(root));
                 Assert.Equal(vhosts, File.ReadAllText(root + "conf/vhosts.conf"));
             }
@@ -109,7 +78,7 @@ namespace Tests
                 string ng = install.Root.TrimEnd('/');
                 string root = install.Root;
                 Assert.Empty(hc.GetNginxsiteList(ng));
-                Click(new NewAddSite(1, ng, ""), "btnOK_Click", "txtname", "s1", "txtport", "8082", "txtdns", "n.test");
+                Ui.Click(new NewAddSite(1, ng, ""), "btnOK_Click", "txtname", "s1", "txtport", "8082", "txtdns", "n.test");
                 string[] site = Assert.Single(hc.nginxservers(ng));
                 Assert.Equal(new[] { "s1", root + "html/s1", "8082", "n.test" }, new[] { site[0], site[1].Replace('\\', '/'), site[2], site[3] });
                 Assert.True(Directory.Exists(root + "html/s1"));
@@ -139,12 +108,12 @@ namespace Tests
                 hc.settomcatxml(root);
                 Assert.Equal("ROOT", Assert.Single(hc.GetProjectList()).proName);
                 AddWarForm add = new AddWarForm(root + "webapps\\");
-                Click(add, "btnOK_Click", "txtwar", root + "upload/app.war");
+                Ui.Click(add, "btnOK_Click", "txtwar", root + "upload/app.war");
                 Assert.Equal(DialogResult.OK, add.DialogResult);
                 Assert.Equal("war", File.ReadAllText(root + "webapps/app.war"));
                 Assert.Equal("localhost:8080", hc.GetProjectList().Find(p => p.proName == "app").proDns);
                 AddWarForm mod = new AddWarForm("app", "localhost:8080", root + "webapps\\app.war");
-                Click(mod, "btnOK_Click", "txtdns", "t.test");
+                Ui.Click(mod, "btnOK_Click", "txtdns", "t.test");
                 Assert.Equal("t.test", hc.GetProjectList().Find(p => p.proName == "app").proDns);
 
                 // Sync adds what webapps holds and drops what it lost.
@@ -178,11 +147,11 @@ namespace Tests
             try
             {
                 JdkAndTomcatInstall form = new JdkAndTomcatInstall();
-                Assert.False(((CheckBox)Member(form, "tomcat8")).Enabled);
-                Assert.True(((CheckBox)Member(form, "jre8")).Enabled);
+                Assert.False(Ui.Field<CheckBox>(form, "tomcat8").Enabled);
+                Assert.True(Ui.Field<CheckBox>(form, "jre8").Enabled);
                 // The mirror (MirrorIP:8888) does not answer; the download comes through the proxy, the cloud stand-in.
                 form.Install64(new List<string> { "jre187" });
-                Assert.Equal("安装完成", ((Label)Member(form, "lbmsg")).Text);
+                Assert.Equal("安装完成", Ui.Field<Label>(form, "lbmsg").Text);
                 Assert.Equal("jre installer", File.ReadAllText(got));
             }
             finally
