@@ -236,6 +236,11 @@ namespace SelviTia
 
         private void HelperMain_Load(object sender, EventArgs e)
         {
+            // The tiles stay in front of the header strip they sit on (Mono stacks the strip over them otherwise).
+            foreach (Control tile in new Control[] { pictureBox2, btnCrtSite, btnCrtMySQL, btnCrtMSSQL, btnCrtFTP, btnHJPZ })
+            {
+                tile.BringToFront();
+            }
              
             // When extInstall reports any entries, the KeyInstall dialog is shown and the main
             // form closes after it returns. None of the setup below runs.

@@ -34,7 +34,6 @@ namespace SelviTia
                 {
                     MessageBox.Show(string.Format("同步数据失败，失败原因是：{0}", resultstr));
                 }
-                this.Dispose();
                 this.Close();
             }
         }
