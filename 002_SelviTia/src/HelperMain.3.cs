@@ -675,7 +675,8 @@ namespace SelviTia
         private void btnselect_Click(object sender, EventArgs e)
         {
             SiteListForm f = new SiteListForm(txtsitelist.Text);
-            if (f.ShowDialog() == DialogResult.OK)
+            f.ShowDialog();
+            if (f.slist != "")
             {
                 txtsitelist.Text = f.slist;
             }
