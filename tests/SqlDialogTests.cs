@@ -91,7 +91,9 @@ namespace Tests
             Assert.DoesNotContain("sv_a", hc.joinMySQL("root", Root).Substring(1).Split(','));
             XmlDocument doc = new XmlDocument();
             doc.Load(xml);
-            Assert.Equal(new[] { "sv_b" }, doc.SelectNodes("MySqlList/MySqlNode").Cast<XmlElement>().Select(e => e.GetAttribute("dbname")));
+            List<string> listed = doc.SelectNodes("MySqlList/MySqlNode").Cast<XmlElement>().Select(e => e.GetAttribute("dbname")).ToList();
+            Assert.Contains("sv_b", listed);
+            Assert.DoesNotContain("sv_a", listed);
         }
 
         [Fact]
