@@ -82,7 +82,7 @@ namespace SelviTia
 
         private void AboutUs_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("服务器管理助手\r\n版本：3.67", "关于我们");
+            MessageBox.Show(Text, "关于我们");
         }
 
         /// <summary>
