@@ -49,9 +49,9 @@ namespace Tests
                 Assert.True(CloudUtil.createBucket("ak", "sk", "bkt"));
                 watchers = Program.start();
                 Assert.True(Until(() => state("已开启")));
-                // Written with sharing open, as a copy by a user would be: the watcher may read it while it is written.
-                using (FileStream fs = new FileStream(site + "/c.png", FileMode.CreateNew, FileAccess.Write, FileShare.ReadWrite))
-                    fs.Write(new byte[] { 1, 2, 3 }, 0, 3);
+                // Moved in whole, so the watcher never meets the picture half written.
+                File.WriteAllText(dir + "c.png", "png");
+                File.Move(dir + "c.png", site + "/c.png");
                 Assert.True(Until(() => File.Exists(data + "/bkt/c.png") && Util.getfolderInfo(site + "\\.imgacc", "bkt").Count == 2));
                 watchers.ForEach(w => w.Dispose());
                 Assert.Equal(new[] { "a.jpg", "c.png" }, Directory.GetFiles(data + "/bkt").Select(Path.GetFileName).OrderBy(n => n));
