@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.IO;
 using System.Windows.Forms;
-using Commons.Backup;
-using Commons.Cloud;
 using SelviTia.Helper;
 
 namespace SelviTia
@@ -60,56 +57,13 @@ namespace SelviTia
 
         public string Upload()
         {
-            string[] binding = hc.readBind().Split(';');
-            if (binding.Length < 4)
-            {
-                return "云存储尚未开通";
-            }
-            string bucket = CloudUtil.webBackup(binding[2], binding[3], binding[1]);
-            if (string.IsNullOrEmpty(bucket))
-            {
-                return "获取备份空间失败";
-            }
             for (int i = 0; i < dbs.Length; i++)
             {
-                string db = dbs[i];
-                bgwUpload.ReportProgress(i * 100 / dbs.Length, db + " 备份中。。");
-                string dir = Application.StartupPath + "\\temp\\" + db;
-                string zip = dir + DateTime.Now.ToString("-yyyyMMddHHmm") + ".zip";
-                try
+                bgwUpload.ReportProgress(i * 100 / dbs.Length, dbs[i] + " 备份上传中。。");
+                string err = hc.bakDbToCloud(dbs[i], type, user, pwd);
+                if (err != null)
                 {
-                    Directory.CreateDirectory(dir);
-                    if (type == 1)
-                    {
-                        hc.BackSqlToLocal(db, dir);
-                    }
-                    else
-                    {
-                        hc.BakMySQLLocal(user, pwd, db, dir);
-                    }
-                    string[] files = Directory.GetFiles(dir);
-                    if (files.Length == 0)
-                    {
-                        return db + "备份失败";
-                    }
-                    string file = files[0];
-                    if (type == 1)
-                    {
-                        // reMSSQLCloud 还原时读取 库名.bak
-                        file = dir + "\\" + db + ".bak";
-                        File.Move(files[0], file);
-                    }
-                    ZipHelper.Zip(file, zip);
-                    bgwUpload.ReportProgress(i * 100 / dbs.Length, db + " 上传中。。");
-                    if (!CloudUtil.uploadFile(binding[2], binding[3], bucket, zip, Path.GetFileName(zip), db + "数据库备份"))
-                    {
-                        return db + "上传失败";
-                    }
-                }
-                finally
-                {
-                    if (Directory.Exists(dir)) Directory.Delete(dir, true);
-                    if (File.Exists(zip)) File.Delete(zip);
+                    return err;
                 }
             }
             bgwUpload.ReportProgress(100, "备份成功");

@@ -996,6 +996,51 @@ namespace SelviTia.Helper
             frmUpload fu = new frmUpload(filepaths, filenames, type, name, pwd);
             fu.Show();
         }
+
+        /// <summary>
+        /// 导出数据库（type 1:mssql，2:mysql），压缩后上传到云备份空间的“库名数据库备份”目录；成功为null，否则为原因
+        /// </summary>
+        public string bakDbToCloud(string db, int type, string user, string pwd)
+        {
+            string[] c = cloudBackupBucket();
+            if (c == null)
+            {
+                return "您还未开通云存储空间或已到期";
+            }
+            string dir = Path.Combine(Path.GetTempPath(), db);
+            string zip = dir + DateTime.Now.ToString("-yyyyMMddHHmm") + ".zip";
+            try
+            {
+                Directory.CreateDirectory(dir);
+                if (type == 1)
+                {
+                    BackSqlToLocal(db, dir);
+                }
+                else
+                {
+                    BakMySQLLocal(user, pwd, db, dir);
+                }
+                string[] files = Directory.GetFiles(dir);
+                if (files.Length == 0)
+                {
+                    return db + "备份失败";
+                }
+                string file = files[0];
+                if (type == 1)
+                {
+                    // reMSSQLCloud 还原时读取 库名.bak
+                    file = Path.Combine(dir, db + ".bak");
+                    File.Move(files[0], file);
+                }
+                Commons.Backup.ZipHelper.Zip(file, zip);
+                return Commons.Cloud.CloudUtil.uploadFile(c[0], c[1], c[2], zip, Path.GetFileName(zip), db + "数据库备份") ? null : db + "上传失败";
+            }
+            finally
+            {
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+                if (File.Exists(zip)) File.Delete(zip);
+            }
+        }
         #endregion
 
         #region 获取云备份信息

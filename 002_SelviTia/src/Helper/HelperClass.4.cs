@@ -1984,16 +1984,7 @@ namespace SelviTia.Helper {
         bool cloud = t.backType == "bakcloud";
         string r = cloud ? BackSiteCloud(t.siteName, site.path) : BackSiteLocal(t.siteName, site.path, t.backTo);
         if (t.backDb == "true") {
-          string dir = cloud ? Path.Combine(Path.GetTempPath(), t.siteName) : t.backTo;
-          bool ok = BakMySQLLocal("root", getRoot(), t.siteName, dir);
-          if (ok && cloud) {
-            string[] c = cloudBackupBucket();
-            string zip = dir + DateTime.Now.ToString("-yyyyMMddHHmm") + ".zip";
-            ZipHelper.Zip(Directory.GetFiles(dir)[0], zip);
-            ok = c != null && CloudUtil.uploadFile(c[0], c[1], c[2], zip, Path.GetFileName(zip), t.siteName + "数据库备份");
-            Directory.Delete(dir, true);
-            File.Delete(zip);
-          }
+          bool ok = cloud ? bakDbToCloud(t.siteName, 2, "root", getRoot()) == null : BakMySQLLocal("root", getRoot(), t.siteName, t.backTo);
           r += ok ? "，数据库备份成功" : "，数据库备份失败";
         }
         return r;
