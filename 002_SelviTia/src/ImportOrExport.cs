@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
 using System.Windows.Forms;
 using Commons.Backup;
 using SelviTia.Helper;
@@ -44,9 +43,9 @@ namespace SelviTia
             {
                 Directory.CreateDirectory(dir);
                 string zip = dir + "\\" + bkname;
-                using (WebClient wc = new WebClient())
+                if (!new HelperClass().NetDownloadFile(url, 600000, zip))
                 {
-                    wc.DownloadFile(url, zip);
+                    return "下载云端备份失败";
                 }
                 ZipHelper.UnZip(zip, dir);
                 string[] sqls = Directory.GetFiles(dir, "*.sql");
