@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
@@ -31,6 +32,29 @@ namespace Tests
                 File.Delete(bind);
                 Directory.Delete(data, true);
             }
+        }
+
+        // Shows the dialog modally, as StorageSpace does, and submits the values one a tick while it stays open; returns
+        // the message it showed before each submission.
+        static List<string> Submit(CloudInput d, params string[] values)
+        {
+            List<string> shown = new List<string>();
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                shown.Add(Ui.Field<Label>(d, "labmsg").Text);
+                if (shown.Count > values.Length)
+                {
+                    d.Close();
+                    return;
+                }
+                d.SetValues(values[shown.Count - 1]);
+                Ui.Field<Button>(d, "btnOK").PerformClick();
+            };
+            t.Start();
+            d.ShowDialog();
+            t.Dispose();
+            return shown;
         }
 
         [Fact]
@@ -73,23 +97,16 @@ namespace Tests
                     Assert.Equal("0.00 / 10 GB", Ui.Field<Label>(s, "labspace").Text);
                     Assert.Equal(DateTime.Now.AddYears(1).ToString("yyyy-MM-dd"), Ui.Field<Label>(s, "endtime").Text);
                 }
-                ModEmail m = new ModEmail("s1");
-                m.Show();
-                m.SetValues("me@example.com");
-                Ui.Click(m, "btnOK");
-                Assert.False(m.Visible);
+                using (ModEmail m = new ModEmail("s1"))
+                {
+                    Assert.Equal(new[] { "" }, Submit(m, "me@example.com"));
+                }
                 Assert.Equal("me@example.com", hc.getCloudAccount(";s1").userinfo.email);
-                // After a reinstall: unknown signs are refused, the account's signs bind it again.
+                // After a reinstall: unknown signs are refused with the dialog left open, the account's signs bind it again.
                 File.Delete(bind);
                 using (Activation a = new Activation())
                 {
-                    a.Show();
-                    a.SetValues("nobody");
-                    Ui.Click(a, "btnOK");
-                    Assert.True(a.Visible);
-                    Assert.False(File.Exists(bind));
-                    a.SetValues("s1");
-                    Ui.Click(a, "btnOK");
+                    Assert.Equal(new[] { "", "激活失败：用户唯一标识无效或未开通" }, Submit(a, "nobody", "s1"));
                     Assert.Equal(";s1;ak;sk", File.ReadAllText(bind));
                 }
             });

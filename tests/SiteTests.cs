@@ -59,7 +59,13 @@ namespace Tests
             DelSite del = new DelSite("s7", path);
             Ui.Field<CheckBox>(del, "ckbpath").Checked = true;
             Ui.Field<CheckBox>(del, "ckbpool").Checked = true;
-            Ui.Click(del, "btnDel_Click");
+            using (Form owner = new Form())
+            {
+                owner.Show();
+                Ui.Shown(() => del.ShowDialog(owner), DialogResult.Yes, f => Ui.Field<Button>(f, "btnDel").PerformClick());
+                // The window that opened the dialog takes clicks again.
+                Assert.True(owner.Enabled);
+            }
             Assert.False(hc.ExistWinUser("s7"));
             Assert.False(Directory.Exists(path));
             Assert.Empty(hc.GetSiteList());

@@ -207,6 +207,7 @@ namespace SelviTia
         {
             ModApachePort modApachePort = new ModApachePort(serverpath, servername);
             modApachePort.ShowDialog();
+            modApachePort.Dispose();
             // The list is reloaded only when the port dialog reports a change.
             if (modApachePort.state)
             {
@@ -258,12 +259,14 @@ namespace SelviTia
                     {
                         SiteBack siteBack = new SiteBack(text, text4);
                         siteBack.ShowDialog();
+                        siteBack.Dispose();
                         return;
                     }
                     if (name == "btnre")
                     {
                         RestoreApacheSite restoreApacheSite = new RestoreApacheSite(text4, text);
                         restoreApacheSite.ShowDialog();
+                        restoreApacheSite.Dispose();
                         return;
                     }
                     if (name == "btnmod")
@@ -274,7 +277,10 @@ namespace SelviTia
                         {
                             text2 = "";
                         }
-                        new NewAddSite(0, serverpath, servername, text, text5, text4, text3, text2).ShowDialog();
+                        using (NewAddSite nas = new NewAddSite(0, serverpath, servername, text, text5, text4, text3, text2))
+                        {
+                            nas.ShowDialog();
+                        }
                         ProjectList();
                         return;
                     }
@@ -307,7 +313,10 @@ namespace SelviTia
         private void BtnNewAdd_Click(object sender, EventArgs e)
         {
             // The list is reloaded after the dialog closes, whatever its outcome.
-            new NewAddSite(0, serverpath, servername).ShowDialog();
+            using (NewAddSite nas = new NewAddSite(0, serverpath, servername))
+            {
+                nas.ShowDialog();
+            }
             ProjectList();
         }
     }

@@ -53,7 +53,6 @@ namespace SelviTia {
                         this.hc.MySQLDBIsExist("root", this.hc.getRoot(), this.sitename);
                     }
                 }
-                base.Dispose();
                 base.Close();
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message);

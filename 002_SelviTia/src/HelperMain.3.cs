@@ -23,6 +23,17 @@ namespace SelviTia
             HelperClass.Cmd(commands);
         }
 
+        /// <summary>
+        /// 模态打开对话框，关闭后释放
+        /// </summary>
+        private static void ShowModal(Form f)
+        {
+            using (f)
+            {
+                f.ShowDialog();
+            }
+        }
+
         private void timer1_Tick(object sender, EventArgs e)
         {
             label1.Text = "当前系统时间：" + DateTime.Now.ToString();
@@ -231,7 +242,7 @@ namespace SelviTia
                 grid.ReadOnly = true;
                 grid.DataSource = hc.GetIISJKList();
                 f.Controls.Add(grid);
-                f.ShowDialog();
+                ShowModal(f);
             }
             catch (Exception ex)
             {
@@ -308,40 +319,40 @@ namespace SelviTia
 
         private void StorageSpace_Click(object sender, EventArgs e)
         {
-            new StorageSpace().ShowDialog();
+            ShowModal(new StorageSpace());
             tabPage6.Parent = hc.readcloud() == "0" ? tabControl1 : null;
         }
 
         private void MailTemp_Click(object sender, EventArgs e)
         {
-            new MailTemp().ShowDialog();
+            ShowModal(new MailTemp());
         }
 
         private void TrojanScan_Click(object sender, EventArgs e)
         {
-            new TrojanScanForm().ShowDialog();
+            ShowModal(new TrojanScanForm());
         }
 
         private void tomcatmana_Click(object sender, EventArgs e)
         {
-            new TomcatManaForm().ShowDialog();
+            ShowModal(new TomcatManaForm());
         }
 
         private void apachemana_Click(object sender, EventArgs e)
         {
-            new ApacheManaForm().ShowDialog();
+            ShowModal(new ApacheManaForm());
         }
 
         private void nginxmana_Click(object sender, EventArgs e)
         {
-            new NginxManaForm().ShowDialog();
+            ShowModal(new NginxManaForm());
         }
         #endregion
 
         #region 网站
         private void TBSite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            new SynchroData("tbsite").ShowDialog();
+            ShowModal(new SynchroData("tbsite"));
             SiteList();
         }
 
@@ -474,23 +485,23 @@ namespace SelviTia
 
         private void tsmiBackup_Click(object sender, EventArgs e)
         {
-            new SiteBack(Cell(dataGridView5, "siteName1"), Cell(dataGridView5, "sitePath1")).ShowDialog();
+            ShowModal(new SiteBack(Cell(dataGridView5, "siteName1"), Cell(dataGridView5, "sitePath1")));
         }
 
         private void tsmiReduction_Click(object sender, EventArgs e)
         {
-            new SiteRestore(Cell(dataGridView5, "siteName1")).ShowDialog();
+            ShowModal(new SiteRestore(Cell(dataGridView5, "siteName1")));
         }
 
         private void tsmiModify_Click(object sender, EventArgs e)
         {
-            new ModSite(Cell(dataGridView5, "siteName1")).ShowDialog();
+            ShowModal(new ModSite(Cell(dataGridView5, "siteName1")));
             SiteList();
         }
 
         private void tsmiPower_Click(object sender, EventArgs e)
         {
-            new SitePower(Cell(dataGridView5, "siteName1")).ShowDialog();
+            ShowModal(new SitePower(Cell(dataGridView5, "siteName1")));
         }
 
         /// <summary>
@@ -543,7 +554,7 @@ namespace SelviTia
 
         private void tsmiDelete_Click(object sender, EventArgs e)
         {
-            new DelSite(Cell(dataGridView5, "siteName1"), Cell(dataGridView5, "sitePath1")).ShowDialog();
+            ShowModal(new DelSite(Cell(dataGridView5, "siteName1"), Cell(dataGridView5, "sitePath1")));
             SiteList();
         }
         #endregion
@@ -551,7 +562,7 @@ namespace SelviTia
         #region MySQL、SQL Server、FTP
         private void btnExport_Click(object sender, EventArgs e)
         {
-            new ExportSql().ShowDialog();
+            ShowModal(new ExportSql());
         }
 
         private void btnImport_Click(object sender, EventArgs e)
@@ -605,7 +616,7 @@ namespace SelviTia
             string name = Cell(dataGridView3, "ftpName");
             if (col == "ftpmod")
             {
-                new CrtFTPUser(name, Cell(dataGridView3, "ftpPwd"), Cell(dataGridView3, "ftpPath"), Cell(dataGridView3, "ftpQX")).ShowDialog();
+                ShowModal(new CrtFTPUser(name, Cell(dataGridView3, "ftpPwd"), Cell(dataGridView3, "ftpPath"), Cell(dataGridView3, "ftpQX")));
             }
             else if (col == "ftpdel")
             {
@@ -632,7 +643,7 @@ namespace SelviTia
         private void btndilatation_Click(object sender, EventArgs e)
         {
             string[] b = Binding();
-            new RenewDilatation(b.Length > 1 ? b[1] : "").ShowDialog();
+            ShowModal(new RenewDilatation(b.Length > 1 ? b[1] : ""));
             spaceManaList();
         }
 
@@ -680,6 +691,7 @@ namespace SelviTia
             {
                 txtsitelist.Text = f.slist;
             }
+            f.Dispose();
         }
 
         private void btnbrowse_Click(object sender, EventArgs e)

@@ -248,6 +248,7 @@ namespace SelviTia
             {
                 KeyInstall igs = new KeyInstall();
                 igs.ShowDialog();
+                igs.Dispose();
                 this.Close();
             }
             else
@@ -510,6 +511,7 @@ namespace SelviTia
                     {
                         PZRoot pr = new PZRoot();
                         pr.ShowDialog();
+                        pr.Dispose();
                         // The root password is read again after PZRoot closes, because the dialog
                         // may have stored it. If it is still empty, the grid stays empty and the
                         // import and export buttons keep their previous state.
@@ -662,6 +664,7 @@ namespace SelviTia
 
             CrtSite cs = new CrtSite();
             cs.ShowDialog();
+            cs.Dispose();
             // Jumps to the site tab and reloads, since a site may have been created even if the
             // dialog was cancelled.
             tabControl1.SelectedIndex = 0;
@@ -685,6 +688,7 @@ namespace SelviTia
                     {
                         PZRoot pr = new PZRoot();
                         pr.ShowDialog();
+                        pr.Dispose();
                         // Creation continues only when PZRoot returns OK and a root password is
                         // now stored. Both checks are needed because the dialog could return OK
                         // without saving a value.
@@ -694,6 +698,7 @@ namespace SelviTia
                         {
                             CrtMySQL cm = new CrtMySQL();
                             cm.ShowDialog();
+                            cm.Dispose();
                             MySQLList();
                             tabControl1.SelectedTab = tabPage2;
                         }
@@ -711,12 +716,14 @@ namespace SelviTia
                         {
                             PZRoot pr = new PZRoot();
                             pr.ShowDialog();
+                            pr.Dispose();
                             if (pr.DialogResult == DialogResult.OK)
                             { 
                             if (!string.IsNullOrEmpty(hc.getRoot()))
                             {
                                 CrtMySQL cm = new CrtMySQL();
                                 cm.ShowDialog();
+                                cm.Dispose();
                                 MySQLList();
                                 tabControl1.SelectedTab = tabPage2;
                             }
@@ -728,6 +735,7 @@ namespace SelviTia
 
                         CrtMySQL cm = new CrtMySQL();
                         cm.ShowDialog();
+                        cm.Dispose();
                         MySQLList();
                         tabControl1.SelectedTab = tabPage2;
                     }
@@ -757,6 +765,7 @@ namespace SelviTia
                 
                 CrtMSSQL cm = new CrtMSSQL();
                 cm.ShowDialog();
+                cm.Dispose();
                 MSSQLList();
                 tabControl1.SelectedTab = tabPage3;
             }
@@ -769,6 +778,7 @@ namespace SelviTia
             {
                 CrtFTPUser cf = new CrtFTPUser();
                 DialogResult oo = cf.ShowDialog();
+                cf.Dispose();
                 // code is 1 only when the dialog returns OK; FTPList currently ignores it.
                 int code = 0;
                 if (oo == DialogResult.OK)
@@ -787,6 +797,7 @@ namespace SelviTia
         {
             KeyInstall igs = new KeyInstall();
             igs.ShowDialog();
+            igs.Dispose();
         }
 
         //MySQL列表按钮方法
@@ -811,14 +822,17 @@ namespace SelviTia
                     if (aaa == "mod") {//修改
                             MySqlMod msm = new MySqlMod(root, dbName, userName);
                             msm.ShowDialog();
+                            msm.Dispose();
                     }
                     else if (aaa == "bak") { //备份
                             MySqlBackUp msbk = new MySqlBackUp("root", root, dbName);
                             msbk.ShowDialog();
+                            msbk.Dispose();
                     }
                     else if (aaa == "re") {//还原
                         MySqlRestore mssr = new MySqlRestore("root", root, dbName);
                         mssr.ShowDialog();
+                        mssr.Dispose();
                     }
                     else if (aaa == "del") {//删除
                     // setClick is recorded before the delete, so it counts attempts whether or not
@@ -852,16 +866,19 @@ namespace SelviTia
                     {
                         MSSqlMod mssm = new MSSqlMod(dbName, userName);
                         mssm.ShowDialog();
+                        mssm.Dispose();
                     }
                     else if (aaa == "bak1")
                     {
                         MSSqlBackUp mssbk = new MSSqlBackUp(dbName);
                         mssbk.ShowDialog();
+                        mssbk.Dispose();
                     }
                     else if (aaa == "re1")
                     {
                         MSSqlRestore mssr = new MSSqlRestore(dbName);
                         mssr.ShowDialog();
+                        mssr.Dispose();
                     }
                     else if (aaa == "del1")
                    {

@@ -47,7 +47,6 @@ namespace SelviTia
         private void btnOK_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.OK;
-            Close();
         }
     }
 }

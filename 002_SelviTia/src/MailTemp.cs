@@ -414,6 +414,7 @@ namespace SelviTia
         {
             CodeExplain explain = new CodeExplain();
             explain.ShowDialog();
+            explain.Dispose();
         }
 
         private void MailTemp_Load(object sender, EventArgs e)

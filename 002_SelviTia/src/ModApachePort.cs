@@ -71,7 +71,6 @@ namespace SelviTia
                         this.hc.ModapacheProtXml(s, HelperClass.ProXml[this.type]);
                         if (MessageBox.Show("修改成功！", "提示", MessageBoxButtons.OK) == DialogResult.OK)
                         {
-                            base.Dispose();
                             this.Close();
                         }
                     }

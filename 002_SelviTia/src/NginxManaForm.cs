@@ -170,11 +170,13 @@ namespace SelviTia
                         {
                             SiteBack sb = new SiteBack(proname, propath);
                             sb.ShowDialog();
+                            sb.Dispose();
                         }
                         if(columnname == "btnre")
                         {
                             RestoreApacheSite ras = new RestoreApacheSite(propath, proname);
                             ras.ShowDialog();
+                            ras.Dispose();
                         }
                         if (columnname == "btnmod")
                         {
@@ -186,6 +188,7 @@ namespace SelviTia
                             }
                             NewAddSite nas = new NewAddSite(1, ngpath, "", proname, ftppwd, propath, propor, prodns);
                             nas.ShowDialog();
+                            nas.Dispose();
                             ProjectList();
                         }
                         if (columnname == "btndel")
@@ -224,6 +227,7 @@ namespace SelviTia
         {
             ModNginxPort mnp = new ModNginxPort(ngpath);
             mnp.ShowDialog();
+            mnp.Dispose();
             // Restart and refresh happen only when the dialog reports success.
             if (mnp.state)
             {
@@ -236,6 +240,7 @@ namespace SelviTia
         {
             NewAddSite nas = new NewAddSite(1, ngpath, "");
             nas.ShowDialog();
+            nas.Dispose();
             ProjectList();
         }
     }

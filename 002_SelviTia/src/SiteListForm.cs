@@ -104,7 +104,6 @@ namespace SelviTia
                 // stays empty.
                 slist = slist.TrimEnd(',');
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
-                this.Dispose();
                 this.Close();
             }
             catch

@@ -70,7 +70,6 @@ namespace SelviTia
                     DialogResult result = MessageBox.Show(c, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     if (result == DialogResult.OK)
                     {
-                        this.Dispose();
                         this.Close();
                     }
                 }
@@ -92,6 +91,7 @@ namespace SelviTia
                 {
                     RestoreCloud fm = new RestoreCloud("baksite", SiteName, SitePath);
                     fm.ShowDialog();
+                    fm.Dispose();
                 }
                 else
                 {
@@ -100,11 +100,11 @@ namespace SelviTia
                     {
                         Parameter from = new Parameter("open");
                         from.ShowDialog();
+                        from.Dispose();
                     }
                 }
                 // Reached after either branch, so the form closes even when the user declines; on
                 // an exception it stays open.
-                this.Dispose();
                 this.Close();
             }
             catch (Exception t)
@@ -123,7 +123,7 @@ namespace SelviTia
             {
                 UploadFTP fm = new UploadFTP("download", SiteName, SitePath);
                 fm.ShowDialog();
-                this.Dispose();
+                fm.Dispose();
                 this.Close();
             }
             catch (Exception t)

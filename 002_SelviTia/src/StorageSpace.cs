@@ -138,12 +138,12 @@ namespace SelviTia
         /// <param name="e"></param>
         private void linkopen_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // This window is disposed before the next dialog opens modally, so the user cannot
+            // This window is closed before the next dialog opens modally, so the user cannot
             // return to it.
-            this.Dispose();
             this.Close();
             Parameter par = new Parameter("open");
             par.ShowDialog();
+            par.Dispose();
         }
         /// <summary>
         /// 激活
@@ -152,10 +152,10 @@ namespace SelviTia
         /// <param name="e"></param>
         private void linkactivation_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            this.Dispose();
             this.Close();
             Activation activation = new Activation();
             activation.ShowDialog();
+            activation.Dispose();
         }
         /// <summary>
         /// 修改邮箱
@@ -167,10 +167,10 @@ namespace SelviTia
             // Without signs from a successful lookup, clicking does nothing.
             if (!string.IsNullOrEmpty(signs))
             {
-                this.Dispose();
                 this.Close();
                 ModEmail modE = new ModEmail(signs);
                 modE.ShowDialog();
+                modE.Dispose();
             }
         }
         /// <summary>
@@ -182,10 +182,10 @@ namespace SelviTia
         {
             if (!string.IsNullOrEmpty(signs))
             {
-                this.Dispose();
                 this.Close();
                 RenewDilatation arger = new RenewDilatation(signs);
                 arger.ShowDialog();
+                arger.Dispose();
             }
         }
         private void linkcopy_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

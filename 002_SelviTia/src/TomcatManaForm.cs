@@ -158,11 +158,13 @@ namespace SelviTia
                         {
                             SiteBack fb = new SiteBack(proDir, serverpath + @"webapps\" + proDir);
                             fb.ShowDialog();
+                            fb.Dispose();
                         }
                         else if (name == "btnre")
                         {
                             RestoreForm rf = new RestoreForm(serverpath + @"webapps\" + proDir, proDir);
                             rf.ShowDialog();
+                            rf.Dispose();
                             //还原完成后启动Tomcat服务
                             hc.StartService(servername);
                         }
@@ -170,6 +172,7 @@ namespace SelviTia
                         {
                             AddWarForm aw = new AddWarForm(proDir, proDns, serverpath + @"webapps\" + proDir + ".war");
                             var awDialog = aw.ShowDialog();
+                            aw.Dispose();
                             if (awDialog == DialogResult.OK)
                             {
                                 hc.StartService(servername);
@@ -249,6 +252,7 @@ namespace SelviTia
             string savepath = serverpath + @"webapps\";
             AddWarForm bs = new AddWarForm(savepath);
             bs.ShowDialog();
+            bs.Dispose();
             //关闭tomcat在启动服务，以加载应用程序
             hc.StartService(servername);
             ProjectList();
@@ -260,6 +264,7 @@ namespace SelviTia
             #region
             JdkAndTomcatInstall JATI = new JdkAndTomcatInstall();
             JATI.ShowDialog();
+            JATI.Dispose();
             // Only a successful install reloads the form state.
             if (JATI.sfaz)
             {
@@ -364,6 +369,7 @@ namespace SelviTia
         {
             ModTomcatPort mtp = new ModTomcatPort(serverpath,servername);
             mtp.ShowDialog();
+            mtp.Dispose();
             // The list is reloaded only when the port dialog reports a change.
             if (mtp.state)
             {

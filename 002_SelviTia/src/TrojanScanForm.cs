@@ -335,6 +335,7 @@ namespace SelviTia
         {
             FeaturesCode fc = new FeaturesCode();
             fc.ShowDialog();
+            fc.Dispose();
         }
         #endregion
 

@@ -364,6 +364,7 @@ namespace SelviTia.Helper
                 {
                     KeyInstall kt = new KeyInstall();
                     kt.ShowDialog();
+                    kt.Dispose();
                 }
                 return null;
             }
@@ -1251,6 +1252,7 @@ namespace SelviTia.Helper
             string mysqlbase = getMysqlPath(user, pwd);
             ImportOrExport fm = new ImportOrExport(user, pwd, db, url, bkname, mysqlbase);
             fm.ShowDialog();
+            fm.Dispose();
         }
         #endregion
 

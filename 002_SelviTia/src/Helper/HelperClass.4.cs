@@ -778,6 +778,7 @@ namespace SelviTia.Helper {
           if (MessageBox.Show("FileZilla Server尚未配置。是否需要现在进行安装配置？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes) {
             KeyInstall td = new KeyInstall();
             td.ShowDialog();
+            td.Dispose();
           }
         } else {
           RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\FileZilla Server", true);
@@ -1137,6 +1138,7 @@ namespace SelviTia.Helper {
         fbd.SelectedPath = path;
       }
       DialogResult ds = fbd.ShowDialog();
+      fbd.Dispose();
       if (ds == DialogResult.OK) {
         return fbd.SelectedPath;
       } else {

@@ -1459,6 +1459,7 @@ namespace SelviTia.Helper
 					{
 						PZRoot pr = new PZRoot();
 						pr.ShowDialog();
+						pr.Dispose();
 						string roots = getRoot();
 						if (!string.IsNullOrEmpty(roots))
 						{
