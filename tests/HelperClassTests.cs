@@ -43,21 +43,29 @@ namespace Tests
         [Fact]
         public void Iis7SiteIsWrittenToApplicationHostConfig()
         {
+            string config = File.ReadAllText(ServerManager.ConfigPath);
             File.Delete(ServerManager.ConfigPath);
-            string site = "t" + System.DateTime.Now.Ticks;
-            Assert.True(hc.GetSiteEnavaible(site));
-            Assert.Null(hc.createSiteIIS7(site, "http", new List<string> { "*:80:a.test", "*:80:b.test" }, "/tmp/" + site, true, site, ProcessModelIdentityType.NetworkService, null, null, ManagedPipelineMode.Integrated, null));
-            Assert.False(hc.existsMRWD(site));
-            hc.addDefaultDocument(site);
-            Assert.True(hc.existsMRWD(site));
-            Assert.False(hc.GetSiteEnavaible(site));
-            Assert.True(hc.existsPHP());
-            XmlDocument doc = new XmlDocument();
-            doc.Load(ServerManager.ConfigPath);
-            XmlElement e = (XmlElement)doc.SelectSingleNode("//sites/site[@name='" + site + "']");
-            Assert.Equal(2, e.SelectNodes("bindings/binding[@protocol='http']").Count);
-            Assert.Equal("/tmp/" + site, ((XmlElement)e.SelectSingleNode("application/virtualDirectory")).GetAttribute("physicalPath"));
-            Assert.NotNull(doc.SelectSingleNode("//applicationPools/add[@name='" + site + "']"));
+            try
+            {
+                string site = "t" + System.DateTime.Now.Ticks;
+                Assert.True(hc.GetSiteEnavaible(site));
+                Assert.Null(hc.createSiteIIS7(site, "http", new List<string> { "*:80:a.test", "*:80:b.test" }, "/tmp/" + site, true, site, ProcessModelIdentityType.NetworkService, null, null, ManagedPipelineMode.Integrated, null));
+                Assert.False(hc.existsMRWD(site));
+                hc.addDefaultDocument(site);
+                Assert.True(hc.existsMRWD(site));
+                Assert.False(hc.GetSiteEnavaible(site));
+                Assert.True(hc.existsPHP());
+                XmlDocument doc = new XmlDocument();
+                doc.Load(ServerManager.ConfigPath);
+                XmlElement e = (XmlElement)doc.SelectSingleNode("//sites/site[@name='" + site + "']");
+                Assert.Equal(2, e.SelectNodes("bindings/binding[@protocol='http']").Count);
+                Assert.Equal("/tmp/" + site, ((XmlElement)e.SelectSingleNode("application/virtualDirectory")).GetAttribute("physicalPath"));
+                Assert.NotNull(doc.SelectSingleNode("//applicationPools/add[@name='" + site + "']"));
+            }
+            finally
+            {
+                File.WriteAllText(ServerManager.ConfigPath, config);
+            }
         }
     }
 }

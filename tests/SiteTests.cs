@@ -14,6 +14,7 @@ namespace Tests
     {
         HelperClass hc = new HelperClass();
         string root = Path.Combine(Path.GetTempPath(), "sitetest" + DateTime.Now.Ticks);
+        string config = File.ReadAllText(ServerManager.ConfigPath);
 
         public SiteTests()
         {
@@ -24,7 +25,7 @@ namespace Tests
 
         public void Dispose()
         {
-            File.Delete(ServerManager.ConfigPath);
+            File.WriteAllText(ServerManager.ConfigPath, config);
             File.Delete(Application.StartupPath + "\\backup.xml");
             Directory.Delete(root, true);
         }

@@ -99,8 +99,9 @@ namespace System.DirectoryServices {
           }
           node.AppendChild(node.OwnerDocument.CreateElement("member")).InnerText = (string)args[0];
           break;
+        case "Start":
         case "Stop":
-          node.SetAttribute("serverAutoStart", "false");
+          node.SetAttribute("serverAutoStart", methodName == "Start" ? "true" : "false");
           break;
         default:
           throw new COMException("Unknown name.", unchecked((int)0x80020006));

@@ -1,7 +1,7 @@
 // Stand-in for the Windows command shell cmd.exe: runs the command lines written to its input (or given after /c), one
 // after another. net start|stop go to the service manager stand-in (System.ServiceProcess); sc config|create write the
-// service's registry key; taskkill, ren, copy, del, start [/WAIT], Cacls and exit are done here; any other line (mysql …
-// < file, mysqldump … > file) goes to /bin/sh with Windows path separators turned into slashes.
+// service's registry key; taskkill, ren, copy, del, start [/WAIT] ["title"], Cacls and exit are done here; any other
+// line (mysql … < file, mysqldump … > file) goes to /bin/sh with Windows path separators turned into slashes.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -82,10 +82,14 @@ static class Cmd {
           }
           return 0;
         case "start":
-          bool wait = a[1].Equals("/WAIT", StringComparison.OrdinalIgnoreCase);
-          string program = Unix(a[wait ? 2 : 1]);
+          int at = a[1].Equals("/WAIT", StringComparison.OrdinalIgnoreCase) ? 2 : 1;
+          bool wait = at == 2;
+          if (quoted[at].StartsWith("\"")) {
+            at++; // the first quoted argument is the window's title, as cmd has it
+          }
+          string program = Unix(a[at]);
           program = program.Contains("/") ? Path.GetFullPath(program) : program; // a relative path is taken from the current folder, as cmd does
-          Process started = Process.Start(new ProcessStartInfo(program, string.Join(" ", quoted.Skip(wait ? 3 : 2))) { UseShellExecute = false });
+          Process started = Process.Start(new ProcessStartInfo(program, string.Join(" ", quoted.Skip(at + 1))) { UseShellExecute = false });
           if (wait) {
             started.WaitForExit();
           }

@@ -432,17 +432,18 @@ namespace SelviTia.Helper {
       return installedParts().Where(p => !p.Value && File.Exists(Application.StartupPath + "\\SoftMgr\\" + p.Key + ".exe")).Select(p => p.Key).ToList();
     }
 
-    static Process imageCloudService;
-
     /// <summary>
-    /// 启动图片加速服务（与面板同目录的ImageCloudService.exe）；面板已启动过的先停止，让它重新读取配置
+    /// 启动图片加速服务（与面板同目录的ImageCloudService.exe）；上次启动的（进程号记在ImageCloudService.pid）先停止，
+    /// 只留一个，让它重新读取配置
     /// </summary>
     public void initImageCloudService() {
+      string pid = Path.Combine(Application.StartupPath, "ImageCloudService.pid");
       try {
-        if (imageCloudService != null && !imageCloudService.HasExited) {
-          imageCloudService.Kill();
-        }
-        imageCloudService = Process.Start(Path.Combine(Application.StartupPath, "ImageCloudService.exe"));
+        Process.GetProcessById(int.Parse(File.ReadAllText(pid))).Kill();
+      } catch {
+      }
+      try {
+        File.WriteAllText(pid, Process.Start(Path.Combine(Application.StartupPath, "ImageCloudService.exe")).Id.ToString());
       } catch {
       }
     }
