@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Windows.Forms;
 using Commons.Cloud;
 using SelviTia;
@@ -19,16 +18,12 @@ namespace Tests
         void Cloud(Action test)
         {
             File.Delete(bind);
-            int port = new Random().Next(20000, 40000);
-            Stubs.CloudService.start(port, data);
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
             try
             {
-                test();
+                Ui.Cloud(data, test);
             }
             finally
             {
-                Stubs.CloudService.stop();
                 File.Delete(bind);
                 Directory.Delete(data, true);
             }
@@ -71,8 +66,8 @@ namespace Tests
                 using (Parameter p = new Parameter("open"))
                 {
                     p.Show();
-                    Ui.Field<ComboBox>(p, "cmbspace").SelectedIndex = 1;
-                    Assert.Equal("200 元", Ui.Field<Label>(p, "labprice").Text);
+                    Ui.Field<ComboBox>(p, "cmbspace").SelectedItem = "50";
+                    Ui.Field<ComboBox>(p, "cmbyear").SelectedItem = "2";
                     Ui.Click(p, "btnpay");
                     string code = Ui.Field<TextBox>(p, "txtqrcode").Text;
                     Assert.StartsWith("weixin://wxpay/bizpayurl?pr=o", code);
@@ -89,13 +84,13 @@ namespace Tests
                 Assert.True(hc.IsMaturity());
                 Assert.True(CloudUtil.createBucket("ak", "sk", "bkt"));
                 Assert.Equal("bkt", hc.GetSpaceList().Find(x => x.spaceState == "否").spaceName);
-                Assert.Equal("0.00 / 10 GB;1 / 10  个", hc.readcloudPara());
+                Assert.Equal("0.00 / 50 GB;1 / 10  个", hc.readcloudPara());
                 using (StorageSpace s = new StorageSpace())
                 {
                     s.Show();
                     Assert.True(Ui.Field<Panel>(s, "panel1").Visible);
-                    Assert.Equal("0.00 / 10 GB", Ui.Field<Label>(s, "labspace").Text);
-                    Assert.Equal(DateTime.Now.AddYears(1).ToString("yyyy-MM-dd"), Ui.Field<Label>(s, "endtime").Text);
+                    Assert.Equal("0.00 / 50 GB", Ui.Field<Label>(s, "labspace").Text);
+                    Assert.Equal(DateTime.Now.AddYears(2).ToString("yyyy-MM-dd"), Ui.Field<Label>(s, "endtime").Text);
                 }
                 using (ModEmail m = new ModEmail("s1"))
                 {
@@ -117,11 +112,12 @@ namespace Tests
         {
             Cloud(() =>
             {
-                hc.saveBind("o9", "s9", "k9", "x9");
+                string order = Ui.Order("10", "1");
+                hc.saveBind(order, "s9", "k9", "x9");
                 Assert.Equal("1", hc.readcloud());
                 Assert.False(hc.IsMaturity());
                 Assert.Equal("", hc.readcloudPara());
-                Stubs.CloudService.setPaid("o9", "s9", "k9", "x9", DateTime.Now.AddYears(-2));
+                Stubs.CloudService.setPaid(order, "s9", "k9", "x9", DateTime.Now.AddYears(-2));
                 Assert.Equal("0", hc.readcloud());
                 Assert.False(hc.IsMaturity());
             });

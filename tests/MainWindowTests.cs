@@ -69,6 +69,8 @@ namespace Tests
             // No cloud storage bound: turning acceleration on is refused and the site stays off.
             Assert.Equal(new[] { "云存储尚未开通或已到期，请先配置云存储。" }, ClickCell("dataGridView5", 0, "isOpen"));
             Assert.Contains("isicc=\"0\"", File.ReadAllText(backup));
+            // Nor are the pictures that failed uploaded again.
+            Assert.Equal(new[] { "云存储尚未开通或已到期，请先配置云存储。" }, Ui.Call(main, "llbrefresh_LinkClicked", null));
             Assert.Equal(new[] { "shop", "blog" }, Column(grid, "siteName1"));
         }
 

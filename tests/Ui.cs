@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using SelviTia;
 
 namespace Tests
 {
@@ -99,6 +101,36 @@ namespace Tests
                 }
             }
             return button == null ? Call(form, name, EventArgs.Empty) : Shown(() => button.PerformClick());
+        }
+
+        // Runs test with the cloud stand-in on a free port as the program's HTTP proxy, its buckets in folder.
+        internal static void Cloud(string folder, Action test)
+        {
+            int port = new Random().Next(20000, 40000);
+            Stubs.CloudService.start(port, folder);
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
+            try
+            {
+                test();
+            }
+            finally
+            {
+                Stubs.CloudService.stop();
+            }
+        }
+
+        // The order id of the payment code that the panel's Parameter dialog gets for that many GB and years.
+        internal static string Order(string space, string years)
+        {
+            using (Parameter p = new Parameter("open"))
+            {
+                p.Show();
+                Field<ComboBox>(p, "cmbspace").SelectedItem = space;
+                Field<ComboBox>(p, "cmbyear").SelectedItem = years;
+                Click(p, "btnpay");
+                string code = Field<TextBox>(p, "txtqrcode").Text;
+                return code.Substring(code.IndexOf("pr=") + 3).Split('&')[0];
+            }
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
 using Microsoft.Win32;
 using System.IO;
 using System.Windows.Forms;
@@ -140,23 +139,22 @@ namespace Tests
             string got = Application.StartupPath + "/SoftMgr/jre187-x64.exe";
             Directory.CreateDirectory(soft);
             File.WriteAllText(soft + "jre187-x64.exe", "jre installer");
-            int port = new Random().Next(20000, 40000);
-            Stubs.CloudService.start(port, Path.GetTempPath() + "selvitia-web-cloud");
-            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
             HelperClass.MirrorIP = "127.0.0.1";
             try
             {
-                JdkAndTomcatInstall form = new JdkAndTomcatInstall();
-                Assert.False(Ui.Field<CheckBox>(form, "tomcat8").Enabled);
-                Assert.True(Ui.Field<CheckBox>(form, "jre8").Enabled);
-                // The mirror (MirrorIP:8888) does not answer; the download comes through the proxy, the cloud stand-in.
-                form.Install64(new List<string> { "jre187" });
-                Assert.Equal("安装完成", Ui.Field<Label>(form, "lbmsg").Text);
-                Assert.Equal("jre installer", File.ReadAllText(got));
+                Ui.Cloud(Path.GetTempPath() + "selvitia-web-cloud", () =>
+                {
+                    JdkAndTomcatInstall form = new JdkAndTomcatInstall();
+                    Assert.False(Ui.Field<CheckBox>(form, "tomcat8").Enabled);
+                    Assert.True(Ui.Field<CheckBox>(form, "jre8").Enabled);
+                    // The mirror (MirrorIP:8888) does not answer; the download comes through the proxy, the cloud stand-in.
+                    form.Install64(new List<string> { "jre187" });
+                    Assert.Equal("安装完成", Ui.Field<Label>(form, "lbmsg").Text);
+                    Assert.Equal("jre installer", File.ReadAllText(got));
+                });
             }
             finally
             {
-                Stubs.CloudService.stop();
                 Directory.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "soft"), true);
                 File.Delete(got);
                 if (made)

@@ -449,6 +449,11 @@ namespace SelviTia
         /// </summary>
         private void llbrefresh_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (!hc.IsMaturity())
+            {
+                MessageBox.Show("云存储尚未开通或已到期，请先配置云存储。");
+                return;
+            }
             string file = Application.StartupPath + "\\waitUpload.txt";
             string[] b = Binding();
             if (!File.Exists(file) || b.Length < 4)

@@ -583,9 +583,12 @@ namespace ImageCloudService
                 {
                     foreach (var fs in fdir.GetDirectories())
                     {
-                        // The result of each subfolder is not kept, so this method returns the
-                        // status of this folder only.
-                        ansy_all_to_cloud(fs);
+                        // A subfolder's failure is this folder's failure too.
+                        int sub = ansy_all_to_cloud(fs);
+                        if (sub != 0)
+                        {
+                            result = sub;
+                        }
                     }
                 }
             }

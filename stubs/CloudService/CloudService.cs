@@ -3,9 +3,10 @@
 // public file URLs (<bucket>.lorsanex.com/<bucket>/<key>), the update feed (updates.example//update//...) and the
 // software downloads (downloads.example/..., from the soft folder beside this program: what it holds, else 404).
 // The program reaches it as its http_proxy, so each request line carries the full URL.
-// Buckets are folders under the data folder; the update feed is the update folder beside this program.
-// Billing prices orders and hands out payment codes, but answers unpaid: only setPaid (a test's own call, or POST /admin/paid sent straight to the port) makes
-// an account paid; storage calls need the keys of a paid account.
+// Buckets are folders under the data folder, each kept with the account that made it; the update feed is the update
+// folder beside this program. Billing prices orders and hands out payment codes, the order keeping the size and years
+// bought, but answers unpaid: only setPaid, a test's own in-process call, makes an order's account paid, with that size
+// and end date. Storage calls need the keys of a paid account before its end date.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -23,8 +24,12 @@ namespace Stubs
     {
         static HttpListener listener;
         static string root;
-        // Paid accounts: orderId, signs, accessKey, secretKey, email, createTime.
+        // Orders handed out: orderId, then the size (GB) and years bought.
+        static readonly Dictionary<string, int[]> orders = new Dictionary<string, int[]>();
+        // Paid accounts: orderId, signs, accessKey, secretKey, email, createTime, quota (GB), endTime.
         static readonly List<string[]> paid = new List<string[]>();
+        // Buckets and the accessKey of the account that made each.
+        static readonly Dictionary<string, string> owners = new Dictionary<string, string>();
 
         static void Main(string[] args)
         {
@@ -54,12 +59,24 @@ namespace Stubs
         public static void stop()
         {
             listener.Close();
-            lock (paid) paid.Clear();
+            lock (paid)
+            {
+                orders.Clear();
+                paid.Clear();
+                owners.Clear();
+            }
         }
 
+        // The order (one WeChatPayment handed out) paid, its account opened on created (default today) for the size and
+        // years bought.
         public static void setPaid(string orderId, string signs, string accessKey, string secretKey, DateTime? created = null)
         {
-            lock (paid) paid.Add(new[] { orderId, signs, accessKey, secretKey, "", (created ?? DateTime.Now).ToString("yyyy-MM-dd") });
+            DateTime start = created ?? DateTime.Now;
+            lock (paid)
+            {
+                int[] terms = orders[orderId];
+                paid.Add(new[] { orderId, signs, accessKey, secretKey, "", start.ToString("yyyy-MM-dd"), terms[0].ToString(), start.AddYears(terms[1]).ToString("yyyy-MM-dd") });
+            }
         }
 
         // 10 yuan a GB a year.
@@ -81,12 +98,6 @@ namespace Stubs
             string file = null;
             if (!IPAddress.IsLoopback(r.RemoteEndPoint.Address))
                 status = 403;
-            else if (r.RawUrl.StartsWith("/admin/paid"))
-            {
-                NameValueCollection q = HttpUtility.ParseQueryString(r.Url.Query);
-                setPaid(q["orderId"], q["signs"], q["accessKey"], q["secretKey"]);
-                text = "paid";
-            }
             else
             {
                 Uri u = new Uri(r.RawUrl);
@@ -133,7 +144,7 @@ namespace Stubs
             return json(new
             {
                 result = "0", detail = "",
-                userinfo = new { ip = "127.0.0.1", signs = a[1], quota = "10", accessKey = a[2], secretKey = a[3], createTime = a[5], endTime = DateTime.Parse(a[5]).AddYears(1).ToString("yyyy-MM-dd"), email = a[4], bucketNum = "10" }
+                userinfo = new { ip = "127.0.0.1", signs = a[1], quota = a[6], accessKey = a[2], secretKey = a[3], createTime = a[5], endTime = a[7], email = a[4], bucketNum = "10" }
             });
         }
 
@@ -145,54 +156,45 @@ namespace Stubs
                 case "processOrder": return userinfo(account(0, p["orderId"]));
                 case "sumPrice": return json(new { code = "0", info = price(p).ToString() });
                 case "WeChatPayment":
-                    // A new order, unpaid until setPaid names it.
+                    // A new order for the size and years chosen, unpaid until setPaid names it.
                     string order = "o" + DateTime.Now.Ticks;
+                    lock (paid) orders[order] = new[] { int.Parse(p["space"]), int.Parse(p["year"]) };
                     return json(new { code = "0", info = order, qrcode = new { code = "0", info = "weixin://wxpay/bizpayurl?pr=" + order + "&fee=" + price(p) } });
                 case "updateEmail":
                     string[] e = account(1, p["signs"]);
                     if (e != null) e[4] = p["email"];
                     return json(new { code = e == null ? "1" : "0", info = e == null ? "未支付" : "修改成功" });
-                case "getUserKeys":
-                    string[] k = account(1, p["userName"]);
-                    return k == null ? result(false, "未支付") : json(new { result = "0", detail = "", accessKey = k[2], secretKey = k[3] });
-                case "refreshUrl": return result(true);
-                case "getymbucket": return json(new { result = "false" });
             }
             string[] a = account(2, p["accessKey"] ?? p["acccessKey"]);
-            if (a == null || a[3] != p["secretKey"])
+            if (a == null || a[3] != p["secretKey"] || DateTime.Parse(a[7]) <= DateTime.Now)
                 return result(false, "未支付或密钥错误");
             string bucket = p["bucketName"] == null ? root : Path.Combine(root, p["bucketName"]);
             string prefix = p["fileNamePrefix"] == "/" ? "" : p["fileNamePrefix"];
             switch (name)
             {
                 case "checkKey":
-                case "sendEmail": return result(true);
-                case "isBucketExit": return result(Directory.Exists(bucket));
-                case "checkBucketAcl": return result(Directory.Exists(bucket), "2");
+                case "refreshUrl": return result(true);
                 case "getHostString": return result(false);
                 case "createBucketNew":
                     if (Directory.Exists(bucket)) return result(false, "已存在");
                     Directory.CreateDirectory(bucket);
+                    lock (paid) owners[p["bucketName"]] = a[2];
                     return result(true);
                 case "webBackup":
                     string backup = "backup-" + a[1].ToLower();
                     Directory.CreateDirectory(Path.Combine(root, backup));
+                    lock (paid) owners[backup] = a[2];
                     return json(new { result = "0", bucketName = backup });
-                case "createFolder":
-                    Directory.CreateDirectory(Path.Combine(bucket, prefix ?? "", p["folderName"]));
-                    return result(true);
                 case "bucketList":
-                case "fileList":
-                    string dir = name == "bucketList" ? root : Path.Combine(bucket, p["folderName"] ?? "");
-                    string names = string.Concat(Directory.GetDirectories(dir).Select(d => Path.GetFileName(d) + ";"));
+                    string names = string.Concat(buckets(a).Select(b => b + ";"));
                     return names == "" ? "无文件夹" : names;
                 case "getAllFile":
                     string folder = Path.Combine(bucket, p["folderName"] ?? "");
                     if (!Directory.Exists(folder)) return "获取失败";
                     return string.Join(";", Directory.GetFiles(folder).Select(f => p["folderName"] + "/" + Path.GetFileName(f)));
                 case "getUserQuota":
-                    long used = Directory.GetFiles(root, "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length);
-                    return (used / 1073741824.0).ToString("0.00") + ";10";
+                    long used = buckets(a).SelectMany(b => Directory.GetFiles(Path.Combine(root, b), "*", SearchOption.AllDirectories)).Sum(f => new FileInfo(f).Length);
+                    return (used / 1073741824.0).ToString("0.00") + ";" + a[6];
                 case "uploadfile":
                     if (!Directory.Exists(bucket)) return result(false, "空间不存在");
                     string to = Path.Combine(bucket, p["folder"] == "/" ? "" : p["folder"]);
@@ -201,28 +203,26 @@ namespace Stubs
                         body.CopyTo(fs);
                     return result(true);
                 case "renamefile":
-                case "renamefloder":
-                    string from = Path.Combine(bucket, prefix, p["oldfileName"]), dest = Path.Combine(bucket, prefix, p["newfileName"]);
-                    if (File.Exists(from)) File.Move(from, dest);
-                    else if (Directory.Exists(from)) Directory.Move(from, dest);
-                    else return result(false, "不存在");
+                    string from = Path.Combine(bucket, prefix, p["oldfileName"]);
+                    if (!File.Exists(from)) return result(false, "不存在");
+                    File.Move(from, Path.Combine(bucket, prefix, p["newfileName"]));
                     return result(true);
                 case "getFileUrl":
                     if (!File.Exists(Path.Combine(bucket, p["keyName"]))) return result(false, "不存在");
                     return json(new { result = "0", url = string.Format("http://{0}.lorsanex.com/{0}/{1}", p["bucketName"], p["keyName"]) });
-                case "deleteFile":
-                    string key = Path.Combine(bucket, p["keyName"]);
-                    if (!File.Exists(key)) return result(false, "不存在");
-                    File.Delete(key);
-                    return result(true);
-                case "deletefloder":
                 case "deletebucket":
-                    string gone = name == "deletebucket" ? bucket : Path.Combine(bucket, prefix, p["floderName"]);
-                    if (!Directory.Exists(gone)) return result(false, "不存在");
-                    Directory.Delete(gone, true);
+                    if (!Directory.Exists(bucket)) return result(false, "不存在");
+                    Directory.Delete(bucket, true);
+                    lock (paid) owners.Remove(p["bucketName"]);
                     return result(true);
             }
             return result(false, "未知接口");
+        }
+
+        // The account's buckets that still exist.
+        static List<string> buckets(string[] a)
+        {
+            lock (paid) return owners.Where(o => o.Value == a[2] && Directory.Exists(Path.Combine(root, o.Key))).Select(o => o.Key).ToList();
         }
     }
 }
