@@ -43,16 +43,17 @@ namespace Tests
         }
 
         [Fact]
-        public void ApacheSiteIsAddedAndANamePresentOrAPortUsedIsRefused()
+        public void ApacheSiteWithTwoDomainsIsAddedAndDeletedAndANamePresentOrAPortUsedIsRefused()
         {
             using (Install install = new Install("apachepro.xml", "conf/httpd.conf", "Listen 80\r\nDocumentRoot \"ROOThtdocs\"\r\nInclude conf/vhosts.conf\r\n", "conf/vhosts.conf", "", "htdocs/old/index.html", ""))
             {
                 string root = install.Root;
                 Assert.Equal("old", Assert.Single(hc.GetApachesiteList(root)).proName);
-                Ui.Click(new NewAddSite(0, root, "Apache"), "btnOK_Click", "txtname", "s1", "txtport", "8081", "txtdns", "a.test\r\nb.test");
+                // Two domains a line each, as a multi-line box under Mono gives them (\n between).
+                Ui.Click(new NewAddSite(0, root, "Apache"), "btnOK_Click", "txtname", "s1", "txtport", "8081", "txtdns", "a.test\n b.test\n");
                 string vhosts = File.ReadAllText(root + "conf/vhosts.conf");
                 Assert.Contains("Listen 8081 ", vhosts);
-                Assert.Contains("ServerAlias a.test b.test", vhosts);
+                Assert.Contains("  ServerName a.test \r\n  ServerAlias a.test b.test \r\n", vhosts);
                 Assert.True(Directory.Exists(root + "htdocs/s1"));
                 SelviTia.ListClass.ProjectList site = hc.GetApachesiteList(root).Find(p => p.proName == "s1");
                 Assert.Equal("8081", site.proPort);
@@ -66,6 +67,12 @@ namespace Tests
                 Assert.Contains("已被使用", Ui.Field<Label>(port, "label2").Text);
                 Assert.Equal("80", hc.selectconfport(root));
                 Assert.Equal(vhosts, File.ReadAllText(root + "conf/vhosts.conf"));
+
+                // Deleted as the site list's 删除 does: its whole block goes, with the Listen lines of its own port.
+                hc.DelapacheXml("s1");
+                hc.removenode(root, "s1");
+                Assert.Equal("", File.ReadAllText(root + "conf/vhosts.conf"));
+                Assert.DoesNotContain(hc.GetApachesiteList(root), p => p.proName == "s1");
             }
         }
 
@@ -83,14 +90,13 @@ namespace Tests
                 Assert.True(Directory.Exists(root + "html/s1"));
                 Assert.Equal("n.test", Assert.Single(hc.GetNginxsiteList(ng)).proDns);
 
-                // Sync follows the site folders: s1's folder gone, s2's new.
+                // Sync follows the site folders: s1's folder gone, s2's new, s3's outside html kept.
+                Ui.Click(new NewAddSite(1, ng, ""), "btnOK_Click", "txtname", "s3", "txtpath", root + "www/s3");
                 Directory.Delete(root + "html/s1");
                 Directory.CreateDirectory(root + "html/s2");
                 Assert.Equal("同步成功", hc.syncnginxxml(hc.nginxroot(ng), ng));
-                Assert.Equal("s2", Assert.Single(hc.nginxservers(ng))[0]);
-                Assert.Equal("localhost:80", Assert.Single(hc.GetNginxsiteList(ng)).proDns);
-                hc.removenginxnode(ng, "s2");
-                Assert.Empty(hc.nginxservers(ng));
+                Assert.Equal(new[] { "s3", "s2" }, hc.nginxservers(ng).ConvertAll(sv => sv[0]));
+                Assert.Equal(new[] { "s3 localhost:80", "s2 localhost:80" }, hc.GetNginxsiteList(ng).ConvertAll(p => p.proName + " " + p.proDns));
 
                 Assert.True(hc.modport(1, ng, "8088"));
                 Assert.Equal("8088", hc.selectnginxport(ng));

@@ -37,7 +37,7 @@ namespace SelviTia
                 return;
             }
             // crtSite shows why it refused and then returns "".
-            string r = hc.crtSite(site, txtIP.Text.Trim(), txtDomain.Text.Trim(), txtPort.Text.Trim(), txtPath.Text.Trim(), "", "", "", txtFtpPwd.Text, cmbPhp.Text, ckbDb.Checked, site, cmbPool.Text.Trim());
+            string r = hc.crtSite(site, txtIP.Text.Trim(), HelperClass.DomainLines(txtDomain.Lines), txtPort.Text.Trim(), txtPath.Text.Trim(), "", "", "", txtFtpPwd.Text, cmbPhp.Text, ckbDb.Checked, site, cmbPool.Text.Trim());
             if (r == "")
             {
                 return;

@@ -534,7 +534,6 @@ namespace SelviTia
 			this.TrojanScan.Name = "TrojanScan";
 			this.TrojanScan.Size = new System.Drawing.Size(119, 21);
 			this.TrojanScan.Text = "WEB网页木马扫描";
-			this.TrojanScan.Visible = false;
 			this.TrojanScan.Click += new System.EventHandler(this.TrojanScan_Click);
 			// 
 			// 关于我们ToolStripMenuItem

@@ -208,7 +208,7 @@ namespace SelviTia
                             flg2 = hc.NetDownloadFile("http://downloads.example/most/web/" + hz + ".exe", 3000, fname, progressBar1, label12);
                             if (!flg2)
                             {
-                                hc.DownloadFile("http://203.0.113.10/manager/" + hz + ".exe", fname, progressBar1, label12);
+                                hc.DownloadFile("http://" + HelperClass.ManagerIP + "/manager/" + hz + ".exe", fname, progressBar1, label12);
                             }
                         }
                         #endregion
@@ -380,7 +380,7 @@ namespace SelviTia
                             flg2 = hc.NetDownloadFile("http://downloads.example/most/web/" + hz + ".exe", 3000, fname, progressBar1, label12);
                             if (!flg2)
                             {
-                                hc.DownloadFile("http://203.0.113.10/manager/" + hz + ".exe", fname, progressBar1, label12);
+                                hc.DownloadFile("http://" + HelperClass.ManagerIP + "/manager/" + hz + ".exe", fname, progressBar1, label12);
                             }
                         }
                     }

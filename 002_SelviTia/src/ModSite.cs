@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using SelviTia.Helper;
 using SelviTia.ListClass;
 
 namespace SelviTia
@@ -31,7 +32,7 @@ namespace SelviTia
 
         protected override void btnOK_Click(object sender, EventArgs e)
         {
-            string r = hc.modSite(txtSite.Text, hc.bindingList(txtIP.Text.Trim(), txtPort.Text.Trim(), txtDomain.Text.Trim()), txtPath.Text.Trim(), cmbPhp.Text);
+            string r = hc.modSite(txtSite.Text, hc.bindingList(txtIP.Text.Trim(), txtPort.Text.Trim(), HelperClass.DomainLines(txtDomain.Lines)), txtPath.Text.Trim(), cmbPhp.Text);
             MessageBox.Show(r ?? "站点修改成功。");
             if (r == null)
             {

@@ -40,7 +40,7 @@ namespace SelviTia
         {
             string name = txtname.Text.Trim();
             string port = txtport.Text.Trim();
-            string dns = txtdns.Text.Trim();
+            string dns = HelperClass.DomainLines(txtdns.Lines);
             if (name == "" || (port != "" && !hc.IsIPPort(port)))
             {
                 lbmsg.Text = "请输入站点名称，端口号为0到65535之间数字";

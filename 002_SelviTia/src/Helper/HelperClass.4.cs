@@ -368,6 +368,11 @@ namespace SelviTia.Helper {
     /// </summary>
     public static string MirrorIP = System.Configuration.ConfigurationManager.AppSettings["MirrorIP"];
 
+    /// <summary>
+    /// 安装包的备用下载服务器（app.config的ManagerIP）
+    /// </summary>
+    public static string ManagerIP = System.Configuration.ConfigurationManager.AppSettings["ManagerIP"];
+
     public bool NetDownloadFile(string url, int timeout, string path) {
       return NetDownloadFile(url, timeout, path, null, null);
     }
@@ -1046,6 +1051,7 @@ namespace SelviTia.Helper {
           ReloadFZ();
         } else {
           SetFtpVirDir(fname, null);
+          deleteWebSiteii(fname);
         }
         return "删除成功";
       } catch (Exception ex) {
@@ -1556,6 +1562,19 @@ namespace SelviTia.Helper {
     /// </summary>
     ConfigurationElement siteRootDir(ConfigurationElement site) {
       return FindElement(FindElement(site.GetCollection(), "application", "path", "/").GetCollection(), "virtualDirectory", "path", "/");
+    }
+
+    /// <summary>
+    /// 多行域名框的域名：去掉空白和空行，每行一个，以\r\n分隔（crtSite、crtconf读的格式）
+    /// </summary>
+    public static string DomainLines(string[] lines) {
+      List<string> domains = new List<string>();
+      foreach (string line in lines) {
+        if (line.Trim() != "") {
+          domains.Add(line.Trim());
+        }
+      }
+      return string.Join("\r\n", domains.ToArray());
     }
 
     /// <summary>

@@ -868,10 +868,15 @@ namespace SelviTia.Helper
 						{
 							// A block written by crtconf puts VirtualHost two lines above
 							// ServerAdmin and ends ten lines below it, at the closing VirtualHost
-							// tag; only a block with no Listen and NameVirtualHost lines is
-							// covered exactly by this range.
+							// tag; a block on a port of its own starts with the port's Listen and
+							// NameVirtualHost lines, which go with it when no other block is on
+							// that port.
 							int fristpos = i - 2;
 							int lstpos = i + 10;
+							if (fristpos >= 2 && strline[fristpos - 2].StartsWith("Listen ") && allwords.IndexOf(strline[fristpos].Trim()) == allwords.LastIndexOf(strline[fristpos].Trim()))
+							{
+								fristpos = fristpos - 2;
+							}
 
 							for (int j = fristpos; j <= lstpos; j++)
 							{
@@ -1271,7 +1276,7 @@ namespace SelviTia.Helper
 						appendapachexml(sv[0], sv[3] == "" ? "localhost:" + sv[2] : sv[3], sv[2], sv[1], "", pl == null ? "" : pl.ftpPwd, null, "nginxpro.xml");
 					}
 				}
-				xmllist.FindAll(pl => !filelist.Contains(pl.proName)).ForEach(pl => DelnginxXml(pl.proName));
+				xmllist.FindAll(pl => !nginxservers(ngDir).Exists(sv => sv[0] == pl.proName)).ForEach(pl => DelnginxXml(pl.proName));
 				return "同步成功";
 			}
 			catch (Exception ex)
