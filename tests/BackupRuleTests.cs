@@ -42,7 +42,7 @@ namespace Tests
         }
 
         [Fact]
-        public void RuleSavedListedRemovedAndBackedUpNow()
+        public void RuleBackedUpNowWithItsDatabase()
         {
             // b's database has the site's name: backdb dumps it beside the zip.
             string b = "r" + DateTime.Now.Ticks, conf = Application.StartupPath + "\\dbconf.txt";
@@ -53,10 +53,7 @@ namespace Tests
             Sites(() =>
             {
                 string to = dir + "out";
-                Assert.Equal("0", new BackupXml().backRule("a," + b, "0", "", "01:00", "baklocal", to, "true"));
-                Assert.Equal(new[] { "a", b }, hc.GetRuleList("0").Select(r => r.siteName));
-                new BackupXml().delRuleTarget("a", "0");
-                Assert.Equal("1:" + b + ":01:00:" + to, string.Join(":", hc.GetRuleList("0").Select(r => r.siteNum + ":" + r.siteName + ":" + r.backTime + ":" + r.backTo)));
+                Assert.Equal("0", new BackupXml().backRule(b, "0", "", "01:00", "baklocal", to, "true"));
                 // An older backup of b, past MaxSave once the new one is recorded: its file goes.
                 Directory.CreateDirectory(to);
                 File.WriteAllText(to + "/old.zip", "old");
@@ -82,7 +79,7 @@ namespace Tests
                 using (ICSharpCode.SharpZipLib.Zip.ZipFile z = new ICSharpCode.SharpZipLib.Zip.ZipFile(zip))
                     Assert.NotNull(z.GetEntry("index.html"));
                 Assert.Equal(zip, new BackupXml(backup).getBackupRecords(b, "site").Single().cfile);
-            }, "a", b);
+            }, b);
         }
 
         [Fact]

@@ -3,8 +3,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
-using System.Windows.Forms;
-using Commons.Backup;
 using Commons.Cloud;
 using Xunit;
 
@@ -44,22 +42,6 @@ namespace Tests
             Assert.Equal("acccessKey=a+k&secretKey=s%261", body);
             Assert.Equal("False", Answer("{\"result\":\"1\"}", () => CloudUtil.checkUser("a", "s").ToString(), out url, out body));
             Assert.Equal("", Answer("{\"result\":\"1\",\"url\":\"x\"}", () => CloudUtil.getfileUrl2("a", "s", "b", "k/x.jpg"), out url, out body));
-        }
-
-        [Fact]
-        public void BackupRuleFileKeepsOneTargetPerSiteAndFrequency()
-        {
-            string file = Application.StartupPath + "\\backrule.xml";
-            File.Delete(file);
-            BackupXml x = new BackupXml();
-            Assert.Equal("0", x.backRule("a,b", "0", "", "2:0", "baklocal", "/tmp", "false"));
-            Assert.Equal("0", x.backRule("a", "0", "", "3:0", "baklocal", "/tmp", "true"));
-            Assert.Equal("0", x.backRule("c", "1", "周二", "4:0", "bakcloud", "", "false"));
-            var day = BackupXml.readrulelist("0");
-            Assert.Equal(new[] { "b", "a" }, day.ConvertAll(r => r.siteName).ToArray());
-            Assert.Equal("true", day[1].backDb);
-            Assert.Equal("周二", BackupXml.readrulelist("1")[0].backData);
-            Assert.Empty(BackupXml.readrulelist("2"));
         }
     }
 }

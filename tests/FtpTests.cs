@@ -40,7 +40,7 @@ namespace Tests
                 Assert.Equal(1, hc.FTPType());
                 Assert.Null(Dialog(new CrtFTPUser(), "u1", "p1", dir + "/u1").SaveFTP());
                 Assert.Equal("FTP账号已存在，请换一个账号！", Dialog(new CrtFTPUser(), "u1", "p2", dir + "/x").SaveFTP());
-                Assert.Null(Dialog(new CrtFTPUser("u1", "p1", dir + "/u1", "读-写"), "u1", "p3", dir + "/new").SaveFTP());
+                Assert.Null(Dialog(new CrtFTPUser("u1", "p1", dir + "/u1"), "u1", "p3", dir + "/new").SaveFTP());
                 FTPUserList row = hc.GetFTPUserList(1).Single();
                 Assert.Equal(new[] { "u1", "p3", dir + "/new", "读-写" }, new[] { row.ftpName, row.ftpPwd, row.ftpPath, row.ftpQX });
                 XmlDocument doc = new XmlDocument();
@@ -64,10 +64,10 @@ namespace Tests
         {
             File.Delete(list);
             hc.SaveFTPList("fz1", "p", "/a", "fz");
-            hc.SaveFTPList("ms1", "p", "/b", "ms", "只读");
+            hc.SaveFTPList("ms1", "p", "/b", "ms");
             hc.SaveFTPList("fz2", "p", "/c", "fz");
             Assert.Equal(new[] { "fz1", "fz2" }, hc.GetFTPUserList(1).Select(u => u.ftpName));
-            Assert.Equal(new[] { "ms1:只读" }, hc.GetFTPUserList(2).Select(u => u.ftpName + ":" + u.ftpQX));
+            Assert.Equal(new[] { "ms1:读-写" }, hc.GetFTPUserList(2).Select(u => u.ftpName + ":" + u.ftpQX));
             Assert.False(hc.IsFtpName("ms1", "FileZilla"));
             hc.DelFtpXmlNode("fz1", "FileZilla");
             Assert.Equal(new[] { "fz2" }, hc.GetFTPUserList(1).Select(u => u.ftpName));

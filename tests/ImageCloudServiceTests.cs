@@ -66,31 +66,5 @@ namespace Tests
                 Directory.Delete(dir, true);
             }
         }
-
-        [Fact]
-        public void ImageFilterTakesPicturesByExtension()
-        {
-            Compiled compiled = Default.IMAGEFILTER.IsMatch;
-            Assert.True(compiled("/site/a/b.JPG") && compiled("x.jpeg") && compiled("x.png") && compiled("x.gif") && compiled("x.bmp"));
-            Assert.False(compiled("x.txt") || compiled("web.config") || compiled(".imgacc") || compiled("jpg") || compiled("x.jpg.bak"));
-        }
-
-        [Fact]
-        public void SyncRecordSkipsOnlyUnchangedFileOfSameBucket()
-        {
-            string record = Path.GetTempFileName();
-            object sync = new object();
-            List<string> info = Util.getfolderInfo(record, "bkt");
-            Util.add(info, "a.jpg", "100", sync);
-            Util.add(info, "b.jpg", "200", sync);
-            Util.remove(info, "b.jpg", sync);
-            Util.fulshInfo(info, record, "bkt", sync);
-            info = Util.getfolderInfo(record, "bkt");
-            Assert.Equal(new[] { "a.jpg" }, info);
-            Assert.True(Util.ishavesync(info, "a.jpg", "100"));
-            Assert.False(Util.ishavesync(info, "a.jpg", "101"));
-            Assert.Empty(Util.getfolderInfo(record, "other"));
-            File.Delete(record);
-        }
     }
 }

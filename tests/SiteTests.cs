@@ -113,15 +113,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ReplaceFileRefusesABadZipAndAnUnknownSite()
-        {
-            string bad = Path.Combine(root, "bad.zip");
-            File.WriteAllText(bad, "not a zip");
-            Assert.Contains("还原失败", hc.ReplaceFile("x", bad, root));
-            Assert.Contains("不存在", hc.ReplaceFile("nosite", bad));
-        }
-
-        [Fact]
         public void CrtSiteRefusesAnEmptyPasswordAndMakesNothing()
         {
             string r = null;

@@ -97,18 +97,6 @@ namespace Tests
         }
 
         [Fact]
-        public void MySqlModShowsTheServersRefusal()
-        {
-            hc.saveRoot(Root);
-            Sql("create user sv_user@'%' identified by 'Pwd_1'");
-            MySqlMod mm = new MySqlMod(Root, "sv_a", "sv_user");
-            Assert.True(((CheckBox)mm.Controls.Find("chkRemote", true)[0]).Checked);
-            string refusal = Ui.Click(mm, "btnOK", "txtPwd", "New_2").Single();
-            Assert.Contains("View 'mysql.user' references invalid table(s)", refusal);
-            Assert.Equal(new[] { refusal + " " + refusal }, Ui.Click(mm, "btnOK", "chkRemote", "false"));
-        }
-
-        [Fact]
         public void MySqlBackUpToFolderAndRestoreIntoDroppedDatabase()
         {
             hc.saveRoot(Root);

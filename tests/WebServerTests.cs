@@ -43,7 +43,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ApacheSiteWithTwoDomainsIsAddedAndDeletedAndANamePresentOrAPortUsedIsRefused()
+        public void ApacheSiteWithTwoDomainsIsAddedAndDeletedAndANamePresentIsRefused()
         {
             using (Install install = new Install("apachepro.xml", "conf/httpd.conf", "Listen 80\r\nDocumentRoot \"ROOThtdocs\"\r\nInclude conf/vhosts.conf\r\n", "conf/vhosts.conf", "", "htdocs/old/index.html", ""))
             {
@@ -62,11 +62,9 @@ namespace Tests
                 NewAddSite again = new NewAddSite(0, root, "Apache");
                 Ui.Click(again, "btnOK_Click", "txtname", "s1");
                 Assert.Equal("站点名称已存在", Ui.Field<Label>(again, "lbmsg").Text);
-                ModApachePort port = new ModApachePort(root, "Apache");
-                Ui.Click(port, "btnOK_Click", "txtnewport", "8081");
-                Assert.Contains("已被使用", Ui.Field<Label>(port, "label2").Text);
-                Assert.Equal("80", hc.selectconfport(root));
                 Assert.Equal(vhosts, File.ReadAllText(root + "conf/vhosts.conf"));
+                Assert.Equal(new List<string> { "修改成功！" }, Ui.Click(new ModApachePort(root, ""), "btnOK_Click", "txtnewport", "8080"));
+                Assert.Equal("8080", hc.selectconfport(root));
 
                 // Deleted as the site list's 删除 does: its whole block goes, with the Listen lines of its own port.
                 hc.DelapacheXml("s1");
@@ -127,7 +125,6 @@ namespace Tests
                 Assert.Equal("同步成功", hc.synctomcatxml(root));
                 Assert.Equal(new[] { "ROOT", "shop" }, hc.GetProjectList().ConvertAll(p => p.proName).ToArray());
 
-                Assert.True(hc.PortUsed(2, root, "8009"));
                 Assert.True(hc.modport(2, root, "8090"));
                 Assert.Equal("8090", hc.selecttomcatport(root));
                 Assert.Contains("<Connector port=\"8009\" protocol=\"AJP/1.3\" />", File.ReadAllText(root + "conf/server.xml"));

@@ -19,12 +19,10 @@ namespace SelviTia
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
             this.txtName = new System.Windows.Forms.TextBox();
             this.txtPwd = new System.Windows.Forms.TextBox();
             this.txtPath = new System.Windows.Forms.TextBox();
             this.btnPath = new System.Windows.Forms.Button();
-            this.cmbQX = new System.Windows.Forms.ComboBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -48,13 +46,6 @@ namespace SelviTia
             this.label3.Location = new System.Drawing.Point(24, 92);
             this.label3.Name = "label3";
             this.label3.Text = "FTP目录：";
-            // 
-            // label4
-            // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(24, 124);
-            this.label4.Name = "label4";
-            this.label4.Text = "读写权限：";
             // 
             // txtName
             // 
@@ -87,24 +78,12 @@ namespace SelviTia
             this.btnPath.UseVisualStyleBackColor = true;
             this.btnPath.Click += new System.EventHandler(this.btnPath_Click);
             // 
-            // cmbQX
-            // 
-            this.cmbQX.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbQX.Items.AddRange(new object[] {
-            "读-写",
-            "只读"});
-            this.cmbQX.Location = new System.Drawing.Point(100, 120);
-            this.cmbQX.Name = "cmbQX";
-            this.cmbQX.Size = new System.Drawing.Size(200, 20);
-            this.cmbQX.TabIndex = 4;
-            this.cmbQX.SelectedIndex = 0;
-            // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(100, 156);
+            this.btnOK.Location = new System.Drawing.Point(100, 124);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(80, 28);
-            this.btnOK.TabIndex = 5;
+            this.btnOK.TabIndex = 4;
             this.btnOK.Text = "确定";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
@@ -114,16 +93,14 @@ namespace SelviTia
             this.AcceptButton = this.btnOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(380, 204);
+            this.ClientSize = new System.Drawing.Size(380, 172);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.label4);
             this.Controls.Add(this.txtName);
             this.Controls.Add(this.txtPwd);
             this.Controls.Add(this.txtPath);
             this.Controls.Add(this.btnPath);
-            this.Controls.Add(this.cmbQX);
             this.Controls.Add(this.btnOK);
             this.Font = new System.Drawing.Font("新宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -140,12 +117,10 @@ namespace SelviTia
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox txtName;
         private System.Windows.Forms.TextBox txtPwd;
         private System.Windows.Forms.TextBox txtPath;
         private System.Windows.Forms.Button btnPath;
-        private System.Windows.Forms.ComboBox cmbQX;
         private System.Windows.Forms.Button btnOK;
     }
 }

@@ -22,15 +22,13 @@ namespace SelviTia
         /// <summary>
         /// 修改账户的密码和目录
         /// </summary>
-        public CrtFTPUser(string ftpName, string ftpPwd, string ftpPath, string ftpQX) : this()
+        public CrtFTPUser(string ftpName, string ftpPwd, string ftpPath) : this()
         {
             modName = ftpName;
             txtName.Text = ftpName;
             txtName.ReadOnly = true;
             txtPwd.Text = ftpPwd;
             txtPath.Text = ftpPath;
-            cmbQX.Text = ftpQX;
-            cmbQX.Enabled = false;
             Text = "修改FTP账户";
         }
 
@@ -59,7 +57,6 @@ namespace SelviTia
             string name = txtName.Text.Trim();
             string pwd = txtPwd.Text.Trim();
             string path = txtPath.Text.Trim();
-            string qx = cmbQX.Text;
             if (name == "" || pwd == "" || path == "")
             {
                 return "账号、密码和目录不允许为空！";
@@ -75,10 +72,10 @@ namespace SelviTia
                 if (fz)
                 {
                     if (modName == null)
-                        hc.AddFzUser(hc.FZXmlPath(), name, pwd, path, qx);
+                        hc.AddFzUser(hc.FZXmlPath(), name, pwd, path);
                     else
                         hc.ModFZPath1(hc.FZXmlPath(), name, pwd, path);
-                    hc.SaveFTPList(name, pwd, path, "fz", qx);
+                    hc.SaveFTPList(name, pwd, path, "fz");
                     hc.ReloadFZ();
                 }
                 else if (modName == null)
@@ -88,12 +85,12 @@ namespace SelviTia
                         return err;
                     if (!hc.SetFtpVirDir(name, path))
                         return "IIS里没有21端口的FTP站点！";
-                    hc.SaveFTPList(name, pwd, path, "ms", qx);
+                    hc.SaveFTPList(name, pwd, path, "ms");
                 }
                 else
                 {
                     hc.ModFTPPath(name, pwd, path);
-                    hc.SaveFTPList(name, pwd, path, "ms", qx);
+                    hc.SaveFTPList(name, pwd, path, "ms");
                 }
                 return null;
             }

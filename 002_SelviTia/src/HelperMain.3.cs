@@ -621,7 +621,7 @@ namespace SelviTia
             string name = Cell(dataGridView3, "ftpName");
             if (col == "ftpmod")
             {
-                ShowModal(new CrtFTPUser(name, Cell(dataGridView3, "ftpPwd"), Cell(dataGridView3, "ftpPath"), Cell(dataGridView3, "ftpQX")));
+                ShowModal(new CrtFTPUser(name, Cell(dataGridView3, "ftpPwd"), Cell(dataGridView3, "ftpPath")));
             }
             else if (col == "ftpdel")
             {

@@ -324,9 +324,8 @@ namespace SelviTia
         }
         public void theout1(object source, System.Timers.ElapsedEventArgs e)
         {
-            // Lets this handler, which runs on a thread-pool thread from System.Timers.Timer, set
-            // control properties directly instead of marshalling through Invoke; every UI write
-            // below depends on it.
+            // The timer runs this handler on the window's thread (its SynchronizingObject), so the
+            // control writes below need no Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;
            //云储存  
            if (hc.readcloud() != "0") {

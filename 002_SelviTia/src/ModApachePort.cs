@@ -48,11 +48,7 @@ namespace SelviTia
             try
             {
                 string s = this.txtnewport.Text.Trim();
-                if (this.hc.PortUsed(this.type, this.apapath, s))
-                {
-                    this.label2.Text = "端口" + s + "已被使用，请换一个端口";
-                }
-                else if (this.hc.IsIPPort(s))
+                if (this.hc.IsIPPort(s))
                 {
                     // The service is stopped before the configuration is edited, so the new port
                     // takes effect when it starts.

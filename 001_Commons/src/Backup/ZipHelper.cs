@@ -61,7 +61,7 @@ namespace Commons.Backup
                 else if (Directory.Exists(source))
                 {
                     string root = source;
-                    // The trailing backslash makes entry names relative. With source C:\site, the
+                    // The trailing separator makes entry names relative. With source C:\site, the
                     // file C:\site\img\a.png becomes img\a.png.
                     if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {

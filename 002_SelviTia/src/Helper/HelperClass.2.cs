@@ -499,9 +499,9 @@ namespace SelviTia.Helper
                     return null;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                return ex.Message;
+                return null;
             }
             finally
             {

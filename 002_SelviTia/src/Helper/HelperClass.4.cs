@@ -883,8 +883,7 @@ namespace SelviTia.Helper {
     /// <param name="ftppwd"></param>
     /// <param name="ftppath"></param>
     /// <param name="type"></param>
-    /// <param name="qx">读写权限</param>
-    public void SaveFTPList(string ftpaccount, string ftppwd, string ftppath, string type, string qx = "读-写") {
+    public void SaveFTPList(string ftpaccount, string ftppwd, string ftppath, string type) {
       try {
         if (string.IsNullOrEmpty(type)) {
           int tp = FTPType();
@@ -896,28 +895,28 @@ namespace SelviTia.Helper {
         }
         if (type == "ms") {
           if (!File.Exists(Application.StartupPath + "\\FTPList.xml")) {
-            crtFTPListXml(ftpaccount, ftppwd, ftppath, qx, "FTPSVC");
+            crtFTPListXml(ftpaccount, ftppwd, ftppath, "读-写", "FTPSVC");
           } else {
             bool isftp = IsFtpName(ftpaccount, "FTPSVC");
             if (isftp) {
               //修改FTP账户
-              ModFTPList(ftpaccount, ftppwd, ftppath, qx, "FTPSVC");
+              ModFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FTPSVC");
             } else {
               //新增FTP账户
-              CheckFTPList(ftpaccount, ftppwd, ftppath, qx, "FTPSVC");
+              CheckFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FTPSVC");
             }
           }
         } else {
           if (!File.Exists(Application.StartupPath + "\\FTPList.xml")) {
-            crtFTPListXml(ftpaccount, ftppwd, ftppath, qx, "FileZilla");
+            crtFTPListXml(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
           } else {
             bool isftp = IsFtpName(ftpaccount, "FileZilla");
             if (isftp) {
               //修改FTP账户
-              ModFTPList(ftpaccount, ftppwd, ftppath, qx, "FileZilla");
+              ModFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
             } else {
               //新增FTP账户
-              CheckFTPList(ftpaccount, ftppwd, ftppath, qx, "FileZilla");
+              CheckFTPList(ftpaccount, ftppwd, ftppath, "读-写", "FileZilla");
             }
           }
         }
@@ -975,28 +974,38 @@ namespace SelviTia.Helper {
     }
 
     /// <summary>
-    /// 在FileZilla Server.xml里新增账户：密码和主目录（qx为"只读"时不可写）
+    /// 在FileZilla Server.xml里新增账户：密码和可读写的主目录
     /// </summary>
-    public void AddFzUser(string ftpxmlfile, string fname, string fpwd, string fpath, string qx) {
+    public void AddFzUser(string ftpxmlfile, string fname, string fpwd, string fpath) {
       XmlDocument doc = new XmlDocument();
       doc.Load(ftpxmlfile);
-      XmlNode users = doc.SelectSingleNode("FileZillaServer/Users") ?? doc.DocumentElement.AppendChild(doc.CreateElement("Users"));
+      XmlNode users = doc.SelectSingleNode("FileZillaServer/Users");
+      if (users == null) {
+        users = doc.DocumentElement.AppendChild(doc.CreateElement("Users"));
+      }
       XmlElement user = doc.CreateElement("User");
       user.SetAttribute("Name", fname);
+      AddFzOption(user, "Pass", FzPass(fpwd));
+      AddFzOption(user, "Enabled", "1");
       XmlElement perm = doc.CreateElement("Permission");
       perm.SetAttribute("Dir", fpath);
-      string w = qx == "只读" ? "0" : "1";
-      string[] options = { "User", "Pass", FzPass(fpwd), "User", "Enabled", "1", "Perm", "FileRead", "1", "Perm", "FileWrite", w, "Perm", "FileDelete", w, "Perm", "FileAppend", w,
-        "Perm", "DirCreate", w, "Perm", "DirDelete", w, "Perm", "DirList", "1", "Perm", "DirSubdirs", "1", "Perm", "IsHome", "1", "Perm", "AutoCreate", "0" };
-      for (int i = 0; i < options.Length; i += 3) {
-        XmlElement option = doc.CreateElement("Option");
-        option.SetAttribute("Name", options[i + 1]);
-        option.InnerText = options[i + 2];
-        (options[i] == "User" ? user : perm).AppendChild(option);
+      foreach (string name in new string[] { "FileRead", "FileWrite", "FileDelete", "FileAppend", "DirCreate", "DirDelete", "DirList", "DirSubdirs", "IsHome" }) {
+        AddFzOption(perm, name, "1");
       }
+      AddFzOption(perm, "AutoCreate", "0");
       user.AppendChild(doc.CreateElement("Permissions")).AppendChild(perm);
       users.AppendChild(user);
       doc.Save(ftpxmlfile);
+    }
+
+    /// <summary>
+    /// FileZilla账户的一项设置：Option元素，Name为name，内容为value
+    /// </summary>
+    void AddFzOption(XmlElement parent, string name, string value) {
+      XmlElement option = parent.OwnerDocument.CreateElement("Option");
+      option.SetAttribute("Name", name);
+      option.InnerText = value;
+      parent.AppendChild(option);
     }
 
     /// <summary>

@@ -1405,31 +1405,6 @@ namespace SelviTia.Helper
 
 		#region 服务端口
 		/// <summary>
-		/// 端口是否已被服务器使用（0 Apache，1 Nginx，2 Tomcat）
-		/// </summary>
-		public bool PortUsed(int type, string path, string port)
-		{
-			if (type == 2)
-			{
-				XmlDocument doc = new XmlDocument();
-				tomcatconnector(path, doc);
-				foreach (XmlAttribute a in doc.SelectNodes("//@port | //@redirectPort"))
-				{
-					if (a.Value == port)
-					{
-						return true;
-					}
-				}
-				return false;
-			}
-			if (type == 1)
-			{
-				return selectnginxport(path) == port || nginxservers(path).Exists(sv => sv[2] == port);
-			}
-			return selectconfport(path) == port || Portsfcz(path, port);
-		}
-
-		/// <summary>
 		/// 修改服务器端口（0 Apache，1 Nginx，2 Tomcat）
 		/// </summary>
 		public bool modport(int type, string path, string port)
