@@ -46,8 +46,8 @@ namespace SelviTia
                 lbmsg.Text = "请选择war包";
                 return;
             }
-            string name = warName ?? Path.GetFileNameWithoutExtension(war);
-            if (warName == null && hc.GetProjectList().Exists(p => p.proName == name))
+            string name = warName == null ? Path.GetFileNameWithoutExtension(war) : warName;
+            if (warName == null && HelperClass.findProject(hc.GetProjectList(), name) != null)
             {
                 lbmsg.Text = "项目" + name + "已存在";
                 return;

@@ -61,21 +61,26 @@ namespace SelviTia
                 {
                     at = at.AddDays(1);
                 }
-                remindTimer = new System.Threading.Timer(o =>
-                {
-                    try
-                    {
-                        hc.sendRemindMail(DateTime.Today);
-                    }
-                    catch
-                    {
-                    }
-                    setAutoRemind(1);
-                }, null, at - DateTime.Now, System.Threading.Timeout.InfiniteTimeSpan);
+                remindTimer = new System.Threading.Timer(remind, null, at - DateTime.Now, System.Threading.Timeout.InfiniteTimeSpan);
             }
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// 发出今天的到期提醒，再约好明天的
+        /// </summary>
+        private void remind(object state)
+        {
+            try
+            {
+                hc.sendRemindMail(DateTime.Today);
+            }
+            catch
+            {
+            }
+            setAutoRemind(1);
         }
 
         private void NewVersions_Click(object sender, EventArgs e)
@@ -192,7 +197,7 @@ namespace SelviTia
             if (d.ShowDialog() == DialogResult.OK)
             {
                 string msg = hc.modifyRoot(d.Values[0], d.Values[1], d.Values[2]);
-                MessageBox.Show(msg ?? "修改成功！");
+                MessageBox.Show(msg == null ? "修改成功！" : msg);
             }
         }
 
@@ -365,9 +370,16 @@ namespace SelviTia
         {
             string key = txtInput.Text.Trim();
             dataGridView5.AutoGenerateColumns = false;
-            dataGridView5.DataSource = hc.GetSiteList().FindAll(s => rdDomain.Checked
-                ? (s.siteDns ?? "").Contains(key) || (s.siteDnsList ?? "").Contains(key)
-                : (s.siteName ?? "").Contains(key));
+            List<SiteList> found = new List<SiteList>();
+            foreach (SiteList s in hc.GetSiteList())
+            {
+                bool match = rdDomain.Checked ? (s.siteDns + "").Contains(key) || (s.siteDnsList + "").Contains(key) : (s.siteName + "").Contains(key);
+                if (match)
+                {
+                    found.Add(s);
+                }
+            }
+            dataGridView5.DataSource = found;
         }
 
         private void dataGridView5_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
@@ -419,7 +431,7 @@ namespace SelviTia
                     }
                     else
                     {
-                        if (hc.readcloud() != "0" || !hc.IsMaturity())
+                        if (!hc.IsMaturity())
                         {
                             MessageBox.Show("云存储尚未开通或已到期，请先配置云存储。");
                             return;
@@ -510,30 +522,35 @@ namespace SelviTia
         }
 
         /// <summary>
-        /// 停止/启动站点（IIS），并记下站点状态
+        /// 停止（WebSiteInfo.stopWebSite）或启动站点（IIS），并记下站点状态
         /// </summary>
-        private void SetSiteState(string verb, string state)
+        private void SetSiteState(bool start)
         {
-            string sid = Cell(dataGridView5, "sid");
-            try
-            {
-                using (DirectoryEntry de = new DirectoryEntry("IIS://localhost/w3svc/" + sid))
-                {
-                    de.Invoke(verb, new object[0]);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-                return;
-            }
             using (BackupXml x = new BackupXml(Application.StartupPath + "\\backup.xml"))
             {
                 WebSiteInfo filter = new WebSiteInfo();
-                filter.sid = sid;
+                filter.sid = Cell(dataGridView5, "sid");
                 foreach (WebSiteInfo w in x.getWebSite(filter))
                 {
-                    w.status = state;
+                    if (!start)
+                    {
+                        w.stopWebSite();
+                    }
+                    else
+                    {
+                        try
+                        {
+                            using (DirectoryEntry de = new DirectoryEntry("IIS://localhost/w3svc/" + w.sid))
+                            {
+                                de.Invoke("Start", new object[0]);
+                            }
+                            w.status = "运行中";
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
+                    }
                     x.WriteWebSite(w);
                 }
                 x.save();
@@ -543,18 +560,18 @@ namespace SelviTia
 
         private void tsmiStop_Click(object sender, EventArgs e)
         {
-            SetSiteState("Stop", "已停止");
+            SetSiteState(false);
         }
 
         private void tsmiStart_Click(object sender, EventArgs e)
         {
-            SetSiteState("Start", "运行中");
+            SetSiteState(true);
         }
 
         private void tsmiRestart_Click(object sender, EventArgs e)
         {
-            SetSiteState("Stop", "已停止");
-            SetSiteState("Start", "运行中");
+            SetSiteState(false);
+            SetSiteState(true);
         }
 
         private void tsmiDelete_Click(object sender, EventArgs e)
@@ -739,7 +756,7 @@ namespace SelviTia
 
         private void ckbyu_CheckedChanged(object sender, EventArgs e)
         {
-            if (ckbyu.Checked && (hc.readcloud() != "0" || !hc.IsMaturity()))
+            if (ckbyu.Checked && !hc.IsMaturity())
             {
                 ckbyu.Checked = false;
                 MessageBox.Show("云存储尚未开通或已到期，不能备份到云存储。");

@@ -312,7 +312,8 @@ namespace SelviTia
                     aTimer.Elapsed += new System.Timers.ElapsedEventHandler(theout1);
                     // With AutoReset false, theout1 runs exactly once per load.
                     aTimer.AutoReset = false;//false执行一次,true执行多次
-                    // theout1 writes to the controls: it runs on the window's thread (Mono's painting breaks on writes from another thread).
+                    // theout1 writes to the controls: it runs on the window's thread (Mono's painting breaks
+                    // on writes from another thread).
                     aTimer.SynchronizingObject = this;
                     aTimer.Enabled = true;
                 }

@@ -33,7 +33,15 @@ namespace SelviTia
 
         public string[] Values
         {
-            get { return Array.ConvertAll(boxes, b => b.Text.Trim()); }
+            get
+            {
+                string[] values = new string[boxes.Length];
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    values[i] = boxes[i].Text.Trim();
+                }
+                return values;
+            }
         }
 
         public void SetValues(params string[] values)

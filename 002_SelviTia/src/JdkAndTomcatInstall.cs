@@ -190,28 +190,7 @@ namespace SelviTia
                     if (!File.Exists(fname))
                     {
                         lbmsg.Text = item + " 下载中，请稍后。。";
-                        #region
-                        bool flg = false;
-                        Ping ping = new Ping();
-                        PingReply reply = ping.Send(HelperClass.MirrorIP, 1000);
-                        if (reply.Status == IPStatus.Success)
-                        {
-                            flg = hc.NetDownloadFile(@"http://" + HelperClass.MirrorIP + ":8888/" + hz + ".exe", 3000, fname, progressBar1, label12);
-                            if (!flg)
-                            {
-                                hc.DownloadFile(@"http://downloads.example/most/web/" + hz + ".exe", fname, progressBar1, label12);
-                            }
-                        }
-                        else
-                        {
-                            bool flg2 = false;
-                            flg2 = hc.NetDownloadFile("http://downloads.example/most/web/" + hz + ".exe", 3000, fname, progressBar1, label12);
-                            if (!flg2)
-                            {
-                                hc.DownloadFile("http://" + HelperClass.ManagerIP + "/manager/" + hz + ".exe", fname, progressBar1, label12);
-                            }
-                        }
-                        #endregion
+                        hc.DownloadSoft(hz, fname, progressBar1, label12);
                     }
                     bool jreInstalled = hc.JreInstalled();
 
@@ -363,26 +342,7 @@ namespace SelviTia
                     if (!File.Exists(fname))
                     {
                         lbmsg.Text = item + " 下载中，请稍后。。";
-                        bool flg = false;
-                        Ping ping = new Ping();
-                        PingReply reply = ping.Send(HelperClass.MirrorIP, 1000);
-                        if (reply.Status == IPStatus.Success)
-                        {
-                            flg = hc.NetDownloadFile(@"http://" + HelperClass.MirrorIP + ":8888/" + hz + ".exe", 3000, fname, progressBar1, label12);
-                            if (!flg)
-                            {
-                                hc.DownloadFile(@"http://downloads.example/most/web/" + hz + ".exe", fname, progressBar1, label12);
-                            }
-                        }
-                        else
-                        {
-                            bool flg2 = false;
-                            flg2 = hc.NetDownloadFile("http://downloads.example/most/web/" + hz + ".exe", 3000, fname, progressBar1, label12);
-                            if (!flg2)
-                            {
-                                hc.DownloadFile("http://" + HelperClass.ManagerIP + "/manager/" + hz + ".exe", fname, progressBar1, label12);
-                            }
-                        }
+                        hc.DownloadSoft(hz, fname, progressBar1, label12);
                     }
                     #endregion
                     bool jreInstalled = hc.JreInstalled();

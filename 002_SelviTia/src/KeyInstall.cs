@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
-using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using SelviTia.Helper;
 
@@ -80,16 +79,7 @@ namespace SelviTia
                 if (!File.Exists(fname))
                 {
                     lbmsg.Text = item + " 下载中，请稍后。。";
-                    bool flg = false;
-                    try
-                    {
-                        flg = new Ping().Send(HelperClass.MirrorIP, 1000).Status == IPStatus.Success
-                            && hc.NetDownloadFile("http://" + HelperClass.MirrorIP + ":8888/" + item + ".exe", 3000, fname, progressBar1, label12);
-                    }
-                    catch
-                    {
-                    }
-                    if (!flg && !hc.NetDownloadFile("http://downloads.example/most/web/" + item + ".exe", 3000, fname, progressBar1, label12))
+                    if (!hc.DownloadSoft(item, fname, progressBar1, label12))
                     {
                         return item + " 下载失败";
                     }

@@ -19,9 +19,12 @@ namespace SelviTia
             txtSite.ReadOnly = true;
             txtFtpPwd.Enabled = cmbPool.Enabled = ckbDb.Enabled = false;
             List<string> bindings = hc.GetSiteBindings(siteName);
-            SiteList site = hc.GetSiteList().Find(s => s.siteName == siteName);
-            if (bindings.Count > 0 && site != null)
+            foreach (SiteList site in hc.GetSiteList())
             {
+                if (bindings.Count == 0 || site.siteName != siteName)
+                {
+                    continue;
+                }
                 txtIP.Text = bindings[0].Split(':')[0];
                 txtPort.Text = bindings[0].Split(':')[1];
                 txtDomain.Text = site.siteDnsList.Replace(",", "\r\n");
@@ -33,7 +36,7 @@ namespace SelviTia
         protected override void btnOK_Click(object sender, EventArgs e)
         {
             string r = hc.modSite(txtSite.Text, hc.bindingList(txtIP.Text.Trim(), txtPort.Text.Trim(), HelperClass.DomainLines(txtDomain.Lines)), txtPath.Text.Trim(), cmbPhp.Text);
-            MessageBox.Show(r ?? "站点修改成功。");
+            MessageBox.Show(r == null ? "站点修改成功。" : r);
             if (r == null)
             {
                 this.DialogResult = DialogResult.OK;

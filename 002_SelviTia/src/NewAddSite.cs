@@ -49,7 +49,8 @@ namespace SelviTia
             try
             {
                 // A new site may not take a name the server's config or the panel's list already holds.
-                if (!modify && (hc.readapachexml(HelperClass.ProXml[type]).Exists(p => p.proName == name) || (type == 0 ? hc.Sitesfcz(serverPath, name) : hc.nginxservers(serverPath).Exists(sv => sv[0] == name))))
+                bool taken = HelperClass.findProject(hc.readapachexml(HelperClass.ProXml[type]), name) != null;
+                if (!modify && (taken || (type == 0 ? hc.Sitesfcz(serverPath, name) : hc.nginxserver(serverPath, name) != null)))
                 {
                     lbmsg.Text = "站点名称已存在";
                     return;
@@ -65,7 +66,7 @@ namespace SelviTia
                 else
                 {
                     hc.crtnginxconf(serverPath, name, txtpath.Text.Trim(), port, dns);
-                    site = hc.nginxservers(serverPath).Find(sv => sv[0] == name);
+                    site = hc.nginxserver(serverPath, name);
                 }
                 Directory.CreateDirectory(site[1]);
                 hc.appendapachexml(name, dns == "" ? "localhost:" + site[2] : dns.Replace("\r\n", ","), site[2], site[1], "", txtftppwd.Text.Trim(), null, HelperClass.ProXml[type]);

@@ -23,15 +23,18 @@ namespace SelviTia
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            List<string> ips = new List<string>(hc.GetString(txtIPs.Text.Replace("\r\n", "\n").Split('\n')));
+            List<string> ips = new List<string>();
             IPAddress ip;
-            string bad = ips.Find(s => !IPAddress.TryParse(s.Trim(), out ip));
-            if (bad != null)
+            foreach (string s in hc.GetString(txtIPs.Text.Replace("\r\n", "\n").Split('\n')))
             {
-                MessageBox.Show("IP地址格式不正确：" + bad);
-                return;
+                if (!IPAddress.TryParse(s.Trim(), out ip))
+                {
+                    MessageBox.Show("IP地址格式不正确：" + s);
+                    return;
+                }
+                ips.Add(s.Trim());
             }
-            hc.SetDenyIP(SiteName, ips.ConvertAll(s => s.Trim()));
+            hc.SetDenyIP(SiteName, ips);
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

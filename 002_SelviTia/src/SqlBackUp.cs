@@ -29,7 +29,7 @@ namespace SelviTia
         /// </summary>
         internal static bool CloudOpen(HelperClass hc)
         {
-            if (hc.readcloud() == "0" && hc.IsMaturity())
+            if (hc.IsMaturity())
             {
                 return true;
             }

@@ -53,31 +53,9 @@ namespace SelviTia
             string testbind = hc.readBind();
             if (!string.IsNullOrEmpty(testbind))
             {
-                string[] arr = testbind.Split(';');
-                ipaddress = hc.GetIP();
-                string resultjson = "";
-                // With no signs yet, the service is queried by order id; otherwise it is queried
-                // by signs.
-                if (string.IsNullOrEmpty(arr[1]))
-                {
-                    Parameters param = new Parameters();
-                    param.set("orderId", arr[0]);
-                    param.set("ip", ipaddress);
-
-                    resultjson = hc.PostRequest(cu.URL_GET_PROCESSORDER, param.ToString(), 15000, Encoding.UTF8, Encoding.UTF8);
-                }
-                else
-                {
-                    Parameters param = new Parameters();
-                    param.set("signs", arr[1]);
-                    param.set("ip", ipaddress);
-                    resultjson = hc.PostRequest(cu.URL_GET_USERINFO, param.ToString(), 15000, Encoding.UTF8, Encoding.UTF8);
-
-                }
-                DealResultObject info = null;
+                DealResultObject info = hc.getCloudAccount(testbind);
                 try
                 {
-                    info = JsonConvert.DeserializeObject(resultjson, typeof(DealResultObject)) as DealResultObject;
                     // Only result "0" shows the details panel. Any other result shows the choice
                     // to open or activate the service.
                     if (info.result == "0")

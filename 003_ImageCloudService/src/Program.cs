@@ -28,12 +28,15 @@ namespace ImageCloudService
         /// <summary>
         /// Runs the due backup rules through the panel's HelperClass (SelviTia, which ships this program in its folder).
         /// </summary>
-        static void runRules()
+        static void runRules(object state)
         {
             try
             {
                 object hc = Activator.CreateInstance(Type.GetType("SelviTia.Helper.HelperClass, SelviTia", true));
-                ((List<string>)hc.GetType().GetMethod("RunDueRules").Invoke(hc, new object[] { DateTime.Now })).ForEach(Util.log);
+                foreach (string msg in (List<string>)hc.GetType().GetMethod("RunDueRules").Invoke(hc, new object[] { DateTime.Now }))
+                {
+                    Util.log(msg);
+                }
             }
             catch (Exception ex)
             {
@@ -48,8 +51,9 @@ namespace ImageCloudService
         public static List<FileSystemWatcher> start()
         {
             // The backup rules of backrule.xml: each minute, the rules whose time has come (also without a cloud binding).
-            rules?.Dispose();
-            rules = new Timer(o => runRules(), null, 0, 60000);
+            if (rules != null)
+                rules.Dispose();
+            rules = new Timer(runRules, null, 0, 60000);
             Default.readBind();
             List<FileSystemWatcher> watchers = new List<FileSystemWatcher>();
             foreach (Commons.Backup.WebSiteInfo w in new Commons.Backup.BackupXml(Default.BASEPATH + "backup.xml").getAllWebSite())
@@ -63,9 +67,10 @@ namespace ImageCloudService
                 site.creatting = new Hashtable();
                 FileSystemWatcher fsw = new FileSystemWatcher(w.path);
                 fsw.IncludeSubdirectories = true;
-                fsw.Created += (s, e) => queue(site, e, p => p.oncreate(null));
-                fsw.Changed += (s, e) => queue(site, e, p => p.onsavedata(null));
-                fsw.Renamed += (s, e) => queue(site, e, p => p.onfrename(null));
+                SiteEvents events = new SiteEvents(site);
+                fsw.Created += new FileSystemEventHandler(events.queue);
+                fsw.Changed += new FileSystemEventHandler(events.queue);
+                fsw.Renamed += new RenamedEventHandler(events.queue);
                 fsw.EnableRaisingEvents = true;
                 watchers.Add(fsw);
                 Util.log("监控目录：" + w.path);
@@ -75,29 +80,47 @@ namespace ImageCloudService
         }
 
         /// <summary>
-        /// Runs one event of a picture on the thread pool with the record of its folder, then writes the record.
+        /// A site's picture events: each runs on the thread pool with the record of its folder, then writes the record.
         /// A path already in progress is skipped.
         /// </summary>
-        static void queue(FswProc site, FileSystemEventArgs e, Action<FswProc> job)
+        class SiteEvents
         {
-            if (!site.compiled(e.FullPath))
-                return;
-            lock (site.creatting.SyncRoot)
+            FswProc site;
+
+            public SiteEvents(FswProc site)
             {
-                if (site.creatting.Contains(e.FullPath))
-                    return;
-                site.creatting.Add(e.FullPath, e);
+                this.site = site;
             }
-            ThreadPool.QueueUserWorkItem(o =>
+
+            public void queue(object sender, FileSystemEventArgs e)
             {
+                if (!site.compiled(e.FullPath))
+                    return;
+                lock (site.creatting.SyncRoot)
+                {
+                    if (site.creatting.Contains(e.FullPath))
+                        return;
+                    site.creatting.Add(e.FullPath, e);
+                }
+                ThreadPool.QueueUserWorkItem(run, new FswProc { conf = site.conf, compiled = site.compiled, sync_info = site.sync_info, creatting = site.creatting, e = e });
+            }
+
+            void run(object job)
+            {
+                FswProc p = (FswProc)job;
+                FileSystemEventArgs e = (FileSystemEventArgs)p.e;
                 string record = Path.GetDirectoryName(e.FullPath) + "\\.imgacc";
                 try
                 {
                     lock (site)
                     {
-                        FswProc p = new FswProc { conf = site.conf, compiled = site.compiled, sync_info = site.sync_info, creatting = site.creatting, e = e };
                         p.folderInfo = Util.getfolderInfo(record, site.conf.BucketName);
-                        job(p);
+                        if (e.ChangeType == WatcherChangeTypes.Created)
+                            p.oncreate(null);
+                        else if (e.ChangeType == WatcherChangeTypes.Renamed)
+                            p.onfrename(null);
+                        else
+                            p.onsavedata(null);
                         Util.fulshInfo(p.folderInfo, record, site.conf.BucketName, site.sync_info);
                     }
                 }
@@ -107,7 +130,7 @@ namespace ImageCloudService
                 }
                 lock (site.creatting.SyncRoot)
                     site.creatting.Remove(e.FullPath);
-            });
+            }
         }
     }
 }

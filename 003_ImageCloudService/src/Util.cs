@@ -107,7 +107,10 @@ namespace ImageCloudService
 
         private static XmlElement child(XmlElement parent, string name)
         {
-            return parent[name] ?? (XmlElement)parent.AppendChild(parent.OwnerDocument.CreateElement(name));
+            XmlElement e = parent[name];
+            if (e == null)
+                e = (XmlElement)parent.AppendChild(parent.OwnerDocument.CreateElement(name));
+            return e;
         }
     }
 }

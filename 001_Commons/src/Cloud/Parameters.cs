@@ -22,7 +22,7 @@ namespace Commons.Cloud
             foreach (KeyValuePair<string, string> p in list)
             {
                 if (sb.Length > 0) sb.Append('&');
-                sb.Append(HttpUtility.UrlEncode(p.Key, Encoding.UTF8)).Append('=').Append(HttpUtility.UrlEncode(p.Value ?? "", Encoding.UTF8));
+                sb.Append(HttpUtility.UrlEncode(p.Key, Encoding.UTF8)).Append('=').Append(HttpUtility.UrlEncode(p.Value == null ? "" : p.Value, Encoding.UTF8));
             }
             return sb.ToString();
         }

@@ -1009,7 +1009,6 @@ namespace SelviTia.Helper
                 return "您还未开通云存储空间或已到期";
             }
             string dir = Path.Combine(Path.GetTempPath(), db);
-            string zip = dir + DateTime.Now.ToString("-yyyyMMddHHmm") + ".zip";
             try
             {
                 Directory.CreateDirectory(dir);
@@ -1033,13 +1032,11 @@ namespace SelviTia.Helper
                     file = Path.Combine(dir, db + ".bak");
                     File.Move(files[0], file);
                 }
-                Commons.Backup.ZipHelper.Zip(file, zip);
-                return Commons.Cloud.CloudUtil.uploadFile(c[0], c[1], c[2], zip, Path.GetFileName(zip), db + "数据库备份") ? null : db + "上传失败";
+                return zipToCloud(c, file, db + DateTime.Now.ToString("-yyyyMMddHHmm") + ".zip", db + "数据库备份") ? null : db + "上传失败";
             }
             finally
             {
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
-                if (File.Exists(zip)) File.Delete(zip);
             }
         }
         #endregion
@@ -1154,7 +1151,14 @@ namespace SelviTia.Helper
                 ListClass.SpaceList space = new ListClass.SpaceList();
                 space.spaceNum = (list.Count + 1).ToString();
                 space.spaceName = name;
-                space.spaceState = sites.Exists(w => w.bucekt == name) ? "是" : "否";
+                space.spaceState = "否";
+                foreach (Commons.Backup.WebSiteInfo w in sites)
+                {
+                    if (w.bucekt == name)
+                    {
+                        space.spaceState = "是";
+                    }
+                }
                 list.Add(space);
             }
             return list;
@@ -1204,7 +1208,8 @@ namespace SelviTia.Helper
                     param.set("signs", arr[1]);
                 }
                 param.set("ip", GetIP());
-                return (Commons.Cloud.DealResultObject)Newtonsoft.Json.JsonConvert.DeserializeObject(PostRequest(url, param.ToString(), 15000, Encoding.UTF8, Encoding.UTF8), typeof(Commons.Cloud.DealResultObject));
+                string json = PostRequest(url, param.ToString(), 15000, Encoding.UTF8, Encoding.UTF8);
+                return (Commons.Cloud.DealResultObject)Newtonsoft.Json.JsonConvert.DeserializeObject(json, typeof(Commons.Cloud.DealResultObject));
             }
             catch
             {

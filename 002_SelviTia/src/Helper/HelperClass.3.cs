@@ -1395,11 +1395,14 @@ namespace SelviTia.Helper
             {
                 XmlDocument doc = new XmlDocument();
                 XmlElement root = doc.CreateElement("EmailXml");
-                string[] fields = { "addresser", addresser, "pwd", pwd, "days", days, "name", name, "time", time, "title", title, "smtp", smtp, "port", port };
-                for (int i = 0; i < fields.Length; i += 2)
-                {
-                    root.SetAttribute(fields[i], fields[i + 1]);
-                }
+                root.SetAttribute("addresser", addresser);
+                root.SetAttribute("pwd", pwd);
+                root.SetAttribute("days", days);
+                root.SetAttribute("name", name);
+                root.SetAttribute("time", time);
+                root.SetAttribute("title", title);
+                root.SetAttribute("smtp", smtp);
+                root.SetAttribute("port", port);
                 doc.AppendChild(root);
                 doc.Save(System.Windows.Forms.Application.StartupPath + "\\EmailXml.xml");
                 File.WriteAllText(System.Windows.Forms.Application.StartupPath + "\\EmailXml.html", body);
@@ -1417,7 +1420,13 @@ namespace SelviTia.Helper
             XmlDocument doc = new XmlDocument();
             doc.Load(System.Windows.Forms.Application.StartupPath + "\\EmailXml.xml");
             XmlElement root = doc.DocumentElement;
-            return string.Join("＃", new string[] { root.GetAttribute("addresser"), root.GetAttribute("pwd"), root.GetAttribute("days"), root.GetAttribute("name"), root.GetAttribute("time"), root.GetAttribute("title"), root.GetAttribute("smtp"), root.GetAttribute("port") });
+            string[] fields = { "addresser", "pwd", "days", "name", "time", "title", "smtp", "port" };
+            string[] values = new string[fields.Length];
+            for (int i = 0; i < fields.Length; i++)
+            {
+                values[i] = root.GetAttribute(fields[i]);
+            }
+            return string.Join("＃", values);
         }
 
         //读取邮件内容
@@ -1429,7 +1438,16 @@ namespace SelviTia.Helper
         //到期日正好在days天后、填了通知邮箱的网站（backup.xml）
         public List<Commons.Backup.WebSiteInfo> dueSites(int days, DateTime today)
         {
-            return new Commons.Backup.BackupXml(System.Windows.Forms.Application.StartupPath + "\\backup.xml").getAllWebSite().FindAll(s => s.emaildz != "" && DateTime.TryParse(s.duedate, out DateTime d) && (d.Date - today.Date).Days == days);
+            List<Commons.Backup.WebSiteInfo> due = new List<Commons.Backup.WebSiteInfo>();
+            foreach (Commons.Backup.WebSiteInfo s in new Commons.Backup.BackupXml(System.Windows.Forms.Application.StartupPath + "\\backup.xml").getAllWebSite())
+            {
+                DateTime d;
+                if (s.emaildz != "" && DateTime.TryParse(s.duedate, out d) && (d.Date - today.Date).Days == days)
+                {
+                    due.Add(s);
+                }
+            }
+            return due;
         }
 
         //按邮件模板给到期的网站各发一封提醒邮件（@X域名，@Y剩余天数），返回发出的封数

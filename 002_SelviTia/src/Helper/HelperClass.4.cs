@@ -269,7 +269,11 @@ namespace SelviTia.Helper {
     /// </summary>
     private List<string> ServiceNames() {
       try {
-        return ServiceController.GetServices().Select(s => s.ServiceName).ToList();
+        List<string> names = new List<string>();
+        foreach (ServiceController s in ServiceController.GetServices()) {
+          names.Add(s.ServiceName);
+        }
+        return names;
       } catch {
         return new List<string>();
       }
@@ -279,22 +283,37 @@ namespace SelviTia.Helper {
     /// 判断系统服务是否存在（不论是否运行）
     /// </summary>
     public bool ServiceIsExisted(string serviceName) {
-      return ServiceNames().Exists(s => s.ToUpper() == serviceName.ToUpper());
+      foreach (string s in ServiceNames()) {
+        if (s.ToUpper() == serviceName.ToUpper()) {
+          return true;
+        }
+      }
+      return false;
     }
 
     /// <summary>
     /// 名称中含有namePart的系统服务名（如Tomcat、Tomcat7）
     /// </summary>
     public List<string> IsExistedService(string namePart) {
-      return ServiceNames().FindAll(s => s.ToUpper().Contains(namePart.ToUpper()));
+      List<string> found = new List<string>();
+      foreach (string s in ServiceNames()) {
+        if (s.ToUpper().Contains(namePart.ToUpper())) {
+          found.Add(s);
+        }
+      }
+      return found;
     }
 
     /// <summary>
     /// 返回以prefix开头的SQL Server命名实例名，没有时为空
     /// </summary>
     public string MSSQLServiceIsExisted(string prefix) {
-      string name = ServiceNames().Find(s => s.ToUpper().StartsWith(prefix.ToUpper()));
-      return name == null ? "" : name.Substring(prefix.Length);
+      foreach (string s in ServiceNames()) {
+        if (s.ToUpper().StartsWith(prefix.ToUpper())) {
+          return s.Substring(prefix.Length);
+        }
+      }
+      return "";
     }
 
     /// <summary>
@@ -348,7 +367,15 @@ namespace SelviTia.Helper {
     /// </summary>
     public string JreInstallver() {
       using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\JavaSoft\Java Runtime Environment")) {
-        return key == null ? "" : key.GetSubKeyNames().Where(n => n.Count(c => c == '.') == 2).LastOrDefault() ?? "";
+        string ver = "";
+        if (key != null) {
+          foreach (string n in key.GetSubKeyNames()) {
+            if (n.Split('.').Length == 3) {
+              ver = n;
+            }
+          }
+        }
+        return ver;
       }
     }
 
@@ -417,6 +444,25 @@ namespace SelviTia.Helper {
     }
 
     /// <summary>
+    /// 下载安装包hz.exe到fname：内网镜像ping得通时先从镜像下，否则先从官网下，再不成用备用地址；下载到了为true
+    /// </summary>
+    public bool DownloadSoft(string hz, string fname, ProgressBar progressBar1, Label label12) {
+      bool mirror = false;
+      try {
+        mirror = new Ping().Send(MirrorIP, 1000).Status == IPStatus.Success;
+      } catch {
+      }
+      if (mirror) {
+        if (!NetDownloadFile(@"http://" + MirrorIP + ":8888/" + hz + ".exe", 3000, fname, progressBar1, label12)) {
+          DownloadFile(@"http://downloads.example/most/web/" + hz + ".exe", fname, progressBar1, label12);
+        }
+      } else if (!NetDownloadFile("http://downloads.example/most/web/" + hz + ".exe", 3000, fname, progressBar1, label12)) {
+        DownloadFile("http://" + ManagerIP + "/manager/" + hz + ".exe", fname, progressBar1, label12);
+      }
+      return File.Exists(fname);
+    }
+
+    /// <summary>
     /// 一键安装的组件是否已安装
     /// </summary>
     public Dictionary<string, bool> installedParts() {
@@ -434,7 +480,13 @@ namespace SelviTia.Helper {
     /// 上次一键安装没有完成的组件：安装包已下载到SoftMgr，组件还没装好
     /// </summary>
     public List<string> extInstall() {
-      return installedParts().Where(p => !p.Value && File.Exists(Application.StartupPath + "\\SoftMgr\\" + p.Key + ".exe")).Select(p => p.Key).ToList();
+      List<string> parts = new List<string>();
+      foreach (KeyValuePair<string, bool> p in installedParts()) {
+        if (!p.Value && File.Exists(Application.StartupPath + "\\SoftMgr\\" + p.Key + ".exe")) {
+          parts.Add(p.Key);
+        }
+      }
+      return parts;
     }
 
     /// <summary>
@@ -479,7 +531,11 @@ namespace SelviTia.Helper {
         }
         string key = type + "," + id;
         counts[key] = (counts.ContainsKey(key) ? counts[key] : 0) + 1;
-        File.WriteAllLines(file, counts.Select(kv => kv.Key + "=" + kv.Value).ToArray());
+        List<string> lines = new List<string>();
+        foreach (KeyValuePair<string, int> kv in counts) {
+          lines.Add(kv.Key + "=" + kv.Value);
+        }
+        File.WriteAllLines(file, lines.ToArray());
       } catch {
       }
     }
@@ -1014,8 +1070,11 @@ namespace SelviTia.Helper {
     public void DelFzUser(string ftpxmlfile, string fname) {
       XmlDocument doc = new XmlDocument();
       doc.Load(ftpxmlfile);
-      foreach (XmlElement user in doc.SelectNodes("FileZillaServer/Users/User").Cast<XmlElement>().Where(u => u.GetAttribute("Name") == fname).ToList()) {
-        user.ParentNode.RemoveChild(user);
+      foreach (XmlElement user in doc.SelectNodes("FileZillaServer/Users/User")) {
+        if (user.GetAttribute("Name") == fname) {
+          user.ParentNode.RemoveChild(user);
+          break;
+        }
       }
       doc.Save(ftpxmlfile);
     }
@@ -1422,7 +1481,8 @@ namespace SelviTia.Helper {
     /// <summary>
     /// IIS7建站：程序池、站点、绑定、根应用和虚拟目录，成功返回null
     /// </summary>
-    public string createSiteIIS7(string siteName, string protocol, List<string> bindings, string physicalPath, bool autoStart, string appPoolName, ProcessModelIdentityType identityType, string userName, string password, ManagedPipelineMode pipelineMode, string runtimeVersion) {
+    public string createSiteIIS7(string siteName, string protocol, List<string> bindings, string physicalPath, bool autoStart, string appPoolName,
+      ProcessModelIdentityType identityType, string userName, string password, ManagedPipelineMode pipelineMode, string runtimeVersion) {
       try {
         using (ServerManager sm = new ServerManager()) {
           Configuration config = sm.GetApplicationHostConfiguration();
@@ -1549,7 +1609,7 @@ namespace SelviTia.Helper {
     List<string> siteBindings(ConfigurationElement site) {
       List<string> list = new List<string>();
       foreach (ConfigurationElement b in site.GetCollection("bindings")) {
-        if (((string)b["protocol"] ?? "").StartsWith("http")) {
+        if (Convert.ToString(b["protocol"]).StartsWith("http")) {
           list.Add((string)b["bindingInformation"]);
         }
       }
@@ -1594,7 +1654,11 @@ namespace SelviTia.Helper {
       if (hosts.Count == 0) {
         hosts.Add("");
       }
-      return hosts.ConvertAll(h => ip + ":" + port + ":" + h.Trim());
+      List<string> list = new List<string>();
+      foreach (string h in hosts) {
+        list.Add(ip + ":" + port + ":" + h.Trim());
+      }
+      return list;
     }
 
     /// <summary>
@@ -1602,17 +1666,31 @@ namespace SelviTia.Helper {
     /// </summary>
     void putSiteRecord(BackupXml bx, ConfigurationElement site, string php, string ftppwd) {
       string sid = (string)site["id"];
-      WebSiteInfo w = bx.getWebSite(new WebSiteInfo { sid = sid }).FirstOrDefault() ?? new WebSiteInfo { sid = sid, isicc = "0", iccs = "未开启", phpver = "暂无", ftptype = FTPType() == 1 ? "fz" : "ms", crtdate = DateTime.Now.ToString("yyyy-MM-dd") };
+      List<WebSiteInfo> found = bx.getWebSite(new WebSiteInfo { sid = sid });
+      WebSiteInfo w = found.Count > 0 ? found[0] : null;
+      if (w == null) {
+        w = new WebSiteInfo { sid = sid, isicc = "0", iccs = "未开启", phpver = "暂无", ftptype = FTPType() == 1 ? "fz" : "ms" };
+        w.crtdate = DateTime.Now.ToString("yyyy-MM-dd");
+      }
       List<string> bindings = siteBindings(site);
-      List<string> hosts = bindings.ConvertAll(b => b.Split(':')[2]).FindAll(h => h != "");
+      List<string> hosts = new List<string>();
+      foreach (string b in bindings) {
+        if (b.Split(':')[2] != "") {
+          hosts.Add(b.Split(':')[2]);
+        }
+      }
       w.siteName = (string)site["name"];
       w.port = bindings[0].Split(':')[1];
       w.dns = hosts.Count > 0 ? hosts[0] : "";
       w.dnslist = string.Join(",", hosts);
       w.path = (string)siteRootDir(site)["physicalPath"];
       w.status = string.Equals((string)site["serverAutoStart"], "false", StringComparison.OrdinalIgnoreCase) ? "已停止" : "运行中";
-      w.phpver = php ?? w.phpver;
-      w.ftppwd = ftppwd ?? w.ftppwd;
+      if (php != null) {
+        w.phpver = php;
+      }
+      if (ftppwd != null) {
+        w.ftppwd = ftppwd;
+      }
       bx.WriteWebSite(w);
     }
 
@@ -1632,16 +1710,44 @@ namespace SelviTia.Helper {
     public List<SiteList> GetSiteList() {
       List<SiteList> list = new List<SiteList>();
       foreach (WebSiteInfo w in new BackupXml(SiteXml).getAllWebSite()) {
-        list.Add(new SiteList { siteNum = (list.Count + 1).ToString(), sid = w.sid, siteName = w.siteName, phpVersions = w.phpver, sitePort = w.port, siteDns = w.dns, siteDnsList = w.dnslist, sitePath = w.path, dueDate = w.duedate, siteState = w.status, isOpen = w.iccs, ftpType = w.ftptype, ftpPwd1 = w.ftppwd, emaildz = w.emaildz, emailtype = w.emailtype });
+        SiteList s = new SiteList { siteNum = (list.Count + 1).ToString(), sid = w.sid, siteName = w.siteName, phpVersions = w.phpver };
+        s.sitePort = w.port;
+        s.siteDns = w.dns;
+        s.siteDnsList = w.dnslist;
+        s.sitePath = w.path;
+        s.dueDate = w.duedate;
+        s.siteState = w.status;
+        s.isOpen = w.iccs;
+        s.ftpType = w.ftptype;
+        s.ftpPwd1 = w.ftppwd;
+        s.emaildz = w.emaildz;
+        s.emailtype = w.emailtype;
+        list.Add(s);
       }
       return list;
+    }
+
+    /// <summary>
+    /// 站点记录里名为name的站点，没有时为null
+    /// </summary>
+    WebSiteInfo siteRecord(string name) {
+      foreach (WebSiteInfo w in new BackupXml(SiteXml).getAllWebSite()) {
+        if (w.siteName == name) {
+          return w;
+        }
+      }
+      return null;
     }
 
     /// <summary>
     /// 备份规则可选的站点
     /// </summary>
     public List<BackSiteList> GetBackList() {
-      return new BackupXml(SiteXml).getAllWebSite().ConvertAll(w => new BackSiteList { siteName = w.siteName, sitePath = w.path });
+      List<BackSiteList> list = new List<BackSiteList>();
+      foreach (WebSiteInfo w in new BackupXml(SiteXml).getAllWebSite()) {
+        list.Add(new BackSiteList { siteName = w.siteName, sitePath = w.path });
+      }
+      return list;
     }
 
     /// <summary>
@@ -1746,7 +1852,9 @@ namespace SelviTia.Helper {
       using (BackupXml bx = new BackupXml(SiteXml)) {
         List<BackupRecord> old = bx.putBackupRecord(name, "site", time, folder, zip);
         if (old != null) {
-          old.ForEach(r => File.Delete(r.cfile));
+          foreach (BackupRecord r in old) {
+            File.Delete(r.cfile);
+          }
         }
       }
       return "站点" + name + "备份成功：" + zip;
@@ -1756,7 +1864,7 @@ namespace SelviTia.Helper {
     /// 云备份空间 {accessKey, secretKey, bucket}；未开通、已到期或取不到时为null
     /// </summary>
     string[] cloudBackupBucket() {
-      if (readcloud() != "0" || !IsMaturity()) {
+      if (!IsMaturity()) {
         return null;
       }
       string[] b = readBind().Split(';');
@@ -1772,11 +1880,21 @@ namespace SelviTia.Helper {
       if (c == null) {
         return "您还未开通云存储空间或已到期";
       }
-      string zip = Path.Combine(Path.GetTempPath(), name + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip");
-      ZipHelper.Zip(path, zip);
-      bool ok = CloudUtil.uploadFile(c[0], c[1], c[2], zip, Path.GetFileName(zip), name + "站点备份");
-      File.Delete(zip);
+      bool ok = zipToCloud(c, path, name + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".zip", name + "站点备份");
       return ok ? "站点" + name + "备份成功" : "站点" + name + "上传云端失败";
+    }
+
+    /// <summary>
+    /// source打包为临时的zipName，上传到云备份空间c的folder文件夹；上传成功为true
+    /// </summary>
+    bool zipToCloud(string[] c, string source, string zipName, string folder) {
+      string zip = Path.Combine(Path.GetTempPath(), zipName);
+      try {
+        ZipHelper.Zip(source, zip);
+        return CloudUtil.uploadFile(c[0], c[1], c[2], zip, zipName, folder);
+      } finally {
+        File.Delete(zip);
+      }
     }
 
     /// <summary>
@@ -1835,7 +1953,7 @@ namespace SelviTia.Helper {
     public string ReplaceFile(string siteName, string zipPath, string sitePath) {
       try {
         if (string.IsNullOrEmpty(sitePath)) {
-          WebSiteInfo w = new BackupXml(SiteXml).getAllWebSite().Find(s => s.siteName == siteName);
+          WebSiteInfo w = siteRecord(siteName);
           if (w == null) {
             return "站点" + siteName + "不存在";
           }
@@ -1868,8 +1986,15 @@ namespace SelviTia.Helper {
         ConfigurationElement s = FindElement(iisSites(sm), "site", "name", site);
         ConfigurationElement app = s == null ? null : FindElement(s.GetCollection(), "application", "path", "/");
         string pool = app == null ? null : (string)app["applicationPool"];
-        if (pool == null || iisSites(sm).Any(o => (string)o["name"] != site && o.GetCollection().Any(a => (string)a["applicationPool"] == pool))) {
+        if (pool == null) {
           return;
+        }
+        foreach (ConfigurationElement o in iisSites(sm)) {
+          foreach (ConfigurationElement a in o.GetCollection()) {
+            if ((string)o["name"] != site && (string)a["applicationPool"] == pool) {
+              return;
+            }
+          }
         }
         ConfigurationElementCollection pools = sm.GetApplicationHostConfiguration().GetSection("system.applicationHost/applicationPools").GetCollection();
         ConfigurationElement p = FindElement(pools, "add", "name", pool);
@@ -1885,8 +2010,10 @@ namespace SelviTia.Helper {
     /// </summary>
     public void deleteWebSite(string site) {
       using (BackupXml bx = new BackupXml(SiteXml)) {
-        foreach (WebSiteInfo w in bx.getAllWebSite().FindAll(w => w.siteName == site && w.sid != "")) {
-          bx.delWebSite(new WebSiteInfo { sid = w.sid });
+        foreach (WebSiteInfo w in bx.getAllWebSite()) {
+          if (w.siteName == site && w.sid != "") {
+            bx.delWebSite(new WebSiteInfo { sid = w.sid });
+          }
         }
       }
     }
@@ -1897,7 +2024,7 @@ namespace SelviTia.Helper {
     public void deleteWebSitei(string site) {
       DelXMLNode(site);
       using (ServerManager sm = new ServerManager()) {
-        foreach (ConfigurationElement ftp in GetIIS7FtpBindingsInfo(iisSites(sm)).Values.Distinct()) {
+        foreach (ConfigurationElement ftp in GetIIS7FtpBindingsInfo(iisSites(sm)).Values) {
           ConfigurationElement app = FindElement(ftp.GetCollection(), "application", "path", "/");
           ConfigurationElement dir = app == null ? null : FindElement(app.GetCollection(), "virtualDirectory", "path", "/" + site);
           if (dir != null) {
@@ -1974,14 +2101,26 @@ namespace SelviTia.Helper {
     /// 某备份频率（"0"每天、"1"每周、其他每月）下的规则列表
     /// </summary>
     public List<BackRuleList> GetRuleList(string backfre) {
-      return BackupXml.readrulelist(backfre).Select((r, i) => new BackRuleList { siteNum = (i + 1).ToString(), siteName = r.siteName, backType = r.backType, backTo = r.backTo, backDb = r.backDb, backData = r.backData, backTime = r.backTime }).ToList();
+      List<BackRuleList> list = new List<BackRuleList>();
+      foreach (SiteRuleList r in BackupXml.readrulelist(backfre)) {
+        BackRuleList rule = new BackRuleList { siteNum = (list.Count + 1).ToString(), siteName = r.siteName, backType = r.backType };
+        rule.backTo = r.backTo;
+        rule.backDb = r.backDb;
+        rule.backData = r.backData;
+        rule.backTime = r.backTime;
+        list.Add(rule);
+      }
+      return list;
     }
 
     /// <summary>
     /// 立即备份：执行某备份频率下的全部规则，每个站点一行结果
     /// </summary>
     public string BackupRuleNow(string backfre) {
-      List<string> msgs = BackupXml.readrulelist(backfre).ConvertAll(BackupRuleTarget);
+      List<string> msgs = new List<string>();
+      foreach (SiteRuleList t in BackupXml.readrulelist(backfre)) {
+        msgs.Add(BackupRuleTarget(t));
+      }
       return msgs.Count == 0 ? "没有备份规则" : string.Join("\r\n", msgs);
     }
 
@@ -2008,7 +2147,7 @@ namespace SelviTia.Helper {
     /// </summary>
     public string BackupRuleTarget(SiteRuleList t) {
       try {
-        WebSiteInfo site = new BackupXml(SiteXml).getAllWebSite().Find(w => w.siteName == t.siteName);
+        WebSiteInfo site = siteRecord(t.siteName);
         if (site == null) {
           return "站点" + t.siteName + "不存在";
         }

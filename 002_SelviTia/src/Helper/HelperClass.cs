@@ -99,9 +99,15 @@ namespace SelviTia.Helper
 			try
 			{
 				//获取配置的服务端口
-				port = port ?? selectconfport(serpath);
+				if (port == null)
+				{
+					port = selectconfport(serpath);
+				}
 				//读取config的网站默认根目录
-				sitePath = sitePath ?? selecthttpdconf(serpath);
+				if (sitePath == null)
+				{
+					sitePath = selecthttpdconf(serpath);
+				}
 
 				//创建网站目录信息
 				DirectoryInfo siteInfo = new DirectoryInfo(sitePath + "\\");
@@ -873,7 +879,8 @@ namespace SelviTia.Helper
 							// that port.
 							int fristpos = i - 2;
 							int lstpos = i + 10;
-							if (fristpos >= 2 && strline[fristpos - 2].StartsWith("Listen ") && allwords.IndexOf(strline[fristpos].Trim()) == allwords.LastIndexOf(strline[fristpos].Trim()))
+							string opener = strline[fristpos].Trim();
+							if (fristpos >= 2 && strline[fristpos - 2].StartsWith("Listen ") && allwords.IndexOf(opener) == allwords.LastIndexOf(opener))
 							{
 								fristpos = fristpos - 2;
 							}
@@ -1142,7 +1149,11 @@ namespace SelviTia.Helper
 			{
 				string conf = ngDir + "\\conf\\nginx.conf";
 				string[] lines = File.ReadAllLines(conf);
-				int i = Array.FindIndex(lines, l => l.Trim().StartsWith("listen"));
+				int i = 0;
+				while (!lines[i].Trim().StartsWith("listen"))
+				{
+					i++;
+				}
 				lines[i] = lines[i].Substring(0, lines[i].IndexOf("listen")) + "listen       " + newport + ";";
 				File.WriteAllLines(conf, lines);
 				return true;
@@ -1227,15 +1238,57 @@ namespace SelviTia.Helper
 		{
 			string conf = ngDir + "\\conf\\vhosts.conf";
 			List<string> lines = new List<string>(File.ReadAllLines(conf));
-			int end = lines.FindIndex(l => l.Trim().StartsWith("access_log") && l.Contains("logs/" + proName + ".log"));
-			if (end < 0)
+			int end = 0;
+			while (end < lines.Count && !(lines[end].Trim().StartsWith("access_log") && lines[end].Contains("logs/" + proName + ".log")))
+			{
+				end++;
+			}
+			if (end == lines.Count)
 			{
 				return;
 			}
-			int start = lines.FindLastIndex(end, l => l.Trim().StartsWith("server ") || l.Trim() == "server{");
-			end = lines.FindIndex(end, l => l.Trim() == "}");
+			// The server block around that access_log line: from its opening line to its closing brace.
+			int start = end;
+			while (!lines[start].Trim().StartsWith("server ") && lines[start].Trim() != "server{")
+			{
+				start--;
+			}
+			while (lines[end].Trim() != "}")
+			{
+				end++;
+			}
 			lines.RemoveRange(start, end - start + 1);
 			File.WriteAllLines(conf, lines);
+		}
+
+		/// <summary>
+		/// vhosts.conf中名为name的站点（nginxservers的一项），没有时为null
+		/// </summary>
+		public string[] nginxserver(string ngDir, string name)
+		{
+			foreach (string[] sv in nginxservers(ngDir))
+			{
+				if (sv[0] == name)
+				{
+					return sv;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// 项目列表中名为name的项目，没有时为null
+		/// </summary>
+		public static ProjectList findProject(List<ProjectList> list, string name)
+		{
+			foreach (ProjectList pl in list)
+			{
+				if (pl.proName == name)
+				{
+					return pl;
+				}
+			}
+			return null;
 		}
 
 		public void DelnginxXml(string proName)
@@ -1262,7 +1315,7 @@ namespace SelviTia.Helper
 				}
 				foreach (string dir in filelist)
 				{
-					if (!nginxservers(ngDir).Exists(sv => sv[0] == dir))
+					if (nginxserver(ngDir, dir) == null)
 					{
 						crtnginxconf(ngDir, dir, siteRoot + "\\" + dir, "", "");
 					}
@@ -1270,13 +1323,19 @@ namespace SelviTia.Helper
 				List<ProjectList> xmllist = readapachexml("nginxpro.xml");
 				foreach (string[] sv in nginxservers(ngDir))
 				{
-					ProjectList pl = xmllist.Find(x => x.proName == sv[0]);
+					ProjectList pl = findProject(xmllist, sv[0]);
 					if (pl == null || pl.proPort != sv[2] || pl.proPath != sv[1])
 					{
 						appendapachexml(sv[0], sv[3] == "" ? "localhost:" + sv[2] : sv[3], sv[2], sv[1], "", pl == null ? "" : pl.ftpPwd, null, "nginxpro.xml");
 					}
 				}
-				xmllist.FindAll(pl => !nginxservers(ngDir).Exists(sv => sv[0] == pl.proName)).ForEach(pl => DelnginxXml(pl.proName));
+				foreach (ProjectList pl in xmllist)
+				{
+					if (nginxserver(ngDir, pl.proName) == null)
+					{
+						DelnginxXml(pl.proName);
+					}
+				}
 				return "同步成功";
 			}
 			catch (Exception ex)
@@ -1345,12 +1404,18 @@ namespace SelviTia.Helper
 				List<ProjectList> xmllist = GetProjectList();
 				foreach (string name in names)
 				{
-					if (!xmllist.Exists(x => x.proName == name))
+					if (findProject(xmllist, name) == null)
 					{
 						appendapachexml(name, "localhost:" + port, port, root + "webapps\\" + name, "", "", null, "tomcatpro.xml");
 					}
 				}
-				xmllist.FindAll(pl => !names.Contains(pl.proName)).ForEach(pl => DeltomcatXml(pl.proName));
+				foreach (ProjectList pl in xmllist)
+				{
+					if (!names.Contains(pl.proName))
+					{
+						DeltomcatXml(pl.proName);
+					}
+				}
 				return "同步成功";
 			}
 			catch (Exception ex)
@@ -1538,27 +1603,34 @@ namespace SelviTia.Helper
                 foreach (ConfigurationElement site in sm.GetApplicationHostConfiguration().GetSection("system.applicationHost/sites").GetCollection())
                 {
                     string name = (string)site["name"];
-                    Func<string, string> counter = n => new System.Diagnostics.PerformanceCounter("Web Service", n, name, true).NextValue().ToString();
                     IISJKList jk = new IISJKList();
                     jk.iisNum = list.Count + 1;
                     jk.siteName = name;
-                    jk.dqNum = counter("Current Connections");
-                    jk.maxNum = counter("Maximum Connections");
-                    jk.webSent = counter("Bytes Sent/sec");
-                    jk.webReceived = counter("Bytes Received/sec");
-                    jk.webTotal = counter("Bytes Total/sec");
-                    jk.tGet = counter("Total Get Requests");
-                    jk.tPost = counter("Total Post Requests");
-                    jk.filesSent = counter("Total Files Sent");
-                    jk.filesReceived = counter("Total Files Received");
-                    jk.filesTransferred = counter("Total Files Transferred");
-                    jk.notFoundErrors = counter("Total Not Found Errors");
-                    jk.sUptime = counter("Service Uptime");
+                    jk.dqNum = counter("Current Connections", name);
+                    jk.maxNum = counter("Maximum Connections", name);
+                    jk.webSent = counter("Bytes Sent/sec", name);
+                    jk.webReceived = counter("Bytes Received/sec", name);
+                    jk.webTotal = counter("Bytes Total/sec", name);
+                    jk.tGet = counter("Total Get Requests", name);
+                    jk.tPost = counter("Total Post Requests", name);
+                    jk.filesSent = counter("Total Files Sent", name);
+                    jk.filesReceived = counter("Total Files Received", name);
+                    jk.filesTransferred = counter("Total Files Transferred", name);
+                    jk.notFoundErrors = counter("Total Not Found Errors", name);
+                    jk.sUptime = counter("Service Uptime", name);
                     list.Add(jk);
                 }
             }
             list.Sort(c);
             return list;
+        }
+
+        /// <summary>
+        /// 站点site的Web Service性能计数器name的当前值
+        /// </summary>
+        static string counter(string name, string site)
+        {
+            return new System.Diagnostics.PerformanceCounter("Web Service", name, site, true).NextValue().ToString();
         }
 
         /// <summary>
