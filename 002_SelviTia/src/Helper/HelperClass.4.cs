@@ -1213,7 +1213,6 @@ namespace SelviTia.Helper {
         fbd.SelectedPath = path;
       }
       DialogResult ds = fbd.ShowDialog();
-      fbd.Dispose();
       if (ds == DialogResult.OK) {
         return fbd.SelectedPath;
       } else {
