@@ -89,17 +89,18 @@ namespace Tests
             {
                 if (DateTime.Now.Second > 50)
                     Thread.Sleep((61 - DateTime.Now.Second) * 1000);
-                DateTime now = DateTime.Now;
-                string time = now.ToString("HH:mm"), to = dir + "out";
-                new BackupXml().backRule("c", "1", new BackupXml().ToChineseWeekday(now.DayOfWeek.ToString()), time, "baklocal", to, "false");
-                new BackupXml().backRule("d", "2", now.AddDays(1).Day + "号", time, "baklocal", to, "false");
-                new BackupXml().backRule("e", "0", "", now.AddMinutes(1).ToString("HH:mm"), "baklocal", to, "false");
+                // The service (re)started inside e's minute checks first at the next one, when c is due.
+                DateTime next = DateTime.Now.AddMinutes(1);
+                string time = next.ToString("HH:mm"), to = dir + "out";
+                new BackupXml().backRule("c", "1", new BackupXml().ToChineseWeekday(next.DayOfWeek.ToString()), time, "baklocal", to, "false");
+                new BackupXml().backRule("d", "2", next.AddDays(1).Day + "号", time, "baklocal", to, "false");
+                new BackupXml().backRule("e", "0", "", DateTime.Now.ToString("HH:mm"), "baklocal", to, "false");
                 ImageCloudService.Default.BASEPATH = dir;
                 File.WriteAllText(dir + "bind.txt", "o;s;ak;sk");
                 ImageCloudService.Program.start();
                 try
                 {
-                    for (int i = 0; i < 100 && new BackupXml(backup).getBackupRecords("c", "site") == null; i++)
+                    for (int i = 0; i < 700 && new BackupXml(backup).getBackupRecords("c", "site") == null; i++)
                         Thread.Sleep(100);
                 }
                 finally

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Commons.Cloud;
 using SelviTia;
@@ -103,6 +104,34 @@ namespace Tests
                 {
                     Assert.Equal(new[] { "", "激活失败：用户唯一标识无效或未开通" }, Submit(a, "nobody", "s1"));
                     Assert.Equal(";s1;ak;sk", File.ReadAllText(bind));
+                }
+            });
+        }
+
+        [Fact]
+        public void SqlServerCloudBackupShowsTheExportErrorAndCloses()
+        {
+            Cloud(() =>
+            {
+                string order = Ui.Order("10", "1");
+                Stubs.CloudService.setPaid(order, "s1", "ak", "sk");
+                hc.saveBind(order, "s1", "ak", "sk");
+                using (MSSqlBackUp b = new MSSqlBackUp("sv_a"))
+                {
+                    b.Show();
+                    // No SQL Server here: the export throws in the upload window's worker.
+                    List<string> shown = Ui.Shown(() =>
+                    {
+                        Ui.Field<Button>(b, "btnCloud").PerformClick();
+                        for (int i = 0; i < 300 && Application.OpenForms.OfType<frmUpload>().Any(); i++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(100);
+                        }
+                    });
+                    Assert.Empty(Application.OpenForms.OfType<frmUpload>());
+                    // The connection error's message (its first line; the later ones list each attempt).
+                    Assert.StartsWith(Assert.ThrowsAny<Exception>(() => hc.BackSqlToLocal("sv_a", data)).Message.Split('\n')[0], shown.Single());
                 }
             });
         }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using Microsoft.Web.Administration;
 using Microsoft.Win32;
 using SelviTia;
 using SelviTia.Helper;
@@ -54,6 +55,37 @@ namespace Tests
             finally
             {
                 key.SetValue("ImagePath", image ?? "");
+                Directory.Delete(dir, true);
+                File.Delete(list);
+            }
+        }
+
+        [Fact]
+        public void IisFtpAccountIsRefusedWithoutAPort21SiteThenCreatedAndDeletedWithItsUser()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "iisftp" + DateTime.Now.Ticks), config = File.ReadAllText(ServerManager.ConfigPath);
+            Directory.CreateDirectory(dir);
+            HelperClass.Cmd(new[] { "net stop \"FileZilla Server\"", "sc create FTPSVC binPath= ftpsvc.dll", "net start FTPSVC" });
+            File.WriteAllText(ServerManager.ConfigPath, "<configuration><system.applicationHost><sites /></system.applicationHost></configuration>");
+            File.Delete(list);
+            try
+            {
+                Assert.Equal(2, hc.FTPType());
+                Assert.Equal("IIS里没有21端口的FTP站点！", Dialog(new CrtFTPUser(), "u2", "p1", dir).SaveFTP());
+                Assert.False(hc.ExistWinUser("u2"));
+                File.WriteAllText(ServerManager.ConfigPath, "<configuration><system.applicationHost><sites><site name=\"ftp\" id=\"9\"><bindings><binding protocol=\"ftp\" bindingInformation=\"*:21:\" /></bindings>"
+                    + "<application path=\"/\"><virtualDirectory path=\"/\" physicalPath=\"" + dir + "\" /></application></site></sites></system.applicationHost></configuration>");
+                Assert.Null(Dialog(new CrtFTPUser(), "u2", "p1", dir + "/u2").SaveFTP());
+                Assert.True(hc.ExistWinUser("u2"));
+                Assert.Contains("<virtualDirectory path=\"/u2\" physicalPath=\"" + dir + "/u2\"", File.ReadAllText(ServerManager.ConfigPath));
+                Assert.Equal("删除成功", hc.DelFTPUser("u2"));
+                Assert.False(hc.ExistWinUser("u2"));
+                Assert.Empty(hc.GetFTPUserList(2));
+            }
+            finally
+            {
+                HelperClass.Cmd(new[] { "net stop FTPSVC", "net start \"FileZilla Server\"" });
+                File.WriteAllText(ServerManager.ConfigPath, config);
                 Directory.Delete(dir, true);
                 File.Delete(list);
             }

@@ -26,7 +26,7 @@ namespace Tests
             File.Delete(rules);
             File.WriteAllText(backup, "<configurations><WebSiteList>"
                 + "<WebSite sid=\"1\" siteName=\"shop\" dns=\"www.shop.test\" dnslist=\"www.shop.test\" path=\"" + dir + "\" isicc=\"0\" />"
-                + "<WebSite sid=\"2\" siteName=\"blog\" dns=\"www.blog.test\" dnslist=\"www.blog.test,news.test\" path=\"" + dir + "\" isicc=\"0\" />"
+                + "<WebSite sid=\"2\" siteName=\"blog\" dns=\"www.blog.test\" dnslist=\"www.blog.test,news.test\" path=\"" + dir + "\" isicc=\"1\" iccs=\"已开启\" />"
                 + "</WebSiteList><records /><rules /></configurations>");
         }
 
@@ -72,6 +72,9 @@ namespace Tests
             // Nor are the pictures that failed uploaded again.
             Assert.Equal(new[] { "云存储尚未开通或已到期，请先配置云存储。" }, Ui.Call(main, "llbrefresh_LinkClicked", null));
             Assert.Equal(new[] { "shop", "blog" }, Column(grid, "siteName1"));
+            // Turning it off needs no cloud storage and shows 未开启.
+            ClickCell("dataGridView5", 1, "isOpen");
+            Assert.Equal("未开启", grid.Rows[1].Cells["isOpen"].Value);
         }
 
         [Fact]

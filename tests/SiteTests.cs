@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Web.Administration;
@@ -75,6 +76,40 @@ namespace Tests
             doc.Load(ServerManager.ConfigPath);
             Assert.Null(doc.SelectSingleNode("//applicationPools/add[@name='s7']"));
             Assert.Null(doc.SelectSingleNode("//location[@path='s7']"));
+        }
+
+        [Fact]
+        public void RestartFromTheSecondRowRestartsThatSiteOnly()
+        {
+            Site("s8");
+            Site("s9");
+            hc.appendSiteName();
+            using (HelperMain main = new HelperMain())
+            {
+                Ui.Call(main, "btnSearch_Click", EventArgs.Empty);
+                // Right-click on a row, then the context menu's item.
+                Action<int, string> menu = (row, item) =>
+                {
+                    Ui.Call(main, "dataGridView5_CellMouseDown", new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                    Ui.Call(main, item, EventArgs.Empty);
+                };
+                menu(0, "tsmiStop_Click");
+                menu(1, "tsmiRestart_Click");
+            }
+            Assert.Equal(new[] { "s8 已停止", "s9 运行中" }, hc.GetSiteList().Select(s => s.siteName + " " + s.siteState));
+        }
+
+        [Fact]
+        public void EnterInTheDomainBoxGoesToTheBoxNotToTheCreateButton()
+        {
+            using (CrtSite crt = new CrtSite())
+            {
+                crt.Show();
+                TextBox domain = Ui.Field<TextBox>(crt, "txtDomain");
+                Message enter = Message.Create(domain.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                // Not taken as a dialog key: the form's AcceptButton (创建站点, whose checks show a message) stays unpressed.
+                Assert.Empty(Ui.Shown(() => Assert.False(domain.PreProcessMessage(ref enter))));
+            }
         }
 
         [Fact]

@@ -84,7 +84,10 @@ namespace SelviTia
                     if (err != null)
                         return err;
                     if (!hc.SetFtpVirDir(name, path))
+                    {
+                        hc.deleteWebSiteii(name);
                         return "IIS里没有21端口的FTP站点！";
+                    }
                     hc.SaveFTPList(name, pwd, path, "ms");
                 }
                 else

@@ -65,6 +65,7 @@ namespace SelviTia
             // 
             // txtDomain (one domain a line)
             // 
+            this.txtDomain.AcceptsReturn = true;
             this.txtDomain.Location = new System.Drawing.Point(110, 75);
             this.txtDomain.Multiline = true;
             this.txtDomain.Name = "txtDomain";

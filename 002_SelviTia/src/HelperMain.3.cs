@@ -427,7 +427,7 @@ namespace SelviTia
                     if (w.isicc == "1")
                     {
                         w.isicc = "0";
-                        w.iccs = "";
+                        w.iccs = "未开启";
                     }
                     else
                     {
@@ -524,12 +524,12 @@ namespace SelviTia
         /// <summary>
         /// 停止（WebSiteInfo.stopWebSite）或启动站点（IIS），并记下站点状态
         /// </summary>
-        private void SetSiteState(bool start)
+        private void SetSiteState(string sid, bool start)
         {
             using (BackupXml x = new BackupXml(Application.StartupPath + "\\backup.xml"))
             {
                 WebSiteInfo filter = new WebSiteInfo();
-                filter.sid = Cell(dataGridView5, "sid");
+                filter.sid = sid;
                 foreach (WebSiteInfo w in x.getWebSite(filter))
                 {
                     if (!start)
@@ -560,18 +560,19 @@ namespace SelviTia
 
         private void tsmiStop_Click(object sender, EventArgs e)
         {
-            SetSiteState(false);
+            SetSiteState(Cell(dataGridView5, "sid"), false);
         }
 
         private void tsmiStart_Click(object sender, EventArgs e)
         {
-            SetSiteState(true);
+            SetSiteState(Cell(dataGridView5, "sid"), true);
         }
 
         private void tsmiRestart_Click(object sender, EventArgs e)
         {
-            SetSiteState(false);
-            SetSiteState(true);
+            string sid = Cell(dataGridView5, "sid");
+            SetSiteState(sid, false);
+            SetSiteState(sid, true);
         }
 
         private void tsmiDelete_Click(object sender, EventArgs e)

@@ -46,11 +46,12 @@ namespace SelviTia
 
         private void bgwUpload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            lbmsg.Text = (string)e.Result;
+            string msg = e.Error != null ? e.Error.Message : (string)e.Result;
+            lbmsg.Text = msg;
             // 批量备份（"Don't Window"）不弹出提示
             if (names == null || names.Length == 0 || names[0] != "Don't Window")
             {
-                MessageBox.Show((string)e.Result);
+                MessageBox.Show(msg);
             }
             Close();
         }

@@ -50,10 +50,12 @@ namespace ImageCloudService
         /// </summary>
         public static List<FileSystemWatcher> start()
         {
-            // The backup rules of backrule.xml: each minute, the rules whose time has come (also without a cloud binding).
+            // The backup rules of backrule.xml: each minute from the next whole one (a restart inside a rule's minute
+            // runs it no second time), the rules whose time has come (also without a cloud binding).
             if (rules != null)
                 rules.Dispose();
-            rules = new Timer(runRules, null, 0, 60000);
+            DateTime now = DateTime.Now;
+            rules = new Timer(runRules, null, 60000 - now.Second * 1000 - now.Millisecond, 60000);
             Default.readBind();
             List<FileSystemWatcher> watchers = new List<FileSystemWatcher>();
             foreach (Commons.Backup.WebSiteInfo w in new Commons.Backup.BackupXml(Default.BASEPATH + "backup.xml").getAllWebSite())
