@@ -137,6 +137,42 @@ namespace Tests
         }
 
         [Fact]
+        public void FailedCloudCallsAreNotTakenForSuccess()
+        {
+            string local = Path.Combine(Path.GetTempPath(), "a-" + Guid.NewGuid().ToString("N") + ".jpg");
+            Cloud(() =>
+            {
+                string order = Ui.Order("10", "1");
+                Stubs.CloudService.setPaid(order, "s1", "ak", "sk");
+                hc.saveBind(order, "s1", "ak", "sk");
+                Assert.True(CloudUtil.createBucket("ak", "sk", "bkt"));
+                string detail;
+                File.WriteAllText(local, "jpeg");
+                Assert.Equal(0, CloudUtil.uploadFile("ak", "sk", "bkt", local, "a.jpg", "", out detail));
+                // The picture is gone here: its upload fails although the cloud has the earlier copy.
+                File.Delete(local);
+                Assert.Equal(1, CloudUtil.uploadFile("ak", "sk", "bkt", local, "a.jpg", "", out detail));
+                // The storage cannot make a bucket: no name is handed out as if it had.
+                Directory.Delete(data, true);
+                File.WriteAllText(data, "");
+                Assert.StartsWith("0|", CloudUtil.randomNameWithCreate("ak", "sk", "www.shop.test"));
+                File.Delete(data);
+                Directory.CreateDirectory(data);
+            });
+            // The server does not answer: neither the details nor the offer to open are shown.
+            hc.saveBind("o1", "s1", "ak", "sk");
+            StorageSpace space = null;
+            Assert.Equal(new[] { "获取云存储信息失败，请稍后再试。" }, Ui.Shown(() => space = new StorageSpace()));
+            using (StorageSpace s = space)
+            {
+                s.Show();
+                Assert.False(Ui.Field<Panel>(s, "panel1").Visible);
+                Assert.False(Ui.Field<Panel>(s, "panel2").Visible);
+            }
+            File.Delete(bind);
+        }
+
+        [Fact]
         public void CloudGateNeedsPaidAccountBeforeItsEnd()
         {
             Cloud(() =>

@@ -12,6 +12,9 @@ namespace Tests
 {
     public class CommonsTests
     {
+        // The content type of the last request Answer took.
+        static string contentType;
+
         // A proxy on 127.0.0.1 that answers one request: the code's URLs stay as they are.
         internal static string Answer(string body, Func<string> call, out string requestLine, out string received)
         {
@@ -22,8 +25,10 @@ namespace Tests
             WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", port);
             Task<HttpListenerContext> ctx = l.GetContextAsync();
             Task<string> result = Task.Run(call);
+            Assert.True(ctx.Wait(10000), "no request came");
             HttpListenerContext c = ctx.Result;
             requestLine = c.Request.RawUrl;
+            contentType = c.Request.ContentType;
             received = new StreamReader(c.Request.InputStream).ReadToEnd();
             byte[] b = Encoding.UTF8.GetBytes(body);
             c.Response.OutputStream.Write(b, 0, b.Length);
@@ -42,6 +47,34 @@ namespace Tests
             Assert.Equal("acccessKey=a+k&secretKey=s%261", body);
             Assert.Equal("False", Answer("{\"result\":\"1\"}", () => CloudUtil.checkUser("a", "s").ToString(), out url, out body));
             Assert.Equal("", Answer("{\"result\":\"1\",\"url\":\"x\"}", () => CloudUtil.getfileUrl2("a", "s", "b", "k/x.jpg"), out url, out body));
+            // Text beyond ASCII arrives whole, in the encoding its length was counted in.
+            Assert.Equal("ok", Answer("ok", () => HttpUtil.doPostWithResult(CloudUtil.URL_CHECK_KEY, "name=张三"), out url, out body));
+            Assert.Equal("name=张三", body);
+            // An upload's body is the file as it is, and its type says so.
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "jpeg");
+            Assert.Equal("ok", Answer("ok", () => HttpUtil.httpUpload(CloudUtil.URL_CHECK_KEY, file), out url, out body));
+            Assert.Equal("jpeg", body);
+            Assert.Equal("application/octet-stream", contentType);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void OldDefaultRuleIsRemovedAndTheOtherRulesStay()
+        {
+            string backup = System.Windows.Forms.Application.StartupPath + "\\backup.xml";
+            // The log folder beside the program, as an installed one has it.
+            string log = AppDomain.CurrentDomain.BaseDirectory + "log";
+            bool made = !Directory.Exists(log);
+            Directory.CreateDirectory(log);
+            File.WriteAllText(backup, "<configurations><rules><rule name=\"default\" /><rule name=\"r2\" /></rules></configurations>");
+            new Commons.Backup.BackupXml().Delnode();
+            string xml = File.ReadAllText(backup);
+            File.Delete(backup);
+            if (made)
+                Directory.Delete(log, true);
+            Assert.DoesNotContain("default", xml);
+            Assert.Contains("r2", xml);
         }
     }
 }

@@ -54,7 +54,11 @@ namespace Tests
             }
             finally
             {
-                key.SetValue("ImagePath", image ?? "");
+                // Opened again: under Mono, closing any handle of a key (the panel closes its own) ends the others.
+                using (RegistryKey again = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\FileZilla Server"))
+                {
+                    again.SetValue("ImagePath", image ?? "");
+                }
                 Directory.Delete(dir, true);
                 File.Delete(list);
             }

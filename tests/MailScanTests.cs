@@ -129,6 +129,58 @@ namespace Tests
             File.Delete(dir + "\\Featurelibrary.xml");
         }
 
+        [Fact]
+        public void ScanGoesPastAnUnreadableFileAndTakesUpperCaseExtensions()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "scan" + DateTime.Now.Ticks);
+            Directory.CreateDirectory(root + "/sub");
+            // A link whose file is gone: listed, but it cannot be opened.
+            System.Diagnostics.Process.Start("ln", "-s " + root + "/gone.php " + root + "/a.php").WaitForExit();
+            File.WriteAllText(root + "/sub/shell.php", "<?php eval($_POST['c']); ?>");
+            Assert.Equal(1, Scan(root));
+            Directory.Delete(root, true);
+        }
+
+        [Fact]
+        public void ScanStartsOnlyFromAFolderAndNotAgainUntilTheStoppedScanHasEnded()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "scan" + DateTime.Now.Ticks);
+            Directory.CreateDirectory(root);
+            File.WriteAllText(root + "/shell.php", "<?php eval($_POST['c']); ?>");
+            using (TrojanScanForm form = new TrojanScanForm())
+            {
+                form.Show();
+                TreeView tree = Ui.Field<TreeView>(form, "directoryTree");
+                Button start = Ui.Field<Button>(form, "btnscann");
+                TextBox shown = Ui.Field<TextBox>(form, "lbfilepath");
+                tree.SelectedNode = null;
+                start.PerformClick();
+                Assert.Equal("请选择要扫描的文件夹", shown.Text);
+                TreeNode folder = new TreeNode("scan") { Name = root };
+                tree.Nodes.Add(folder);
+                tree.SelectedNode = folder;
+                start.PerformClick();
+                Ui.Field<Button>(form, "btnstop").PerformClick();
+                // Start is given back when the stopped scan has ended, not before.
+                Assert.False(start.Enabled);
+                start.PerformClick();
+                for (int i = 0; i < 100 && !start.Enabled; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.StartsWith("文件扫描", shown.Text);
+                start.PerformClick();
+                for (int i = 0; i < 100 && !start.Enabled; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal("文件扫描完成，共发现1个可疑文件。", shown.Text);
+            }
+            Directory.Delete(root, true);
+        }
+
         static int Scan(string root)
         {
             TrojanScanForm form = new TrojanScanForm();

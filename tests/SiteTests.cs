@@ -50,7 +50,10 @@ namespace Tests
             Ui.Field<TextBox>(crt, "txtDomain").Text = "a.s7\r\nb.s7";
             Ui.Field<TextBox>(crt, "txtPath").Text = path;
             Ui.Field<TextBox>(crt, "txtFtpPwd").Text = "pw";
+            Ui.Field<ComboBox>(crt, "cmbPhp").Text = "PHP5.2";
             Assert.Equal(new List<string> { "站点创建成功。" }, Ui.Click(crt, "btnOK_Click"));
+            // IIS 7 and later run PHP through its CGI program.
+            Assert.Contains(@"php\php5.2\php-cgi.exe", File.ReadAllText(ServerManager.ConfigPath));
             Assert.Equal("a.s7,b.s7", hc.GetSiteList().Find(s => s.siteName == "s7").siteDnsList);
             Assert.Equal(new List<string> { "*:80:a.s7", "*:80:b.s7" }, hc.GetSiteBindings("s7"));
             Assert.True(File.Exists(Path.Combine(path, "index.html")));

@@ -53,6 +53,8 @@ namespace Tests
         public void PZRootStoresRightPasswordAndRefusesWrong()
         {
             Assert.Equal(new[] { "密码不正确" }, Ui.Click(new PZRoot(), "btnOK", "txtPwd", "wrong"));
+            // One the connection string cannot hold is refused the same way.
+            Assert.Equal(new[] { "密码不正确" }, Ui.Click(new PZRoot(), "btnOK", "txtPwd", "it's"));
             Assert.Null(hc.getRoot());
             PZRoot pr = new PZRoot();
             Assert.Empty(Ui.Click(pr, "btnOK", "txtPwd", Root));
@@ -70,6 +72,8 @@ namespace Tests
             Assert.Equal("数据库密码须以字母开头，只能包含字母、数字、下划线！", hc.CreateMysqlDataBase("sv_user", "1pwd", "utf8", "sv_a", true));
             Assert.Equal("数据库名须以字母开头，只能包含字母、数字、下划线！", hc.CreateMysqlDataBase("sv_user", "Pwd_1", "utf8", "sv-a", true));
             Assert.Equal("请选择数据库编码", hc.CreateMysqlDataBase("sv_user", "Pwd_1", "", "sv_a", true));
+            // A user the server cannot create: its error, not success.
+            Assert.Contains("too long", hc.CreateMysqlDataBase(new string('u', 200), "Pwd_1", "utf8", "sv_a", true));
             Assert.False(File.Exists(Application.StartupPath + "\\MySqlList.xml"));
         }
 
@@ -85,6 +89,16 @@ namespace Tests
             Assert.Equal(new[] { "恭喜，您的MySQL数据库创建成功。 创建管理用户失败，原因是管理用户已存在，现已关联管理用户。" }, Ui.Click(new CrtMySQL(), "btnOK", "txtDb", "sv_b", "txtUser", "sv_user", "txtPwd", "Other_2", "chkRemote", "true"));
             var row = hc.GetMySqlList("root", Root).Single(r => r.dbName == "sv_b");
             Assert.Equal(new[] { "sv_user", "Pwd_1" }, new[] { row.userName, row.userPwd });
+            // In the main window's list, a click on the header of 删除 or on a row's header deletes nothing.
+            using (HelperMain main = new HelperMain())
+            {
+                typeof(HelperMain).GetMethod("MySQLList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null);
+                DataGridView grid = Ui.Field<DataGridView>(main, "dataGridView1");
+                grid.CurrentCell = grid.Rows[0].Cells["dbName"];
+                Assert.Empty(Ui.Call(main, "dataGridView1_CellClick", new DataGridViewCellEventArgs(grid.Columns["del"].Index, -1)));
+                Assert.Empty(Ui.Call(main, "dataGridView1_CellClick", new DataGridViewCellEventArgs(-1, 0)));
+            }
+            Assert.Contains("sv_a", hc.joinMySQL("root", Root).Substring(1).Split(','));
             string res = null;
             Assert.Equal(new[] { "确定要删除该数据库？" }, Ui.Shown(() => res = hc.delMySQL("root", Root, "sv_a")));
             Assert.Equal("数据库删除成功。", res);
@@ -103,6 +117,9 @@ namespace Tests
             Sql("create database sv_a; create table sv_a.t(x int); insert into sv_a.t values (7)");
             Assert.Equal(new[] { "数据库备份成功" }, Ui.Click(new MySqlBackUp("root", Root, "sv_a"), "btnLocal", "txtPath", Dir));
             string dump = Directory.GetFiles(Dir, "sv_a-*.sql").Single();
+            // A database the dump cannot find is not reported as backed up, alone or among others.
+            Assert.Equal(new[] { "数据库备份失败" }, Ui.Click(new MySqlBackUp("root", Root, "sv_none"), "btnLocal", "txtPath", Dir));
+            Assert.False(hc.PLBakMySQLLocal("sv_a,sv_none", Dir));
             // The cloud parts stay behind the subscription check: no binding, no cloud backup.
             Assert.Equal(new[] { "您还未开通云存储空间或已到期，请先开通云存储空间。" }, Ui.Click(new MySqlBackUp("root", Root, "sv_a"), "btnCloud"));
             Sql("drop database sv_a");

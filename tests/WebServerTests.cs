@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Win32;
 using System.IO;
 using System.Windows.Forms;
@@ -71,6 +72,79 @@ namespace Tests
                 hc.removenode(root, "s1");
                 Assert.Equal("", File.ReadAllText(root + "conf/vhosts.conf"));
                 Assert.DoesNotContain(hc.GetApachesiteList(root), p => p.proName == "s1");
+            }
+            // httpd.conf without the Include line gets it; the sites vhosts.conf already holds stay.
+            using (Install install = new Install("apachepro.xml", "conf/httpd.conf", "Listen 80\r\nDocumentRoot \"ROOThtdocs\"\r\n", "conf/vhosts.conf", "<VirtualHost *:80>\r\n  ServerName old.test \r\n</VirtualHost>\r\n"))
+            {
+                Ui.Click(new NewAddSite(0, install.Root, "Apache"), "btnOK_Click", "txtname", "s2");
+                Assert.Contains("Include conf/vhosts.conf", File.ReadAllText(install.Root + "conf/httpd.conf"));
+                string vhosts = File.ReadAllText(install.Root + "conf/vhosts.conf");
+                Assert.Contains("ServerName old.test", vhosts);
+                Assert.Contains("ServerAdmin s2", vhosts);
+            }
+        }
+
+        [Fact]
+        public void ApacheListTakesRowLinksOnlyAndAHeaderClickDeletesNothing()
+        {
+            using (ApacheManaForm form = new ApacheManaForm())
+            {
+                form.Show();
+                string root = Ui.Field<Label>(form, "lbpath").Text;
+                Ui.Click(new NewAddSite(0, root, "Apache"), "btnOK_Click", "txtname", "hdrtest");
+                Ui.Call(form, "ApacheManaForm_Load", EventArgs.Empty);
+                DataGridView grid = Ui.Field<DataGridView>(form, "dgwProjectList");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["proName"].Value == "hdrtest");
+                string folder = (string)row.Cells["propath"].Value;
+                grid.CurrentCell = row.Cells["proName"];
+                Assert.Empty(Ui.Call(form, "dgwProjectList_CellClick", new DataGridViewCellEventArgs(grid.Columns["btndel"].Index, -1)));
+                Assert.Empty(Ui.Call(form, "dgwProjectList_CellClick", new DataGridViewCellEventArgs(-1, row.Index)));
+                Assert.True(Directory.Exists(folder));
+                // The row's own 删除 link, confirmed.
+                Assert.Single(Ui.Call(form, "dgwProjectList_CellClick", new DataGridViewCellEventArgs(grid.Columns["btndel"].Index, row.Index)));
+                Assert.False(Directory.Exists(folder));
+                Assert.DoesNotContain(hc.GetApachesiteList(root), p => p.proName == "hdrtest");
+            }
+        }
+
+        [Fact]
+        public void PortDialogStartsTheServiceAgainWhenTheEditFails()
+        {
+            string none = Path.Combine(Path.GetTempPath(), "selvitia-none") + "/";
+            // No httpd.conf: the edit fails.
+            Assert.Equal(new List<string> { "修改失败！" }, Ui.Click(new ModApachePort(none, "Apache"), "btnOK_Click", "txtnewport", "8080"));
+            Assert.True(hc.IsServiceStart("Apache"));
+            // No server.xml: the edit throws, and its error is shown.
+            Assert.DoesNotContain("修改成功！", Assert.Single(Ui.Click(new ModTomcatPort(none, "Tomcat8"), "btnOK_Click", "txtnewport", "8080")));
+            Assert.True(hc.IsServiceStart("Tomcat8"));
+        }
+
+        [Fact]
+        public void TomcatFormTakesNameAndFolderFromOneServiceWhenNoneRuns()
+        {
+            string key = @"SYSTEM\CurrentControlSet\Services\Tomcat7";
+            string tc7 = Path.Combine(Path.GetTempPath(), "selvitia-tc7");
+            Directory.CreateDirectory(tc7 + "/webapps");
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey(key))
+            {
+                k.SetValue("ImagePath", tc7.Replace('/', '\\') + "\\bin\\Tomcat7.exe //RS//Tomcat7");
+            }
+            HelperClass.Cmd(new[] { "net stop Tomcat8" });
+            try
+            {
+                using (TomcatManaForm form = new TomcatManaForm())
+                {
+                    form.Show();
+                    Assert.Equal(2, hc.IsExistedService("Tomcat").Count);
+                    Assert.StartsWith(form.serverpath, hc.GetServicePath(form.servername));
+                }
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(key);
+                HelperClass.Cmd(new[] { "net start Tomcat8" });
+                File.Delete(Application.StartupPath + "\\tomcatpro.xml");
+                Directory.Delete(tc7, true);
             }
         }
 
@@ -154,6 +228,20 @@ namespace Tests
                     form.Install64(new List<string> { "jre187" });
                     Assert.Equal("安装完成", Ui.Field<Label>(form, "lbmsg").Text);
                     Assert.Equal("jre installer", File.ReadAllText(got));
+                    // Through the button: it cannot start the install again while the first one runs.
+                    Ui.Field<CheckBox>(form, "tomcat7").Checked = false;
+                    Ui.Field<CheckBox>(form, "jre8").Checked = true;
+                    Button install = Ui.Field<Button>(form, "btnInstall");
+                    form.Show();
+                    Ui.Shown(() => install.PerformClick(), DialogResult.OK);
+                    Assert.False(install.Enabled);
+                    for (int i = 0; i < 200 && !install.Enabled; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    Assert.Equal("安装完成", Ui.Field<Label>(form, "lbmsg").Text);
+                    form.Dispose();
                 });
             }
             finally

@@ -78,8 +78,8 @@ namespace SelviTia
             else
             {
                 // The first running service found supplies both the name and the path, and the
-                // loop stops there. If none is running, the name stays the first listed service
-                // and Start is offered instead of Stop.
+                // loop stops there. If none is running, the name and path are the first listed
+                // service's and Start is offered instead of Stop.
                 bool flag = false;
                 servername = list[0];
                 foreach (string item in list)
@@ -96,6 +96,7 @@ namespace SelviTia
                 }
                 if (!flag)
                 {
+                    serverpath = hc.GetServicePath(servername);
                     btnstar.Enabled = true;
                     btnstop.Enabled = false;
                 }
@@ -219,7 +220,8 @@ namespace SelviTia
         {
             try
             {
-                if (dgwProjectList.Rows.Count <= 0)
+                // A header cell (index -1) is no site's link.
+                if (dgwProjectList.Rows.Count <= 0 || e.RowIndex < 0 || e.ColumnIndex < 0)
                 {
                     return;
                 }

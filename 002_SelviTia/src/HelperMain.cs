@@ -448,12 +448,15 @@ namespace SelviTia
                 {
                     // Re-reads the file on every tick rather than caching it, so a tipnew.xml
                     // downloaded later is picked up without a restart.
-                    System.Xml.XmlReader reader = XmlReader.Create(Application.StartupPath + "\\tipnew.xml");
-                    reader.ReadStartElement("景安公告");
-                    string str1 = reader.ReadElementString("内容");
-                    string str2 = reader.ReadElementString("链接");
-                    reader.ReadEndElement();
-                    reader.Close();
+                    string str1, str2;
+                    // Closed also when a read throws on a notice of another layout.
+                    using (System.Xml.XmlReader reader = XmlReader.Create(Application.StartupPath + "\\tipnew.xml"))
+                    {
+                        reader.ReadStartElement("景安公告");
+                        str1 = reader.ReadElementString("内容");
+                        str2 = reader.ReadElementString("链接");
+                        reader.ReadEndElement();
+                    }
                     string[] str1s = str1.Split('@');
                     string[] str2s = str2.Split('@');
 
@@ -538,8 +541,7 @@ namespace SelviTia
         {
             dgvNetFw.AutoGenerateColumns = false;
             var firewalls = hc.GetFirewallManager();
-            // Exactly one of the two check boxes is set. The other is never cleared here, so a
-            // state change between loads can leave both checked.
+            // Exactly one of the two check boxes is set; its CheckedChanged handler clears the other.
             if (firewalls)
             { chkopen.Checked = true; }
             else
@@ -803,7 +805,8 @@ namespace SelviTia
         //MySQL列表按钮方法
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dataGridView1.Rows.Count > 0)
+            // A header cell (index -1) is no database's link.
+            if (dataGridView1.Rows.Count > 0 && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 // The PapayaWhip highlight is set on the row's own style, so it stays on every row
                 // that was clicked until the grid is rebound.
@@ -836,7 +839,7 @@ namespace SelviTia
                     }
                     else if (aaa == "del") {//删除
                     // setClick is recorded before the delete, so it counts attempts whether or not
-                    // delMySQL succeeds. The delete runs with no confirmation prompt.
+                    // delMySQL succeeds; delMySQL asks for confirmation.
                     hc.setClick(2,16);
                     string res = hc.delMySQL("root", root, dbName);
                     }
@@ -851,7 +854,7 @@ namespace SelviTia
         //SQL Server列表按钮方法
         private void dataGridView2_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dataGridView2.Rows.Count > 0)
+            if (dataGridView2.Rows.Count > 0 && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 dataGridView2.Rows[dataGridView2.CurrentRow.Index].DefaultCellStyle.SelectionBackColor = Color.PapayaWhip;
                 dataGridView2.Rows[dataGridView2.CurrentRow.Index].DefaultCellStyle.SelectionForeColor = Color.Black;
@@ -882,7 +885,7 @@ namespace SelviTia
                     }
                     else if (aaa == "del1")
                    {
-                        // Counted before the delete and run with no confirmation, as with MySQL.
+                        // Counted before the delete, as with MySQL.
                         hc.setClick(2, 21);
                         string res = hc.delMSSQL(dbName);
                     }

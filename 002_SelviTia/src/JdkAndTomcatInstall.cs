@@ -61,7 +61,6 @@ namespace SelviTia
 
         private void JdkAndTomcatInstall_Load(object sender, System.EventArgs e)
         {
-            Control.CheckForIllegalCrossThreadCalls = false;
         }
 
         /// <summary>
@@ -94,7 +93,9 @@ namespace SelviTia
                         return;
                     }
                 }
-                bgwOneKey.RunWorkerAsync();
+                // Read here, on the window's thread; the installation runs on the worker thread.
+                btnInstall.Enabled = false;
+                bgwOneKey.RunWorkerAsync(lstInstall);
             }
 
         }
@@ -160,7 +161,7 @@ namespace SelviTia
 
         private void bgwOneKey_DoWork(object sender, DoWorkEventArgs e)
         {
-            List<string> lstInstall = getInstallItem(0);
+            List<string> lstInstall = (List<string>)e.Argument;
             string retVal = hc.retVal();
             if (retVal == "64")
             {
@@ -174,6 +175,7 @@ namespace SelviTia
 
         private void bgwOneKey_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            btnInstall.Enabled = true;
         }
         public void Install64(List<string> list)
         {
@@ -189,7 +191,7 @@ namespace SelviTia
                     string soft = Application.StartupPath + "\\SoftMgr";
                     if (!File.Exists(fname))
                     {
-                        lbmsg.Text = item + " 下载中，请稍后。。";
+                        HelperClass.Show(lbmsg, item + " 下载中，请稍后。。");
                         hc.DownloadSoft(hz, fname, progressBar1, label12);
                     }
                     bool jreInstalled = hc.JreInstalled();
@@ -204,43 +206,43 @@ namespace SelviTia
                     {
                         #region 安装jre
                         case "jre1.7":
-                            lbmsg.Text = "大约需要2、3分钟，请耐心等待。。。";
-                            progressBar1.Value = 0;
+                            HelperClass.Show(lbmsg, "大约需要2、3分钟，请耐心等待。。。");
+                            HelperClass.Show(progressBar1, 0);
                             progressBar1.Minimum = 0;
                             progressBar1.Maximum = 100;
-                            lbmsg.Text = item + " 安装中。。";
+                            HelperClass.Show(lbmsg, item + " 安装中。。");
                             for (int j = 0; j < 50; j++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = j + "%";
+                                HelperClass.Show(progressBar1, j + 1);
+                                HelperClass.Show(label12, j + "%");
                             }
                             string[] cmd = new string[] { "start /WAIT " + soft + "\\" + hz + ".exe  /qn /s /norestart /v " };
                             HelperClass.Cmd(cmd);
                             for (int i = 50; i < 100; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             break;
                         #endregion
                         #region 安装jre
                         case "jre187":
-                            lbmsg.Text = "大约需要2、3分钟，请耐心等待。。。";
-                            progressBar1.Value = 0;
+                            HelperClass.Show(lbmsg, "大约需要2、3分钟，请耐心等待。。。");
+                            HelperClass.Show(progressBar1, 0);
                             progressBar1.Minimum = 0;
                             progressBar1.Maximum = 100;
-                            lbmsg.Text = item + " 安装中。。";
+                            HelperClass.Show(lbmsg, item + " 安装中。。");
                             for (int j = 0; j < 50; j++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = j + "%";
+                                HelperClass.Show(progressBar1, j + 1);
+                                HelperClass.Show(label12, j + "%");
                             }
                             string[] cmd1 = new string[] { "start /WAIT " + soft + "\\" + hz + ".exe  /qn /s /norestart /v " };
                             HelperClass.Cmd(cmd1);
                             for (int i = 50; i < 100; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             break;
                         #endregion
@@ -251,30 +253,30 @@ namespace SelviTia
                                 MessageBox.Show("您还未安装过jre文件，无法直接安装tomcat，如需继续，请勾选安装jre！");
                                 continue;
                             }
-                            lbmsg.Text = "大约需要3、4分钟，请耐心等待。。。";
-                            progressBar1.Value = 0;
+                            HelperClass.Show(lbmsg, "大约需要3、4分钟，请耐心等待。。。");
+                            HelperClass.Show(progressBar1, 0);
                             progressBar1.Minimum = 0;
                             progressBar1.Maximum = 100;
-                            lbmsg.Text = item + " 安装中。。";
+                            HelperClass.Show(lbmsg, item + " 安装中。。");
                             for (int j = 0; j < 50; j++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = j + "%";
+                                HelperClass.Show(progressBar1, j + 1);
+                                HelperClass.Show(label12, j + "%");
                             }
 
                             string[] cmd2 = new string[] { "start /WAIT " + soft + "\\" + hz + ".exe  /qn /s  /S " };
                             HelperClass.Cmd(cmd2);
                             for (int i = 50; i < 80; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             string[] cmd3 = new string[] { " sc config Tomcat7 start= auto>nul", "net start Tomcat7" };
                             HelperClass.Cmd(cmd3);
                             for (int i = 80; i < 100; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             sfaz = true;
                             break;
@@ -286,30 +288,30 @@ namespace SelviTia
                                 MessageBox.Show("您还未安装过jre文件，无法直接安装tomcat，如需继续，请勾选安装jre！");
                                 continue;
                             }
-                            lbmsg.Text = "大约需要3、4分钟，请耐心等待。。。";
-                            progressBar1.Value = 0;
+                            HelperClass.Show(lbmsg, "大约需要3、4分钟，请耐心等待。。。");
+                            HelperClass.Show(progressBar1, 0);
                             progressBar1.Minimum = 0;
                             progressBar1.Maximum = 100;
-                            lbmsg.Text = item + " 安装中。。";
+                            HelperClass.Show(lbmsg, item + " 安装中。。");
                             for (int j = 0; j < 50; j++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = j + "%";
+                                HelperClass.Show(progressBar1, j + 1);
+                                HelperClass.Show(label12, j + "%");
                             }
 
                             string[] cmd13 = new string[] { "start /WAIT " + soft + "\\" + hz + ".exe  /qn /s /S " };
                             HelperClass.Cmd(cmd13);
                             for (int i = 50; i < 80; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             string[] cmd5 = new string[] { " sc config Tomcat8 start= auto>nul", "net start Tomcat8" };
                             HelperClass.Cmd(cmd5);
                             for (int i = 80; i < 100; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             sfaz = true;
                             break;
@@ -319,8 +321,8 @@ namespace SelviTia
 
                     }
                 }
-                label12.Text = "100%";
-                lbmsg.Text = "安装完成";
+                HelperClass.Show(label12, "100%");
+                HelperClass.Show(lbmsg, "安装完成");
             }
             catch (Exception ex)
             {
@@ -341,7 +343,7 @@ namespace SelviTia
                     #region 下载
                     if (!File.Exists(fname))
                     {
-                        lbmsg.Text = item + " 下载中，请稍后。。";
+                        HelperClass.Show(lbmsg, item + " 下载中，请稍后。。");
                         hc.DownloadSoft(hz, fname, progressBar1, label12);
                     }
                     #endregion
@@ -356,43 +358,43 @@ namespace SelviTia
                     {
                         #region 安装jre
                         case "jre1.7":
-                            lbmsg.Text = "大约需要2、3分钟，请耐心等待。。。";
-                            progressBar1.Value = 0;
+                            HelperClass.Show(lbmsg, "大约需要2、3分钟，请耐心等待。。。");
+                            HelperClass.Show(progressBar1, 0);
                             progressBar1.Minimum = 0;
                             progressBar1.Maximum = 100;
-                            lbmsg.Text = item + " 安装中。。";
+                            HelperClass.Show(lbmsg, item + " 安装中。。");
                             for (int j = 0; j < 50; j++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = j + "%";
+                                HelperClass.Show(progressBar1, j + 1);
+                                HelperClass.Show(label12, j + "%");
                             }
                             string[] cmd = new string[] { "start /WAIT " + soft + "\\" + hz + ".exe  /qn /s /norestart /v " };
                             HelperClass.Cmd(cmd);
                             for (int i = 50; i < 100; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             break;
                         #endregion
                         #region 安装jre
                         case "jre187":
-                            lbmsg.Text = "大约需要2、3分钟，请耐心等待。。。";
-                            progressBar1.Value = 0;
+                            HelperClass.Show(lbmsg, "大约需要2、3分钟，请耐心等待。。。");
+                            HelperClass.Show(progressBar1, 0);
                             progressBar1.Minimum = 0;
                             progressBar1.Maximum = 100;
-                            lbmsg.Text = item + " 安装中。。";
+                            HelperClass.Show(lbmsg, item + " 安装中。。");
                             for (int j = 0; j < 50; j++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = j + "%";
+                                HelperClass.Show(progressBar1, j + 1);
+                                HelperClass.Show(label12, j + "%");
                             }
                             string[] cmd1 = new string[] { "start /WAIT " + soft + "\\" + hz + ".exe  /qn /s /norestart /v " };
                             HelperClass.Cmd(cmd1);
                             for (int i = 50; i < 100; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             break;
                         #endregion
@@ -403,30 +405,30 @@ namespace SelviTia
                                 MessageBox.Show("您还未安装过jre文件，无法直接安装tomcat，如需继续，请勾选安装jre！");
                                 continue;
                             }
-                            lbmsg.Text = "大约需要3、4分钟，请耐心等待。。。";
-                            progressBar1.Value = 0;
+                            HelperClass.Show(lbmsg, "大约需要3、4分钟，请耐心等待。。。");
+                            HelperClass.Show(progressBar1, 0);
                             progressBar1.Minimum = 0;
                             progressBar1.Maximum = 100;
-                            lbmsg.Text = item + " 安装中。。";
+                            HelperClass.Show(lbmsg, item + " 安装中。。");
                             for (int j = 0; j < 50; j++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = j + "%";
+                                HelperClass.Show(progressBar1, j + 1);
+                                HelperClass.Show(label12, j + "%");
                             }
 
                             string[] cmd2 = new string[] { "start /WAIT " + soft + "\\" + hz + ".exe  /qn /s /S " };
                             HelperClass.Cmd(cmd2);
                             for (int i = 50; i < 80; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             string[] cmd3 = new string[] { " sc config Tomcat7 start= auto>nul", "net start Tomcat7" };
                             HelperClass.Cmd(cmd3);
                             for (int i = 80; i < 100; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             sfaz = true;
                             break;
@@ -438,30 +440,30 @@ namespace SelviTia
                                 MessageBox.Show("您还未安装过jre文件，无法直接安装tomcat，如需继续，请勾选安装jre！");
                                 continue;
                             }
-                            lbmsg.Text = "大约需要3、4分钟，请耐心等待。。。";
-                            progressBar1.Value = 0;
+                            HelperClass.Show(lbmsg, "大约需要3、4分钟，请耐心等待。。。");
+                            HelperClass.Show(progressBar1, 0);
                             progressBar1.Minimum = 0;
                             progressBar1.Maximum = 100;
-                            lbmsg.Text = item + " 安装中。。";
+                            HelperClass.Show(lbmsg, item + " 安装中。。");
                             for (int j = 0; j < 50; j++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = j + "%";
+                                HelperClass.Show(progressBar1, j + 1);
+                                HelperClass.Show(label12, j + "%");
                             }
 
                             string[] cmd13 = new string[] { "start /WAIT " + soft + "\\" + hz + ".exe  /qn /s /S " };
                             HelperClass.Cmd(cmd13);
                             for (int i = 50; i < 80; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             string[] cmd5 = new string[] { " sc config Tomcat8 start= auto>nul", "net start Tomcat8" };
                             HelperClass.Cmd(cmd5);
                             for (int i = 80; i < 100; i++)
                             {
-                                progressBar1.Value += 1;
-                                label12.Text = i + "%";
+                                HelperClass.Show(progressBar1, i + 1);
+                                HelperClass.Show(label12, i + "%");
                             }
                             sfaz = true;
                             break;
@@ -471,8 +473,8 @@ namespace SelviTia
 
                     }
                 }
-                label12.Text = "100%";
-                lbmsg.Text = "安装完成";
+                HelperClass.Show(label12, "100%");
+                HelperClass.Show(lbmsg, "安装完成");
             }
             catch (Exception ex)
             {

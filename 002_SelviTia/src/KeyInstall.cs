@@ -78,13 +78,13 @@ namespace SelviTia
                 string fname = soft + "\\" + item + ".exe";
                 if (!File.Exists(fname))
                 {
-                    lbmsg.Text = item + " 下载中，请稍后。。";
+                    HelperClass.Show(lbmsg, item + " 下载中，请稍后。。");
                     if (!hc.DownloadSoft(item, fname, progressBar1, label12))
                     {
                         return item + " 下载失败";
                     }
                 }
-                lbmsg.Text = item + " 安装中。。";
+                HelperClass.Show(lbmsg, item + " 安装中。。");
                 HelperClass.Cmd(new string[] { "start /WAIT \"\" \"" + fname + "\" /S" });
             }
             return "安装完成";

@@ -43,8 +43,7 @@ namespace SelviTia
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // Exceptions are swallowed silently. A failure after the stop leaves the service
-            // stopped with no message.
+            // A failure is shown; the service is started again whether or not the edit succeeded.
             try
             {
                 string s = this.txtnewport.Text.Trim();
@@ -55,13 +54,19 @@ namespace SelviTia
                     string[] cMD = new string[] { "net stop " + this.apaname };
                     if (this.apaname != "")
                         HelperClass.Cmd(cMD);
-                    bool flag = this.hc.modport(this.type, this.apapath, s);
-                    // If the edit fails, the service stays stopped and nothing is shown.
-                    if (flag)
+                    bool flag = false;
+                    try
+                    {
+                        flag = this.hc.modport(this.type, this.apapath, s);
+                    }
+                    finally
                     {
                         cMD = new string[] { "net start " + this.apaname };
                         if (this.apaname != "")
                             HelperClass.Cmd(cMD);
+                    }
+                    if (flag)
+                    {
                         // Set only after the edit succeeded and the start command was issued.
                         this.state = true;
                         this.hc.ModapacheProtXml(s, HelperClass.ProXml[this.type]);
@@ -70,14 +75,19 @@ namespace SelviTia
                             this.Close();
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("修改失败！");
+                    }
                 }
                 else
                 {
                     MessageBox.Show("端口号输入不符合规则");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -49,9 +49,14 @@ namespace SelviTia
                 string nginxpath = hc.getProcessPath("nginx");
                 ngpath = nginxpath.Substring(0, nginxpath.LastIndexOf("\\"));
             }
-            else
+            else if (File.Exists(nginxpath))
             {
                 ngpath = path + "nginx-1.10.2";
+            }
+            else
+            {
+                // Installed on C: only.
+                ngpath = "C" + path.Substring(1) + "nginx-1.10.2";
             }
             cfpath = hc.selectnginxconf(ngpath);
             // When the helper returns the literal "html", cfpath becomes the html folder under
@@ -124,7 +129,8 @@ namespace SelviTia
         {
             try
             {
-                if (dgwProjectList.Rows.Count > 0)
+                // A header cell (index -1) is no site's link.
+                if (dgwProjectList.Rows.Count > 0 && e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
 
                     // Only link columns act. Clicks on text columns do nothing.

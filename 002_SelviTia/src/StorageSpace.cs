@@ -80,6 +80,11 @@ namespace SelviTia
                         labemail.Text = info.userinfo.email.ToString();
                         string namlenum = info.userinfo.bucketNum + "  个";
                         string BucketList = Commons.Cloud.CloudUtil.getBucketList(info.userinfo.accessKey, info.userinfo.secretKey);
+                        // An empty answer is a failed query: no figure is shown as if it were real.
+                        if (used == "" || BucketList == "")
+                        {
+                            throw new System.Net.WebException();
+                        }
                         string numk = "0";
                         // The "无文件夹" marker means there are no folders, so the count stays 0.
                         if (!BucketList.Contains("无文件夹"))
@@ -101,6 +106,10 @@ namespace SelviTia
                 }
                 catch
                 {
+                    // No answer, or not in full: neither the details nor the choice to open is shown.
+                    panel2.Visible = false;
+                    panel1.Visible = false;
+                    MessageBox.Show("获取云存储信息失败，请稍后再试。");
                 }
             }
             else

@@ -71,7 +71,7 @@ namespace SelviTia
                 bool tag = false;
                 servername = arrayservice[0];
                 // The first running service wins and ends the scan. If none is running, servername
-                // stays the first service found.
+                // stays the first service found and serverpath is its path.
                 foreach (string item in arrayservice)
                 {
                     serverpath = hc.GetServicePath(item);
@@ -87,6 +87,7 @@ namespace SelviTia
                 }
                 if (!tag)
                 {
+                    serverpath = hc.GetServicePath(servername);
                     this.btnstar.Enabled = true;
                     this.btnstop.Enabled = false;
                 }
@@ -140,7 +141,8 @@ namespace SelviTia
         {
             try
             {
-                if (dgwProjectList.Rows.Count > 0)
+                // A header cell (index -1) is no war package's link.
+                if (dgwProjectList.Rows.Count > 0 && e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
                     // Only the link columns act; clicks on the number or name columns do nothing.
                     if (this.dgwProjectList.Columns[e.ColumnIndex].GetType() == typeof(DataGridViewLinkColumn))
@@ -308,11 +310,17 @@ namespace SelviTia
                     }
                     else
                     {
-                        string[] cmdString = { @"net stop " + "\"" + servername + "\"", serverpath + @"bin\service.bat remove>nul" }; //>nul 去掉命令行中显示的提示语句
+                        string[] cmdString = { @"net stop " + "\"" + servername + "\"", "\"" + serverpath + @"bin\service.bat"" remove>nul" }; //>nul 去掉命令行中显示的提示语句
                         HelperClass.Cmd(cmdString);
                     }
 
                     System.Threading.Thread.Sleep(2000);//睡眠2秒 防止报错。
+                    // A service still registered was not removed: its folder stays.
+                    if (hc.ServiceIsExisted(servername))
+                    {
+                        MessageBox.Show("卸载失败！");
+                        return;
+                    }
                     System.Windows.Forms.MessageBox.Show("卸载成功！");
 
                     // Order matters: the directory and tomcatpro.xml go first, then fields are
@@ -328,8 +336,10 @@ namespace SelviTia
                     TomcatManaForm_Load(null, null);
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             #endregion
         }
 

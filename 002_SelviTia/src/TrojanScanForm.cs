@@ -36,10 +36,6 @@ namespace SelviTia
         /// <param name="e"></param>
         private void TrojanScanForm_Load(object sender, EventArgs e)
         {
-            // ErgodicFile runs on the worker thread and writes to lbfilepath and lvTrojanScan
-            // directly. Without this line, those calls throw InvalidOperationException while a
-            // debugger is attached.
-            CheckForIllegalCrossThreadCalls = false;
             //绑定文件夹到节点
             directoryTreeBind();
             //给文件下拉框选择限制类型
@@ -107,9 +103,8 @@ namespace SelviTia
         /// <param name="filetype">扫描文件的类型</param>
         public void ErgodicFile(string path, string filetype)
         {
-            // Any failure in this block ends the walk of this folder, including its remaining
-            // files and all its subfolders. A locked file or a denied folder are examples. The
-            // calling level goes on with the next sibling folder.
+            // A folder that cannot be listed ends its own walk; the calling level goes on with the
+            // next sibling folder. A file that cannot be read is skipped.
             try
             {
                 DirectoryInfo di = new DirectoryInfo(path);
@@ -124,62 +119,72 @@ namespace SelviTia
                         return;
                     }
                     // Stripping the asterisks turns "*.asp;*.aspx;*.php;*.html" into {".asp",
-                    // ".aspx", ".php", ".html"}. IndexOf compares exactly and with case, so a file
-                    // named "A.PHP" is skipped under this filter.
+                    // ".aspx", ".php", ".html"}. The extension is lowered, so "A.PHP" is scanned too.
                     string[] aa = filetype.Replace("*", "").Split(';');
-                    if (Array.IndexOf(aa, file.Extension) == -1)
+                    if (Array.IndexOf(aa, file.Extension.ToLower()) == -1)
                     {
                         continue;
                     }
-                    lbfilepath.Text = "正在扫描文件： " + file.FullName;
-                    FileStream fs = new FileStream(file.FullName, FileMode.Open, FileAccess.Read);
-                    // The file is decoded as UTF-8, and bytes that are not valid UTF-8 become
-                    // replacement characters before matching.
-                    StreamReader sr = new StreamReader(fs, System.Text.Encoding.UTF8);
-                    // Matching is done line by line, so a signature broken across a line break is
-                    // never found.
-                    string s = sr.ReadLine();
-                    //读取文件内容
-                    while (s != null)
+                    showScan("正在扫描文件： " + file.FullName, null);
+                    try
                     {
-                        int xx = 0;
-                        for (int i = 0; i < s1.Count; i++)
+                        FileStream fs = new FileStream(file.FullName, FileMode.Open, FileAccess.Read);
+                        // The file is decoded as UTF-8, and bytes that are not valid UTF-8 become
+                        // replacement characters before matching.
+                        StreamReader sr = new StreamReader(fs, System.Text.Encoding.UTF8);
+                        // Matching is done line by line, so a signature broken across a line break is
+                        // never found.
+                        string s = sr.ReadLine();
+                        //读取文件内容
+                        while (s != null)
                         {
-                            // Only the line is lowered, so each signature is matched as it is
-                            // stored. The first signature in list order wins, and the inner loop
-                            // stops there.
-                            if (s.ToLower().Contains(s1[i]))
+                            int xx = 0;
+                            for (int i = 0; i < s1.Count; i++)
                             {
-                                xx++;
-                                // 创建一个新的 ListViewItem
-                                ListViewItem item = new ListViewItem();
-                                // Rows are numbered from 1, and after the scan tsnum is the count
-                                // of listed files.
-                                tsnum++;
-                                // 添加一个子 Items
-                                item.SubItems[0].Text = tsnum.ToString();
-                                item.SubItems.Add(file.Name);
-                                item.SubItems.Add(s1[i]);
-                                item.SubItems.Add(file.FullName);
-                                lvTrojanScan.Items.Add(item);
+                                // Only the line is lowered, so each signature is matched as it is
+                                // stored. The first signature in list order wins, and the inner loop
+                                // stops there.
+                                if (s.ToLower().Contains(s1[i]))
+                                {
+                                    xx++;
+                                    // 创建一个新的 ListViewItem
+                                    ListViewItem item = new ListViewItem();
+                                    // Rows are numbered from 1, and after the scan tsnum is the count
+                                    // of listed files.
+                                    tsnum++;
+                                    // 添加一个子 Items
+                                    item.SubItems[0].Text = tsnum.ToString();
+                                    item.SubItems.Add(file.Name);
+                                    item.SubItems.Add(s1[i]);
+                                    item.SubItems.Add(file.FullName);
+                                    showScan(null, item);
+                                    break;
+                                }
+                            }
+                            s = sr.ReadLine();
+                            // After one hit the rest of the file is not read. Each file therefore
+                            // appears in the list at most once, for the first line that matched.
+                            if (xx > 0)
+                            {
                                 break;
                             }
                         }
-                        s = sr.ReadLine();
-                        // After one hit the rest of the file is not read. Each file therefore
-                        // appears in the list at most once, for the first line that matched.
-                        if (xx > 0)
-                        {
-                            break;
-                        }
+                        sr.Close();
+                        fs.Close();
                     }
-                    sr.Close();
-                    fs.Close();
+                    catch (Exception)
+                    {
+                        // A locked or unreadable file: the other files and the subfolders are still scanned.
+                    }
                 }
                 //读取文件夹内的文件
                 DirectoryInfo[] dis = di.GetDirectories();
                 foreach (DirectoryInfo d in dis)
                 {
+                    if (stop)
+                    {
+                        return;
+                    }
 
                     // The walk is depth first, and a folder's own files are listed before anything
                     // in its subfolders.
@@ -189,6 +194,25 @@ namespace SelviTia
             }
             catch (Exception)
             {
+            }
+        }
+        /// <summary>
+        /// 在窗口线程上显示扫描进度：item为null时写正在扫描的文件，否则把可疑文件加到列表
+        /// </summary>
+        private void showScan(string text, ListViewItem item)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<string, ListViewItem>(showScan), text, item);
+                return;
+            }
+            if (item == null)
+            {
+                lbfilepath.Text = text;
+            }
+            else
+            {
+                lvTrojanScan.Items.Add(item);
             }
         }
         #endregion
@@ -210,8 +234,9 @@ namespace SelviTia
             string mydoc = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             //创建一个新的子节点表示我的文档     
             TreeNode mydocument = new TreeNode(mydoc);
-            // This node has no Name, so TreeViewItems.Add takes its path from Environment when it
-            // sees this Tag.
+            // The folder is its Name, as for the other nodes; TreeViewItems.Add also takes it from
+            // Environment when it sees this Tag.
+            mydocument.Name = mydoc;
             mydocument.Tag = "我的文档";
             mydocument.Text = "我的文档";
             mydocument.ImageIndex = (int)IconIndexes.MyDocuments;
@@ -284,6 +309,11 @@ namespace SelviTia
         /// <param name="e"></param>
         private void btnscann_Click(object sender, EventArgs e)
         {
+            if (directoryTree.SelectedNode == null)
+            {
+                lbfilepath.Text = "请选择要扫描的文件夹";
+                return;
+            }
             //清除扫描结果
             lvTrojanScan.Items.Clear();
             //木马文件的个数重置0
@@ -293,7 +323,9 @@ namespace SelviTia
             //停止按钮变亮
             btnstop.Enabled = true;
             //开始进程
-            bgwOneKey.RunWorkerAsync();
+            // Name, not Text, holds the full path. A drive node stores "C:\" while showing "C", and a
+            // folder node stores DirectoryInfo.FullName.
+            bgwOneKey.RunWorkerAsync(new string[] { directoryTree.SelectedNode.Name, cmbtype.SelectedItem.ToString() });
         }
 
 
@@ -306,7 +338,8 @@ namespace SelviTia
                 bgwOneKey.WorkerSupportsCancellation = true;
                 bgwOneKey.CancelAsync();
                 btnstop.Enabled = false;
-                btnscann.Enabled = true;
+                // Start comes back when the worker has ended (RunWorkerCompleted).
+                btnscann.Enabled = !bgwOneKey.IsBusy;
                 if (bgwOneKey.CancellationPending)
                 {
                     if (bgwOneKey.IsBusy)
@@ -391,7 +424,6 @@ namespace SelviTia
         {
             // If the node is selected Then paint it 
             // manually without the color... 
-            e.DrawDefault = true;
             if ((e.State & TreeNodeStates.Selected) != 0)
             {
                 // Draw the background and node text for a selected node.
@@ -437,13 +469,9 @@ namespace SelviTia
                     e.Cancel = true;
                     return;
                 }
-                string path = directoryTree.SelectedNode.Text;
-                // Name, not Text, holds the full path. A drive node stores "C:\" while showing
-                // "C", and a folder node stores DirectoryInfo.FullName.
-                string path1 = directoryTree.SelectedNode.Name;
-                string filetype = cmbtype.SelectedItem.ToString();
+                string[] scan = (string[])e.Argument;
                 //开始路径
-                ErgodicFile(path1, filetype);
+                ErgodicFile(scan[0], scan[1]);
             }
             catch
             {

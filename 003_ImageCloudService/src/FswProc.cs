@@ -260,9 +260,8 @@ namespace ImageCloudService
             if (boolv)
             {
                 var creattime = new FileInfo(args.FullPath).LastWriteTime.ToBinary();
-                // The old entry is removed using the full relative OldName, while the new entry is
-                // added using the bare file name.
-                Util.remove(folderInfo, args.OldName, sync_info);
+                // The record holds bare file names: the old one goes, the new one comes.
+                Util.remove(folderInfo, oldpath, sync_info);
                 Util.add(folderInfo, path, creattime.ToString(), sync_info);
             }
             else

@@ -696,10 +696,9 @@ namespace Commons.Backup
         //转化新版的节点
         public void trunOldToNewConfig()
         {
-            // A relative name, so it is resolved against the current working directory, not the
-            // program folder.
-            string file = "statistical.xml";
+            // In the program folder, whatever the working directory.
             string basePath = AppDomain.CurrentDomain.BaseDirectory;
+            string file = basePath + "statistical.xml";
             XmlDocument baf = new XmlDocument();
             try
             {
@@ -821,11 +820,11 @@ namespace Commons.Backup
                     // between calls. When no website target is found, it still holds the earlier
                     // value, which is empty on first use. The old default rule is removed only
                     // when that value is "0".
+                    // The reader still holds backup.xml open, so it is closed before Save
+                    // below rewrites that file. The finally block closes it a second time.
+                    read.Close();
                     if (rutu == "0")
                     {
-                        // The reader still holds backup.xml open, so it is closed before Save
-                        // below rewrites that file. The finally block closes it a second time.
-                        read.Close();
                         node1.ParentNode.RemoveChild(node1);
                     }
                     doc.Save(Application.StartupPath + "\\backup.xml");
@@ -885,11 +884,11 @@ namespace Commons.Backup
                 {
                     log("开始移除节点 ");
                     node.ParentNode.RemoveChild(node);
-                    XmlNode node1 = nodes.SelectSingleNode("//rule");
+                    XmlNode node1 = nodes.SelectSingleNode("rule[@name='default']");
                     if (node1 != null)
                     {
                         log("节点没有移除");
-                        node.ParentNode.RemoveChild(node);
+                        node1.ParentNode.RemoveChild(node1);
                     }
                 }
                 doc.Save(Application.StartupPath + "\\backup.xml");
@@ -1075,8 +1074,6 @@ namespace Commons.Backup
                 }
                 else
                 {
-                    // A failure while creating the file is swallowed here, and the method still
-                    // returns "0".
                     try
                     {
                         //不存在则创建一个新的节点
@@ -1123,8 +1120,10 @@ namespace Commons.Backup
                         }
                         doc.Save(Application.StartupPath + "\\backrule.xml");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        // The file was not made: not "0", so the old rule is kept.
+                        return ex.Message;
                     }
                 }
                 // "0" means success. Otherwise the exception message is returned, which

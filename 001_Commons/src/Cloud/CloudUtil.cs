@@ -201,7 +201,7 @@ namespace Commons.Cloud
                 {
                     string exePath = AppDomain.CurrentDomain.BaseDirectory;
                     StreamReader SR = new StreamReader(@exePath + @"\desktop.txt", false);
-                    desktop = SR.ReadLine().ToString();
+                    desktop = SR.ReadLine();
                     SR.Close();
                     if (string.IsNullOrEmpty(desktop))
                     {
@@ -415,7 +415,8 @@ namespace Commons.Cloud
                         cnt++;
                         if (cnt > 2)
                         {
-                            break;
+                            // Neither try created it.
+                            return "0|创建存储空间失败";
                         }
                     }
                     while (!CloudUtil.createBucket(acckey, seckey, bucketName));
@@ -449,15 +450,17 @@ namespace Commons.Cloud
             {
                 System.Net.WebRequest request = System.Net.WebRequest.Create("http://ip.qq.com/");
                 request.Timeout = 10000;
-                System.Net.WebResponse response = request.GetResponse();
-                Stream responseStream = response.GetResponseStream();
-                StreamReader reader = new StreamReader(responseStream, Encoding.Default);
-                string html = reader.ReadToEnd();
-                System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"((25[0-5]|2[0-4]\d|1\d\d|[1-9]\d|\d)\.){3}(25[0-5]|2[0-4]\d|1\d\d|[1-9]\d|[1-9])", System.Text.RegularExpressions.RegexOptions.None);
-                System.Text.RegularExpressions.Match match = reg.Match(html);
-                ip = match.Groups[0].Value;
-                responseStream.Close();
-                reader.Close();
+                using (System.Net.WebResponse response = request.GetResponse())
+                {
+                    Stream responseStream = response.GetResponseStream();
+                    StreamReader reader = new StreamReader(responseStream, Encoding.Default);
+                    string html = reader.ReadToEnd();
+                    System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"((25[0-5]|2[0-4]\d|1\d\d|[1-9]\d|\d)\.){3}(25[0-5]|2[0-4]\d|1\d\d|[1-9]\d|[1-9])", System.Text.RegularExpressions.RegexOptions.None);
+                    System.Text.RegularExpressions.Match match = reg.Match(html);
+                    ip = match.Groups[0].Value;
+                    responseStream.Close();
+                    reader.Close();
+                }
             }
             catch (Exception)
             {

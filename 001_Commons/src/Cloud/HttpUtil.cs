@@ -19,7 +19,8 @@ namespace Commons.Cloud
                 request.ContentType = "application/x-www-form-urlencoded";// 设置请求的ContentType
                 request.ContentLength = Encoding.UTF8.GetByteCount(data);
                 Stream myRequestStream = request.GetRequestStream();
-                StreamWriter myStreamWriter = new StreamWriter(myRequestStream, Encoding.GetEncoding("gb2312"));
+                // The body in the encoding its length was counted in.
+                StreamWriter myStreamWriter = new StreamWriter(myRequestStream, new UTF8Encoding(false));
                 myStreamWriter.Write(data);
                 myStreamWriter.Close();
                 response = (HttpWebResponse)request.GetResponse();
@@ -48,7 +49,6 @@ namespace Commons.Cloud
             {
                 FileStream fileStream = new FileStream(@fullPath, FileMode.Open, FileAccess.Read);
                 BinaryReader r = new BinaryReader(fileStream); //以流的形式打开文件
-                string boundary = "----------" + DateTime.Now.Ticks.ToString("x");//分割符 
 
                 HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(url));
 
@@ -56,7 +56,8 @@ namespace Commons.Cloud
                 httpWebRequest.Method = "POST";
                 httpWebRequest.AllowWriteStreamBuffering = false;
                 httpWebRequest.Timeout = 2000000;
-                httpWebRequest.ContentType = "multipart/form-data; boundary=" + boundary;
+                // The body is the file's bytes as they are (the other fields go in the URL).
+                httpWebRequest.ContentType = "application/octet-stream";
 
                 long length = fileStream.Length;
                 httpWebRequest.ContentLength = length;
@@ -68,13 +69,14 @@ namespace Commons.Cloud
                     byte[] buffer = new byte[bufferLength];
                     DateTime startTime = DateTime.Now;
                     int size = r.Read(buffer, 0, bufferLength);
-                    Stream postStream = httpWebRequest.GetRequestStream();
-                    while (size > 0)
+                    using (Stream postStream = httpWebRequest.GetRequestStream())
                     {
-                        postStream.Write(buffer, 0, size);
-                        size = r.Read(buffer, 0, bufferLength);
+                        while (size > 0)
+                        {
+                            postStream.Write(buffer, 0, size);
+                            size = r.Read(buffer, 0, bufferLength);
+                        }
                     }
-                    postStream.Close();
 
                     //读取服务器端返回的消息                    
                     webResponse = httpWebRequest.GetResponse();

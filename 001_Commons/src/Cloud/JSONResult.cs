@@ -22,9 +22,10 @@ namespace Commons.Cloud
                 string resultString = HttpUtil.httpUpload(url, path);
                 return checkResultReturnDetail1(resultString);
             }
-            catch
+            catch (System.Exception ex)
             {
-                return null;
+                // Not null, which is success: no answer, or one that is not a result.
+                return ex.Message;
             }
         }
         public static bool post1(string url, string data)

@@ -95,9 +95,9 @@ namespace SelviTia.Helper
             try
             {
                 conn = new MySql.Data.MySqlClient.MySqlConnection(connectionstr);
-                string sql1 = "create database if not exists " + db + " character set=" + charset + ";";
+                string sql1 = "create database if not exists `" + db.Replace("`", "``") + "` character set=" + charset + ";";
                 string sql2 = "create user '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(user) + "'@'%' identified by '" + pwd + "';";
-                string sql3 = "grant all privileges on " + db + ".* to '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(user) + "'@'%' ;";
+                string sql3 = "grant all privileges on `" + db.Replace("`", "``") + "`.* to '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(user) + "'@'%' ;";
                 //对数据库进行操作
                 conn.Open();
                 MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand("set names " + charset + ";" + sql1, conn);
@@ -130,7 +130,7 @@ namespace SelviTia.Helper
                         {
                             host = "localhost";
                         }
-                        sql3 = "grant all privileges on " + db + ".* to '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(user) + "'@'" + host + "' ;";
+                        sql3 = "grant all privileges on `" + db.Replace("`", "``") + "`.* to '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(user) + "'@'" + host + "' ;";
                         command = new MySql.Data.MySqlClient.MySqlCommand(sql3, conn);
                         command.ExecuteNonQuery();
                         if (!chk)
@@ -142,6 +142,11 @@ namespace SelviTia.Helper
                             command.ExecuteNonQuery();
                         }
                         sUserExists = " 创建管理用户失败，原因是管理用户已存在，现已关联管理用户。";
+                    }
+                    else if (command.CommandText == sql2 + sql3)
+                    {
+                        // The user could not be created or granted: the database has no user to manage it.
+                        return ex1.Message;
                     }
                 }
 
@@ -160,7 +165,8 @@ namespace SelviTia.Helper
             finally
             {
                 //关闭SqlConnection对象
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
 
 
@@ -217,7 +223,8 @@ namespace SelviTia.Helper
             finally
             {
                 //关闭SqlConnection对象
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             if (dblist != "" && dblist != null)
             {
@@ -250,7 +257,7 @@ namespace SelviTia.Helper
                 }
                 catch (Exception ex)
                 {
-                    if (ex.Message.IndexOf("Access denied ") > 0)
+                    if (ex.Message.IndexOf("Access denied ") >= 0)
                     {
                         return "您没有权限删除该数据库";
                     }
@@ -262,15 +269,20 @@ namespace SelviTia.Helper
                 finally
                 {
                     //关闭SqlConnection对象
-                    conn.Close();
+                    if (conn != null)
+                        conn.Close();
                 }
 
+                if (!File.Exists(Application.StartupPath + "\\MySqlList.xml"))
+                    return "数据库删除成功。";
                 XmlDocument doc = new XmlDocument();
                 doc.Load(Application.StartupPath + "\\MySqlList.xml");
                 XmlNode node = doc.SelectSingleNode("//MySqlList");
                 XmlNodeList nodelist = node.ChildNodes;            //获得所有子节点
-                foreach (XmlNode xn in nodelist)
+                // From the last node back, so that a removal does not end the walk.
+                for (int i = nodelist.Count - 1; i >= 0; i--)
                 {
+                    XmlNode xn = nodelist[i];
                     XmlElement xe = (XmlElement)xn;
                     if (xe.GetAttribute("dbname") == db)
                     {
@@ -320,7 +332,7 @@ namespace SelviTia.Helper
                     }
                     catch (Exception ex)
                     {
-                        if (ex.Message.IndexOf("Access denied ") > 0)
+                        if (ex.Message.IndexOf("Access denied ") >= 0)
                         {
                             return "您没有权限删除该数据库";
                         }
@@ -332,7 +344,8 @@ namespace SelviTia.Helper
                     finally
                     {
                         //关闭SqlConnection对象
-                        conn.Close();
+                        if (conn != null)
+                            conn.Close();
                     }
 
                     return "删除成功";
@@ -410,7 +423,8 @@ namespace SelviTia.Helper
             finally
             {
                 //关闭SqlConnection对象
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
 
             //保存密码
@@ -530,7 +544,11 @@ namespace SelviTia.Helper
                     System.Threading.Thread.Sleep(1000);
                     Process.Start(Application.StartupPath + "\\reroot2.bat");
                     System.Threading.Thread.Sleep(1000);
-                    modifyRoot("dravadex123", "dravadex123", "dravadex123");
+                    string msg = modifyRoot("dravadex123", "dravadex123", "dravadex123");
+                    if (msg != null)
+                    {
+                        return msg;
+                    }
                     return "重置成功";
                 }
                 catch (Exception ex)
@@ -568,7 +586,8 @@ namespace SelviTia.Helper
             finally
             {
                 //关闭SqlConnection对象
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             if (flag == 1)
             {
@@ -592,6 +611,11 @@ namespace SelviTia.Helper
                 adminInfo.CreateNoWindow = true;
                 using (Process adminProcess = Process.Start(adminInfo))
                 {
+                    adminProcess.WaitForExit();
+                    if (adminProcess.ExitCode != 0)
+                    {
+                        return "ROOT密码修改失败";
+                    }
                 }
 
                 try
@@ -610,9 +634,9 @@ namespace SelviTia.Helper
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return null;
+                return ex.Message;
             }
             return null;
         }
@@ -710,7 +734,8 @@ namespace SelviTia.Helper
             finally
             {
                 //关闭SqlConnection对象
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return basePath;
         }
@@ -828,7 +853,8 @@ namespace SelviTia.Helper
             finally
             {
                 //关闭SqlConnection对象
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return userName;
         }
@@ -867,7 +893,8 @@ namespace SelviTia.Helper
             finally
             {
                 //关闭SqlConnection对象
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
             return userName;
         }
@@ -910,7 +937,8 @@ namespace SelviTia.Helper
                 finally
                 {
                     //关闭SqlConnection对象
-                    conn.Close();
+                    if (conn != null)
+                        conn.Close();
                 }
 
                 if (!basePath.EndsWith(@"\"))
@@ -927,8 +955,8 @@ namespace SelviTia.Helper
                 using (Process dumpProcess = Process.Start(dumpInfo))
                 {
                     dumpProcess.WaitForExit();
+                    return dumpProcess.ExitCode == 0;
                 }
-                return true;
             }
             catch
             { }
@@ -942,15 +970,19 @@ namespace SelviTia.Helper
             try
             {
                 string rootpwd = getRoot();
-                if (!string.IsNullOrEmpty(rootpwd))
+                bool ok = !string.IsNullOrEmpty(rootpwd);
+                if (ok)
                 {
                     string[] list = dbList.Split(new char[] { ',' });
                     for (int i = 0; i < list.Length; i++)
                     {
-                        BakMySQLLocal("root", rootpwd, list[i], savepath);
+                        if (!BakMySQLLocal("root", rootpwd, list[i], savepath))
+                        {
+                            ok = false;
+                        }
                     }
                 }
-                return true;
+                return ok;
             }
             catch
             { }
@@ -1290,7 +1322,8 @@ namespace SelviTia.Helper
             finally
             {
                 //关闭SqlConnection对象
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
 
             XmlDocument doc = new XmlDocument();

@@ -110,6 +110,11 @@ namespace SelviTia.Helper
                 {
                     MessageBox.Show("请检查你的SQL Server服务是否开启。");
                 }
+                else if (!sqlList.StartsWith("0"))
+                {
+                    // The list could not be read: joinMSSQL returned the error text.
+                    MessageBox.Show(sqlList);
+                }
                 else if (sqlList != "0")
                 {
                     // The first character is the "0" status prefix from joinMSSQL, so it is
@@ -606,21 +611,21 @@ namespace SelviTia.Helper
 
                 HttpWebRequest cnlq = (HttpWebRequest)WebRequest.Create(url);
                 cnlq.Timeout = 5000;
-                HttpWebResponse Response = (HttpWebResponse)cnlq.GetResponse();
-                Stream downloadStream = Response.GetResponseStream();
-                Stream newStream = new FileStream(etcpath, FileMode.Create);
-                byte[] Buffer = new byte[1024];
-                int ReadSize = downloadStream.Read(Buffer, 0, Buffer.Length);
-                while (ReadSize > 0)
+                using (HttpWebResponse Response = (HttpWebResponse)cnlq.GetResponse())
+                using (Stream downloadStream = Response.GetResponseStream())
+                using (Stream newStream = new FileStream(etcpath, FileMode.Create))
                 {
-                    // DoEvents keeps the form responsive while the download runs on the UI thread.
-                    Application.DoEvents();
-                    newStream.Write(Buffer, 0, ReadSize);
-                    ReadSize = downloadStream.Read(Buffer, 0, Buffer.Length);
-                    Application.DoEvents();
+                    byte[] Buffer = new byte[1024];
+                    int ReadSize = downloadStream.Read(Buffer, 0, Buffer.Length);
+                    while (ReadSize > 0)
+                    {
+                        // DoEvents keeps the form responsive while the download runs on the UI thread.
+                        Application.DoEvents();
+                        newStream.Write(Buffer, 0, ReadSize);
+                        ReadSize = downloadStream.Read(Buffer, 0, Buffer.Length);
+                        Application.DoEvents();
+                    }
                 }
-                newStream.Close();
-                downloadStream.Close();
 
                 //解压zip到数据原始路径
                 Commons.Backup.ZipHelper.UnZip(etcpath, etcpath1);
@@ -695,7 +700,14 @@ namespace SelviTia.Helper
                 {
                     conn.Open();
                     cmd = new SqlCommand(string.Format("KILL {0}", sqllist[n].ToString()), conn);
-                    cmd.ExecuteNonQuery();
+                    try
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
+                    catch (SqlException)
+                    {
+                        // The session ended before its KILL: the database is free of it all the same.
+                    }
                     conn.Close();
                 }
 

@@ -422,8 +422,8 @@ namespace SelviTia.Helper {
             fs.Write(buffer, 0, n);
             done += n;
             if (bar != null && total > 0) {
-              bar.Value = (int)(done * 100 / total);
-              label.Text = bar.Value + "%";
+              Show(bar, (int)(done * 100 / total));
+              Show(label, (int)(done * 100 / total) + "%");
             }
           }
         }
@@ -434,6 +434,28 @@ namespace SelviTia.Helper {
         }
         return false;
       }
+    }
+
+    /// <summary>
+    /// 写控件的文字：在后台线程里（下载、安装）时交给控件所在的窗口线程写
+    /// </summary>
+    public static void Show(Control c, string text) {
+      if (c.InvokeRequired) {
+        c.Invoke(new Action<Control, string>(Show), c, text);
+        return;
+      }
+      c.Text = text;
+    }
+
+    /// <summary>
+    /// 写进度条的值，同样在它的窗口线程上
+    /// </summary>
+    public static void Show(ProgressBar bar, int value) {
+      if (bar.InvokeRequired) {
+        bar.Invoke(new Action<ProgressBar, int>(Show), bar, value);
+        return;
+      }
+      bar.Value = value;
     }
 
     /// <summary>
@@ -665,6 +687,7 @@ namespace SelviTia.Helper {
         XmlDocument xnxml = new XmlDocument();
         RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\FileZilla Server", true);
         string filepath = key.GetValue("ImagePath").ToString().Substring(0, key.GetValue("ImagePath").ToString().LastIndexOf(@"\")) + "\\FileZilla Server.xml\"";
+        key.Close();
         string fpath = filepath.Replace("\"", "");
         xnxml.Load(fpath);     //加载xml文件 
         XmlNode xnode = xnxml.SelectSingleNode("FileZillaServer");     //定义根节点变量，从根目录开始，
@@ -845,11 +868,12 @@ namespace SelviTia.Helper {
         } else {
           RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\FileZilla Server", true);
           string filepath = key.GetValue("ImagePath").ToString();
+          key.Close();
           filepath = filepath.Substring(0, filepath.LastIndexOf(@"\")) + "\\FileZilla Server Interface.exe";
           Process.Start(filepath);
         }
       } catch (Exception e) {
-        e.Message.ToString();
+        MessageBox.Show(e.Message);
       }
     }
 
@@ -1426,7 +1450,7 @@ namespace SelviTia.Helper {
                   changePhpVersion(site, phppath.Replace(phppath.Substring(0, 2), "C:"));
                 }
               } else {
-                string phppath = phdiskpath + @"php\php5.2\fcgiext.dll";
+                string phppath = phdiskpath + @"php\php5.2\php-cgi.exe";
                 if (File.Exists(phppath)) {
                   changePhpVersion(site, phppath);
                 } else {

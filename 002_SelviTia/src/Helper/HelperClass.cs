@@ -648,7 +648,7 @@ namespace SelviTia.Helper
 					FileStream fsw = new FileStream(serpath, FileMode.Append);
 					try
 					{
-						// Adds the Include line once and creates an empty vhosts.conf;
+						// Adds the Include line once and creates vhosts.conf when missing;
 						// FileMode.Create would empty an existing one.
 						string text = "Include conf/vhosts.conf \r\n";
 						byte[] data = System.Text.Encoding.Default.GetBytes(text);
@@ -657,7 +657,7 @@ namespace SelviTia.Helper
 						fsw.Close();
 					}
 					finally { if (fsw != null) ((IDisposable)fsw).Dispose(); }
-					fsw = new FileStream(str + "conf\\vhosts.conf", FileMode.Create);
+					fsw = new FileStream(str + "conf\\vhosts.conf", FileMode.OpenOrCreate);
 					try
 					{
 						fsw.Flush();
@@ -775,7 +775,10 @@ namespace SelviTia.Helper
 
 			}
 			catch
-			{ }
+			{
+				// The caller learns that no entry was written.
+				throw;
+			}
 		}
 
 		/// <summary>
