@@ -46,7 +46,7 @@ namespace Tests
             Assert.Equal(CloudUtil.URL_CHECK_KEY, url);
             Assert.Equal("acccessKey=a+k&secretKey=s%261", body);
             Assert.Equal("False", Answer("{\"result\":\"1\"}", () => CloudUtil.checkUser("a", "s").ToString(), out url, out body));
-            Assert.Equal("", Answer("{\"result\":\"1\",\"url\":\"x\"}", () => CloudUtil.getfileUrl2("a", "s", "b", "k/x.jpg"), out url, out body));
+            Assert.Equal("", Answer("{\"result\":\"1\",\"url\":\"x\"}", () => CloudUtil.getfileUrlString("a", "s", "b", "k/x.jpg"), out url, out body));
             // Text beyond ASCII arrives whole, in the encoding its length was counted in.
             Assert.Equal("ok", Answer("ok", () => HttpUtil.doPostWithResult(CloudUtil.URL_CHECK_KEY, "name=张三"), out url, out body));
             Assert.Equal("name=张三", body);

@@ -81,7 +81,7 @@ namespace SelviTia
             }
             string[] binding = hc.readBind().Split(';');
             string bkname = cmbBak.Text;
-            string url = CloudUtil.getfileUrl2(binding[2], binding[3], bucket, db + "数据库备份/" + bkname);
+            string url = CloudUtil.getfileUrlString(binding[2], binding[3], bucket, db + "数据库备份/" + bkname);
             if (type == 2)
             {
                 // ImportOrExport downloads, unzips, imports and shows its result.

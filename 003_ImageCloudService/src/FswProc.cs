@@ -68,7 +68,7 @@ namespace ImageCloudService
                     // queues a retry while the record already marks the file as done.
                     Util.add(folderInfo, path, creattime.ToString(), sync_info);
 
-                    string bandDomain = Commons.Cloud.CloudUtil.getBandDomain(
+                    string bandDomain = Commons.Cloud.CloudUtil.getBindDomain(
                         Default.ACCESSKEY,
                     Default.SECRETKEY,
 
@@ -151,7 +151,7 @@ namespace ImageCloudService
                     var creattime = new FileInfo(args.FullPath).LastWriteTime.ToBinary();
                     Util.add(folderInfo, path, creattime.ToString(), sync_info);
 
-                    string bandDomain = Commons.Cloud.CloudUtil.getBandDomain(
+                    string bandDomain = Commons.Cloud.CloudUtil.getBindDomain(
                         Default.ACCESSKEY,
                     Default.SECRETKEY,
 
@@ -353,7 +353,7 @@ namespace ImageCloudService
                 if (ansy_all_to_cloud(roortDir) == 0)
                 {
                     Util.log(Default.ACCESSKEY + "," + conf.BucketName);
-                    String bandDomain = Commons.Cloud.CloudUtil.getBandDomain(
+                    String bandDomain = Commons.Cloud.CloudUtil.getBindDomain(
                         Default.ACCESSKEY,
                     Default.SECRETKEY,
 
@@ -495,7 +495,7 @@ namespace ImageCloudService
                                     + parentf;
 
                             string url = string.Empty;
-                            string bandDomain = Commons.Cloud.CloudUtil.getBandDomain(
+                            string bandDomain = Commons.Cloud.CloudUtil.getBindDomain(
                                 Default.ACCESSKEY,
                         Default.SECRETKEY,
 

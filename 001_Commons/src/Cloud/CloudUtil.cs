@@ -30,7 +30,7 @@ namespace Commons.Cloud
             param.set("secretKey", seckey);
             param.set("bucketName", bucketName);
             param.set("keyName", keyName);
-            return JSONResult.post1(URL_DELETE_FILE, param.ToString());
+            return JSONResult.postReturnBoolean(URL_DELETE_FILE, param.ToString());
         }
         public static bool deleteFolder(string acckey, string seckey, string bucketName, string folderName, string parentFolder)
         {
@@ -47,7 +47,7 @@ namespace Commons.Cloud
             {
                 param.set("fileNamePrefix", "/");
             }
-            return JSONResult.post1(URL_DELETE_FOLDER, param.ToString());
+            return JSONResult.postReturnBoolean(URL_DELETE_FOLDER, param.ToString());
         }
         public static bool deleteBucket(string acckey, string seckey, string bucketName)
         {
@@ -55,14 +55,14 @@ namespace Commons.Cloud
             param.set("accessKey", acckey);
             param.set("secretKey", seckey);
             param.set("bucketName", bucketName);
-            return JSONResult.post1(URL_DELETE_BUCKET, param.ToString());
+            return JSONResult.postReturnBoolean(URL_DELETE_BUCKET, param.ToString());
         }
         public static bool checkUser(string acckey, string seckey)
         {
             Parameters param = new Parameters();
             param.set("acccessKey", acckey);
             param.set("secretKey", seckey);
-            return JSONResult.post1(URL_CHECK_KEY, param.ToString());
+            return JSONResult.postReturnBoolean(URL_CHECK_KEY, param.ToString());
         }
         public static bool checkBucket(string acckey, string seckey, string bucketName)
         {
@@ -70,7 +70,7 @@ namespace Commons.Cloud
             param.set("accessKey", acckey);
             param.set("secretKey", seckey);
             param.set("bucketName", bucketName);
-            return JSONResult.post1(URL_IS_BUCKET_EXITS, param.ToString());
+            return JSONResult.postReturnBoolean(URL_IS_BUCKET_EXITS, param.ToString());
         }
         public static string checkBucketAcl(string acckey, string seckey, string bucketName)
         {
@@ -79,7 +79,7 @@ namespace Commons.Cloud
             param.set("accessKey", acckey);
             param.set("secretKey", seckey);
             param.set("bucketName", bucketName);
-            return JSONResult.post4(URL_CHECK_BUCKET_ACL, param.ToString());
+            return JSONResult.postReturnDetail(URL_CHECK_BUCKET_ACL, param.ToString());
         }
         public static string webBackup(string acckey, string seckey, string userName)
         {
@@ -87,7 +87,7 @@ namespace Commons.Cloud
             param.set("accessKey", acckey);
             param.set("secretKey", seckey);
             param.set("userName", userName);
-            return JSONResult.post3(URL_WEB_BACKUP, param.ToString());
+            return JSONResult.postReturnBucketName(URL_WEB_BACKUP, param.ToString());
         }
         public static string getUserQuota(string acckey, string seckey)
         {
@@ -100,7 +100,7 @@ namespace Commons.Cloud
         {
             Parameters param = new Parameters();
             param.set("domain", domain);
-            return JSONResult.post2(URL_CHECK_DOMAIN_BIND, param.ToString());
+            return JSONResult.postReturnBucketNameOnTrue(URL_CHECK_DOMAIN_BIND, param.ToString());
         }
         public static string getBucketList(string acckey, string seckey)
         {
@@ -126,7 +126,7 @@ namespace Commons.Cloud
             param.set("bucketName", bucketName.ToLower());
             param.set("source", GetIP());
             param.set("bucketAcl", "2");
-            return JSONResult.post1(URL_CREATE_BUCKET_NEW, param.ToString());
+            return JSONResult.postReturnBoolean(URL_CREATE_BUCKET_NEW, param.ToString());
         }
         public static bool createFolder(string acckey, string seckey, string bucketName, string folderName, string parentName = "")
         {
@@ -138,7 +138,7 @@ namespace Commons.Cloud
             param.set("fileNamePrefix", parentName);
 
             param.set("folderName", folderName);
-            return JSONResult.post1(URL_CREATE_FOLDER, param.ToString());
+            return JSONResult.postReturnBoolean(URL_CREATE_FOLDER, param.ToString());
         }
         public static bool uploadFile(string acckey, string seckey, string bucketName, string fullPath, string fileName, string folderName)
         {
@@ -166,32 +166,30 @@ namespace Commons.Cloud
             return flag;
         }
         //上传文件获取完成情况
-        public static int uploadFile(string acckey, string seckey, string bucketName, string fullPath, string fileName, string folderName, out string param)
+        public static int uploadFile(string acckey, string seckey, string bucketName, string fullPath, string fileName, string folderName, out string message)
         {
             string keyName = string.Empty;
             if (string.IsNullOrEmpty(folderName)) keyName = fileName; else keyName = folderName + "/" + fileName;
 
-            Parameters param1 = new Parameters();
-            param1.set("acccessKey", acckey);
-            param1.set("secretKey", seckey);
-            param1.set("bucketName", bucketName);
-            param1.set("fileName", fileName);
+            Parameters param = new Parameters();
+            param.set("acccessKey", acckey);
+            param.set("secretKey", seckey);
+            param.set("bucketName", bucketName);
+            param.set("fileName", fileName);
             if (!string.IsNullOrEmpty(folderName))
             {
-                param1.set("folder", folderName);
+                param.set("folder", folderName);
             }
             else
             {
-                param1.set("folder", "/");
+                param.set("folder", "/");
             }
-            string param2 = JSONResult.upload1(param1.ToString(URL_UPLOAD_FILE), fullPath);
-            param = param2;
-            bool flag = false;
+            string error = JSONResult.uploadReturnError(param.ToString(URL_UPLOAD_FILE), fullPath);
+            message = error;
             int status = 0;
-            if (param2 == null)
+            if (error == null)
             {
-                flag = getfileUrl(acckey, seckey, bucketName, keyName);
-                if (!flag) status = 1;
+                if (!getfileUrl(acckey, seckey, bucketName, keyName)) status = 1;
             }
             else
             {
@@ -200,7 +198,7 @@ namespace Commons.Cloud
                 try
                 {
                     string exePath = AppDomain.CurrentDomain.BaseDirectory;
-                    StreamReader SR = new StreamReader(@exePath + @"\desktop.txt", false);
+                    StreamReader SR = new StreamReader(exePath + @"\desktop.txt", false);
                     desktop = SR.ReadLine();
                     SR.Close();
                     if (string.IsNullOrEmpty(desktop))
@@ -210,14 +208,14 @@ namespace Commons.Cloud
                     using (FileStream fs = new FileStream((desktop + "\\图片加速错误日志.txt"), FileMode.Append))
                     {
                         string ss = System.DateTime.Now + "错误详情\r\n";
-                        if (param2 == "999")
+                        if (error == "999")
                         {
                             status = 999;
-                            param2 = "上传失败，空间已满，请尽快扩容";
+                            error = "上传失败，空间已满，请尽快扩容";
                         }
-                        ss += param2;
+                        ss += error;
                         ss += "\r\n";
-                        param = (desktop + "\\图片加速错误日志.txt"+"------"+ss);
+                        message = (desktop + "\\图片加速错误日志.txt"+"------"+ss);
                         //开始写入
                         byte[] data = System.Text.Encoding.Default.GetBytes(ss);
                         //开始写入
@@ -229,7 +227,7 @@ namespace Commons.Cloud
                 }
                 catch (Exception ex)
                 {
-                    param = ex.Message;
+                    message = ex.Message;
                 }
             }
             return status;
@@ -277,7 +275,7 @@ namespace Commons.Cloud
             else{
                 param.set("fileNamePrefix", "/");
             }
-            return JSONResult.post1(URL_RENAME_FILE, param.ToString());
+            return JSONResult.postReturnBoolean(URL_RENAME_FILE, param.ToString());
         }
         public static bool folderRename(string acckey, string seckey, string bucketName, string oldFolderName, string newFolderName, string parentFolder)
         {
@@ -295,7 +293,7 @@ namespace Commons.Cloud
             {
                 param.set("fileNamePrefix", "/");
             }
-            return JSONResult.post1(URL_RENAME_FOLDER, param.ToString());
+            return JSONResult.postReturnBoolean(URL_RENAME_FOLDER, param.ToString());
         }
         public static bool getfileUrl(string acckey, string seckey, string bucketName, string keyName)
         {
@@ -304,16 +302,16 @@ namespace Commons.Cloud
             param.set("secretKey", seckey);
             param.set("bucketName", bucketName);
             param.set("keyName", keyName);
-            return JSONResult.post1(URL_GET_FILE_URL, param.ToString());
+            return JSONResult.postReturnBoolean(URL_GET_FILE_URL, param.ToString());
         }
-        public static string getfileUrl2(string acckey, string seckey, string bucketName, string keyName)
+        public static string getfileUrlString(string acckey, string seckey, string bucketName, string keyName)
         {
             Parameters param = new Parameters();
             param.set("acccessKey", acckey);
             param.set("secretKey", seckey);
             param.set("bucketName", bucketName);
             param.set("keyName", keyName);
-            return JSONResult.post5(URL_GET_FILE_URL, param.ToString());
+            return JSONResult.postReturnUrl(URL_GET_FILE_URL, param.ToString());
         }
         public static bool sendMail(string acckey, string seckey, string username, string status)
         {
@@ -322,7 +320,7 @@ namespace Commons.Cloud
             param.set("secretKey", seckey);
             param.set("username", username);
             param.set("status", status);
-            return JSONResult.post1(URL_SEND_EMAIL, param.ToString());
+            return JSONResult.postReturnBoolean(URL_SEND_EMAIL, param.ToString());
         }
 
         public static string random(int length)
@@ -435,13 +433,13 @@ namespace Commons.Cloud
             param.set("refreshUrl", url);
             return HttpUtil.doPostWithResult(URL_REFRESH, param.ToString());
         }
-        public static string getBandDomain(string acckey, string seckey, string bucketName)
+        public static string getBindDomain(string acckey, string seckey, string bucketName)
         {
             Parameters param = new Parameters();
             param.set("accessKey", acckey);
             param.set("secretKey", seckey);
             param.set("bucketName", bucketName);
-            return JSONResult.post4(URL_GET_Host, param.ToString());
+            return JSONResult.postReturnDetail(URL_GET_Host, param.ToString());
         }
         public static string GetIP()
         {

@@ -15,12 +15,12 @@ namespace Commons.Cloud
                 return false;
             }
         }
-        public static string upload1(string url, string path)
+        public static string uploadReturnError(string url, string path)
         {
             try
             {
                 string resultString = HttpUtil.httpUpload(url, path);
-                return checkResultReturnDetail1(resultString);
+                return checkResultReturnError(resultString);
             }
             catch (System.Exception ex)
             {
@@ -28,7 +28,7 @@ namespace Commons.Cloud
                 return ex.Message;
             }
         }
-        public static bool post1(string url, string data)
+        public static bool postReturnBoolean(string url, string data)
         {
             try
             {
@@ -40,19 +40,19 @@ namespace Commons.Cloud
                 return false;
             }
         }
-        public static string post2(string url, string data)
+        public static string postReturnBucketNameOnTrue(string url, string data)
         {
             try
             {
                 string resultString = HttpUtil.doPostWithResult(url, data);
-                return checkResultReturnBucketName2(resultString);
+                return checkResultReturnBucketNameOnTrue(resultString);
             }
             catch
             {
                 return string.Empty;
             }
         }
-        public static string post3(string url, string data)
+        public static string postReturnBucketName(string url, string data)
         {
             try
             {
@@ -64,7 +64,7 @@ namespace Commons.Cloud
                 return string.Empty;
             }
         }
-        public static string post4(string url, string data)
+        public static string postReturnDetail(string url, string data)
         {
             try
             {
@@ -76,7 +76,7 @@ namespace Commons.Cloud
                 return string.Empty;
             }
         }
-        public static string post5(string url, string data)
+        public static string postReturnUrl(string url, string data)
         {
             try
             {
@@ -112,7 +112,7 @@ namespace Commons.Cloud
                 return resultObj.detail;
             }
         }
-        public static string checkResultReturnDetail1(string resultString)
+        public static string checkResultReturnError(string resultString)
         {
             ResultObject resultObj = (ResultObject)JsonConvert.DeserializeObject(resultString, typeof(ResultObject));
             if (resultObj.result != "0")
@@ -154,7 +154,7 @@ namespace Commons.Cloud
                 return string.Empty;
             }
         }
-        public static string checkResultReturnBucketName2(string resultString)
+        public static string checkResultReturnBucketNameOnTrue(string resultString)
         {
             ResultObject resultObj = (ResultObject)JsonConvert.DeserializeObject(resultString, typeof(ResultObject));
             if (resultObj.result == "true")

@@ -1943,7 +1943,7 @@ namespace SelviTia.Helper {
       if (c == null) {
         return "您还未开通云存储空间或已到期";
       }
-      string url = CloudUtil.getfileUrl2(c[0], c[1], c[2], name + "站点备份/" + file);
+      string url = CloudUtil.getfileUrlString(c[0], c[1], c[2], name + "站点备份/" + file);
       string zip = Path.Combine(Path.GetTempPath(), file);
       if (string.IsNullOrEmpty(url) || !NetDownloadFile(url, 600000, zip)) {
         return "下载云端备份失败";
