@@ -47,7 +47,7 @@ namespace Commons.Cloud
         {
             if (File.Exists(fullPath))
             {
-                FileStream fileStream = new FileStream(@fullPath, FileMode.Open, FileAccess.Read);
+                FileStream fileStream = new FileStream(fullPath, FileMode.Open, FileAccess.Read);
                 BinaryReader r = new BinaryReader(fileStream); //以流的形式打开文件
 
                 HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(url));
@@ -67,7 +67,6 @@ namespace Commons.Cloud
                     //文件上传时，创建流的字节数     
                     int bufferLength = 4096;
                     byte[] buffer = new byte[bufferLength];
-                    DateTime startTime = DateTime.Now;
                     int size = r.Read(buffer, 0, bufferLength);
                     using (Stream postStream = httpWebRequest.GetRequestStream())
                     {
@@ -82,10 +81,10 @@ namespace Commons.Cloud
                     webResponse = httpWebRequest.GetResponse();
                     Stream stream2 = webResponse.GetResponseStream();
                     StreamReader reader2 = new StreamReader(stream2);
-                    string sss = reader2.ReadToEnd();
+                    string retString = reader2.ReadToEnd();
                     stream2.Close();
                     reader2.Close();
-                    return sss;
+                    return retString;
                 }
                 catch
                 {
