@@ -202,7 +202,6 @@ namespace Commons.Backup
                     // 获取备份数据库
                     config.backdb = defaultNode.Attributes["backdb"].Value;
                     // 获取规则内容
-                    StringBuilder builder = new StringBuilder();
                     XmlNodeList nodeList = defaultNode.ChildNodes;
                     if (nodeList != null && nodeList.Count > 0)
                     {
@@ -358,7 +357,7 @@ namespace Commons.Backup
                     wsInfo.status = (node.Attributes["status"] == null ? string.Empty : node.Attributes["status"].Value);
                     wsInfo.isicc = (node.Attributes["isicc"] == null ? string.Empty : node.Attributes["isicc"].Value);
                     wsInfo.iccs = (node.Attributes["iccs"] == null ? string.Empty : node.Attributes["iccs"].Value);
-                    wsInfo.bucekt = (node.Attributes["bucekt"] == null ? string.Empty : node.Attributes["bucekt"].Value);
+                    wsInfo.bucket = (node.Attributes["bucekt"] == null ? string.Empty : node.Attributes["bucekt"].Value);
                     wsInfo.closet = (node.Attributes["closet"] == null ? string.Empty : node.Attributes["closet"].Value);
                     wsInfo.phpver = (node.Attributes["phpver"] == null ? string.Empty : node.Attributes["phpver"].Value);
                     wsInfo.ftptype = (node.Attributes["ftptype"] == null ? string.Empty : node.Attributes["ftptype"].Value);
@@ -386,7 +385,7 @@ namespace Commons.Backup
             //初始化
             List<WebSiteInfo> result = new List<WebSiteInfo>();
             //初始化查询配置
-            StringBuilder buider = new StringBuilder("//WebSiteList/WebSite[");
+            StringBuilder builder = new StringBuilder("//WebSiteList/WebSite[");
             // Stays true until the first condition is written, and decides whether " and " goes
             // before the next one. Only the ten fields from sid to ftppwd filter; empty or null
             // ones are ignored.
@@ -395,95 +394,95 @@ namespace Commons.Backup
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@sid='" + filter.sid + "'");
+                builder.Append("@sid='" + filter.sid + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.path))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@path='" + filter.path + "'");
+                builder.Append("@path='" + filter.path + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.status))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@status='" + filter.status + "'");
+                builder.Append("@status='" + filter.status + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.isicc))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@isicc='" + filter.isicc + "'");
+                builder.Append("@isicc='" + filter.isicc + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.iccs))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@iccs='" + filter.iccs + "'");
+                builder.Append("@iccs='" + filter.iccs + "'");
                 isNeedSplitChar = false;
             }
-            if (!string.IsNullOrEmpty(filter.bucekt))
+            if (!string.IsNullOrEmpty(filter.bucket))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@bucekt='" + filter.bucekt + "'");
+                builder.Append("@bucekt='" + filter.bucket + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.closet))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@closet='" + filter.closet + "'");
+                builder.Append("@closet='" + filter.closet + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.phpver))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@phpver='" + filter.phpver + "'");
+                builder.Append("@phpver='" + filter.phpver + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.ftptype))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@ftptype='" + filter.ftptype + "'");
+                builder.Append("@ftptype='" + filter.ftptype + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.ftppwd))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@ftppwd='" + filter.ftppwd + "'");
+                builder.Append("@ftppwd='" + filter.ftppwd + "'");
                 isNeedSplitChar = false;
             }
-            buider.Append("]");
+            builder.Append("]");
             //获取节点
-            string xpath = buider.ToString();
+            string xpath = builder.ToString();
             // With no conditions, the builder ends in "[]", which is removed so every WebSite
             // matches. Example: with only sid "a" and status "1" set, the path is
             // //WebSiteList/WebSite[@sid='a' and @status='1'].
@@ -499,7 +498,7 @@ namespace Commons.Backup
                     wsInfo.status = (node.Attributes["status"] == null ? string.Empty : node.Attributes["status"].Value);
                     wsInfo.isicc = (node.Attributes["isicc"] == null ? string.Empty : node.Attributes["isicc"].Value);
                     wsInfo.iccs = (node.Attributes["iccs"] == null ? string.Empty : node.Attributes["iccs"].Value);
-                    wsInfo.bucekt = (node.Attributes["bucekt"] == null ? string.Empty : node.Attributes["bucekt"].Value);
+                    wsInfo.bucket = (node.Attributes["bucekt"] == null ? string.Empty : node.Attributes["bucekt"].Value);
                     wsInfo.closet = (node.Attributes["closet"] == null ? string.Empty : node.Attributes["closet"].Value);
                     wsInfo.phpver = (node.Attributes["phpver"] == null ? string.Empty : node.Attributes["phpver"].Value);
                     wsInfo.ftptype = (node.Attributes["ftptype"] == null ? string.Empty : node.Attributes["ftptype"].Value);
@@ -524,101 +523,101 @@ namespace Commons.Backup
         public void delWebSite(WebSiteInfo filter)
         {
             //初始化查询配置
-            StringBuilder buider = new StringBuilder("//WebSiteList/WebSite[");
+            StringBuilder builder = new StringBuilder("//WebSiteList/WebSite[");
             bool isNeedSplitChar = true;
             if (!string.IsNullOrEmpty(filter.sid))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@sid='" + filter.sid + "'");
+                builder.Append("@sid='" + filter.sid + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.path))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@path='" + filter.path + "'");
+                builder.Append("@path='" + filter.path + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.status))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@status='" + filter.status + "'");
+                builder.Append("@status='" + filter.status + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.isicc))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@isicc='" + filter.isicc + "'");
+                builder.Append("@isicc='" + filter.isicc + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.iccs))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@iccs='" + filter.iccs + "'");
+                builder.Append("@iccs='" + filter.iccs + "'");
                 isNeedSplitChar = false;
             }
-            if (!string.IsNullOrEmpty(filter.bucekt))
+            if (!string.IsNullOrEmpty(filter.bucket))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@bucekt='" + filter.bucekt + "'");
+                builder.Append("@bucekt='" + filter.bucket + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.closet))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@closet='" + filter.closet + "'");
+                builder.Append("@closet='" + filter.closet + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.phpver))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@phpver='" + filter.phpver + "'");
+                builder.Append("@phpver='" + filter.phpver + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.ftptype))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@ftptype='" + filter.ftptype + "'");
+                builder.Append("@ftptype='" + filter.ftptype + "'");
                 isNeedSplitChar = false;
             }
             if (!string.IsNullOrEmpty(filter.ftppwd))
             {
                 if (!isNeedSplitChar)
                 {
-                    buider.Append(" and ");
+                    builder.Append(" and ");
                 }
-                buider.Append("@ftppwd='" + filter.ftppwd + "'");
+                builder.Append("@ftppwd='" + filter.ftppwd + "'");
                 isNeedSplitChar = false;
             }
-            buider.Append("]");
+            builder.Append("]");
             //获取节点
-            string xpath = buider.ToString();
+            string xpath = builder.ToString();
             // An empty filter matches, and so deletes, every site under WebSiteList.
             xpath = xpath.Replace("[]", string.Empty);
             XmlNodeList nodeList = document.SelectNodes(xpath);
@@ -649,7 +648,7 @@ namespace Commons.Backup
                 node.SetAttribute("sid", siteInfo.sid);
                 node.SetAttribute("isicc", siteInfo.isicc);
                 node.SetAttribute("iccs", siteInfo.iccs);
-                node.SetAttribute("bucekt", siteInfo.bucekt);
+                node.SetAttribute("bucekt", siteInfo.bucket);
                 node.SetAttribute("status", siteInfo.status);
                 node.SetAttribute("path", siteInfo.path);
                 node.SetAttribute("closet", siteInfo.closet);
@@ -674,7 +673,7 @@ namespace Commons.Backup
                 node.SetAttribute("sid", siteInfo.sid);
                 node.SetAttribute("isicc", siteInfo.isicc);
                 node.SetAttribute("iccs", siteInfo.iccs);
-                node.SetAttribute("bucekt", siteInfo.bucekt);
+                node.SetAttribute("bucekt", siteInfo.bucket);
                 node.SetAttribute("status", siteInfo.status);
                 node.SetAttribute("path", siteInfo.path);
                 node.SetAttribute("closet", siteInfo.closet);
@@ -694,7 +693,7 @@ namespace Commons.Backup
         #endregion
 
         //转化新版的节点
-        public void trunOldToNewConfig()
+        public void turnOldToNewConfig()
         {
             // In the program folder, whatever the working directory.
             string basePath = AppDomain.CurrentDomain.BaseDirectory;
@@ -745,7 +744,7 @@ namespace Commons.Backup
         }
         //测试旧配置文件转新配置文件
         //这个是从旧配置文件中读取backup.xml中把读取到的数据写入到新的数据库中
-        private string rutu = "";
+        private string ruleResult = "";
         
         public void OldToNewBackup()
         {
@@ -785,14 +784,13 @@ namespace Commons.Backup
                             // Monday's name and one with Friday's.
                             if (list.Count == 7)
                             {
-                                List<string> sites = new List<string>();
                                 foreach (XmlNode nodes in nlist)
                                 {
                                     //这里写入一个方法读取节点里面的子节点即需要备份的网站名
                                     if (nodes.Attributes["type"].Value == "website")
                                     {
                                         string siteName = nodes.Attributes["name"].Value;//表示网站名
-                                        rutu = backRule(siteName, "0", "", time, baktype, bakto, backdb);
+                                        ruleResult = backRule(siteName, "0", "", time, baktype, bakto, backdb);
                                     }
                                     
                                 }
@@ -801,29 +799,28 @@ namespace Commons.Backup
                             {
                                 foreach (string week in list)
                                 {
-                                    List<string> sites = new List<string>();
                                     foreach (XmlNode nodes in nlist)
                                     {
                                         //这里写入一个方法读取节点里面的子节点即需要备份的网站名
                                         if (nodes.Attributes["type"].Value == "website")
                                         {
                                             string siteName = nodes.Attributes["name"].Value;//表示网站名
-                                            rutu = backRule(siteName, "1", ToChineseWeekday(week), time, baktype, bakto, backdb);
+                                            ruleResult = backRule(siteName, "1", ToChineseWeekday(week), time, baktype, bakto, backdb);
                                         }
                                     }
                                 }
                             }
                         }
                     }
-                    log("规则添加状态： " + rutu);
-                    // rutu holds only the result of the last backRule call and keeps its value
+                    log("规则添加状态： " + ruleResult);
+                    // ruleResult holds only the result of the last backRule call and keeps its value
                     // between calls. When no website target is found, it still holds the earlier
                     // value, which is empty on first use. The old default rule is removed only
                     // when that value is "0".
                     // The reader still holds backup.xml open, so it is closed before Save
                     // below rewrites that file. The finally block closes it a second time.
                     read.Close();
-                    if (rutu == "0")
+                    if (ruleResult == "0")
                     {
                         node1.ParentNode.RemoveChild(node1);
                     }
@@ -900,7 +897,7 @@ namespace Commons.Backup
         }
         #endregion
         //这里是用来读取列表中各种备份方式数量和是那些备份方式
-        public static List<string> rulepl()
+        public static List<string> ruleFrequencies()
         {
             // One entry per child of backrule, in file order, holding its backfre value. A missing
             // file or any error returns what was collected so far, possibly an empty list.
@@ -915,8 +912,8 @@ namespace Commons.Backup
                 {
                     // A child that is not an element makes this cast throw, which ends the loop.
                     XmlElement element = (XmlElement)node;
-                    string r_time = element.GetAttribute("backfre");
-                    list.Add(r_time);
+                    string frequency = element.GetAttribute("backfre");
+                    list.Add(frequency);
                 }
             }
             catch
@@ -937,10 +934,10 @@ namespace Commons.Backup
                 foreach (XmlNode node in m_list)
                 {
                     XmlElement element = (XmlElement)node;
-                    string r_time = element.GetAttribute("backfre");
+                    string frequency = element.GetAttribute("backfre");
                     // Only the first group whose backfre equals rule is read, and its targets are
                     // returned.
-                    if (r_time == rule)
+                    if (frequency == rule)
                     {
                         XmlNodeList m = node.ChildNodes;
                         foreach (XmlNode nod in m)
@@ -977,14 +974,13 @@ namespace Commons.Backup
                     XmlDocument doc = new XmlDocument();
                     doc.Load(Application.StartupPath + "\\backrule.xml");//载入配置文档
                     XmlNode main = doc.SelectSingleNode("//backrule");//根节点
-                    XmlElement mainele = (XmlElement)main;
                     XmlNodeList mainlist = main.ChildNodes;
                     bool state = false;//用来判断节点是否已经存在
                     foreach (XmlNode node in mainlist)
                     {
                         XmlElement element = (XmlElement)node;
-                        string r_time = element.GetAttribute("backfre");
-                        if (r_time == backfre)
+                        string frequency = element.GetAttribute("backfre");
+                        if (frequency == backfre)
                         {
                             state = true;
                             XmlNodeList list = node.ChildNodes;
@@ -1050,15 +1046,14 @@ namespace Commons.Backup
                             foreach (XmlNode node in mainlist)
                             {
                                 XmlElement element = (XmlElement)node;
-                                string r_time = element.GetAttribute("backfre");
-                                if (r_time == backfre)
+                                string frequency = element.GetAttribute("backfre");
+                                if (frequency == backfre)
                                 {
                                     string[] sitenames = sitename.Split(',');
                                     foreach (string name in sitenames)
                                     {
-                                        string names = name;
                                         XmlElement ele = doc.CreateElement("target");
-                                        ele.SetAttribute("sitename", names);
+                                        ele.SetAttribute("sitename", name);
                                         ele.SetAttribute("backtype", backtype);
                                         ele.SetAttribute("backto", backto);
                                         ele.SetAttribute("backdb", backdb);
@@ -1082,7 +1077,6 @@ namespace Commons.Backup
                         doc.AppendChild(xmls);
                         XmlElement root = doc.CreateElement("backrule");
                         doc.AppendChild(root);
-                        XmlNode mainnode = doc.SelectSingleNode("backrule");
                         XmlElement ele = doc.CreateElement("rules");
                         //判断数值创建相应的节点
                         if (backfre == "0")
@@ -1098,7 +1092,7 @@ namespace Commons.Backup
                             ele.SetAttribute("name", "month");
                         }
                         ele.SetAttribute("backfre", backfre);
-                        mainnode.AppendChild(ele);
+                        root.AppendChild(ele);
                         if (!string.IsNullOrEmpty(sitename))
                         {
                             // The rules group appended just above is the only rules child, so all
@@ -1107,9 +1101,8 @@ namespace Commons.Backup
                             string[] sitenames = sitename.Split(',');
                             foreach (string name in sitenames)
                             {
-                                string namec = name;
                                 XmlElement node = doc.CreateElement("target");
-                                node.SetAttribute("sitename", namec);
+                                node.SetAttribute("sitename", name);
                                 node.SetAttribute("backtype", backtype);
                                 node.SetAttribute("backto", backto);
                                 node.SetAttribute("backdb", backdb);
