@@ -436,7 +436,7 @@ namespace SelviTia
                             MessageBox.Show("云存储尚未开通或已到期，请先配置云存储。");
                             return;
                         }
-                        if (string.IsNullOrEmpty(w.bucekt))
+                        if (string.IsNullOrEmpty(w.bucket))
                         {
                             string[] r = CloudUtil.randomNameWithCreate(b[2], b[3], w.dns, w.siteName).Split('|');
                             if (r[0] != "1")
@@ -444,7 +444,7 @@ namespace SelviTia
                                 MessageBox.Show(r[1]);
                                 return;
                             }
-                            w.bucekt = r[1];
+                            w.bucket = r[1];
                         }
                         w.isicc = "1";
                         w.iccs = "同步中";

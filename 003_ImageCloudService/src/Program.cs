@@ -63,7 +63,7 @@ namespace ImageCloudService
                 if (w.isicc != "1")
                     continue;
                 FswProc site = new FswProc();
-                site.conf = new ConfEnty { BucketName = w.bucekt, ImagePath = w.path };
+                site.conf = new ConfEnty { BucketName = w.bucket, ImagePath = w.path };
                 site.compiled = Default.IMAGEFILTER.IsMatch;
                 site.sync_info = new object();
                 site.creatting = new Hashtable();

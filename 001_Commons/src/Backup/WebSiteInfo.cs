@@ -50,10 +50,7 @@ namespace Commons.Backup
             set { this._iccs = value; }
             get { return this._iccs; }
         }
-        /// <summary>
-        /// Reads and writes _bucket.
-        /// </summary>
-        public string bucekt
+        public string bucket
         {
             set { this._bucket = value; }
             get { return this._bucket; }

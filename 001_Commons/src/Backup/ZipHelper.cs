@@ -10,19 +10,19 @@ namespace Commons.Backup
     /// </summary>
     public class ZipHelper
     {
-        public static void Zip(string source, string tartgetFile)
+        public static void Zip(string source, string targetFile)
         {
-            Zip(source, tartgetFile, 6, null);
+            Zip(source, targetFile, 6, null);
         }
 
-        public static void Zip(string source, string tartgetFile, int level)
+        public static void Zip(string source, string targetFile, int level)
         {
-            Zip(source, tartgetFile, level, null);
+            Zip(source, targetFile, level, null);
         }
 
-        public static void Zip(string source, string tartgetFile, string password)
+        public static void Zip(string source, string targetFile, string password)
         {
-            Zip(source, tartgetFile, 6, password);
+            Zip(source, targetFile, 6, password);
         }
 
         /// <summary>
@@ -37,15 +37,15 @@ namespace Commons.Backup
         /// Compress a file or directory.
         /// </summary>
         /// <param name="source">the file or directory what you want to compress.</param>
-        /// <param name="tartgetFile">the compress file.</param>
+        /// <param name="targetFile">the compress file.</param>
         /// <param name="level">Compress level 0-9.</param>
         /// <param name="password">password</param>
-        public static void Zip(string source, string tartgetFile, int level, string password)
+        public static void Zip(string source, string targetFile, int level, string password)
         {
             // The target path must include a folder part, and that folder is created if missing.
             // An existing target file is overwritten.
-            Directory.CreateDirectory(Path.GetDirectoryName(tartgetFile));
-            using (ZipOutputStream s = new ZipOutputStream(File.Create(tartgetFile)))
+            Directory.CreateDirectory(Path.GetDirectoryName(targetFile));
+            using (ZipOutputStream s = new ZipOutputStream(File.Create(targetFile)))
             {
                 // The password is set before any entry is written, so every entry is encrypted. A
                 // null or empty password gives a plain archive.

@@ -2,80 +2,80 @@ namespace Commons.Cloud
 {
     public class DealResultObject
     {
-        private string result1;
-        private string detail1;
-        private userinfo userinfo1;
+        private string _result;
+        private string _detail;
+        private userinfo _userinfo;
         public string result
         {
-            get { return result1; }
-            set { result1 = value; }
+            get { return _result; }
+            set { _result = value; }
         }
         public string detail
         {
-            get { return detail1; }
-            set { detail1 = value; }
+            get { return _detail; }
+            set { _detail = value; }
         }
         public userinfo userinfo
         {
-            get { return userinfo1; }
-            set { userinfo1 = value; }
+            get { return _userinfo; }
+            set { _userinfo = value; }
         }
     }
     public class userinfo
     {
-        private string ip1;
-        private string signs1;
-        private string quota1;
-        private string accessKey1;
-        private string secretKey1;
-        private string createTime1;
-        private string endTime1;
-        private string email1;
-        private string bucketNum1;
+        private string _ip;
+        private string _signs;
+        private string _quota;
+        private string _accessKey;
+        private string _secretKey;
+        private string _createTime;
+        private string _endTime;
+        private string _email;
+        private string _bucketNum;
         public string ip
         {
-            get { return ip1; }
-            set { ip1 = value; }
+            get { return _ip; }
+            set { _ip = value; }
         }
         public string signs
         {
-            get { return signs1; }
-            set { signs1 = value; }
+            get { return _signs; }
+            set { _signs = value; }
         }
         public string quota
         {
-            get { return quota1; }
-            set { quota1 = value; }
+            get { return _quota; }
+            set { _quota = value; }
         }
         public string accessKey
         {
-            get { return accessKey1; }
-            set { accessKey1 = value; }
+            get { return _accessKey; }
+            set { _accessKey = value; }
         }
         public string secretKey
         {
-            get { return secretKey1; }
-            set { secretKey1 = value; }
+            get { return _secretKey; }
+            set { _secretKey = value; }
         }
         public string createTime
         {
-            get { return createTime1; }
-            set { createTime1 = value; }
+            get { return _createTime; }
+            set { _createTime = value; }
         }
         public string endTime
         {
-            get { return endTime1; }
-            set { endTime1 = value; }
+            get { return _endTime; }
+            set { _endTime = value; }
         }
         public string email
         {
-            get { return email1; }
-            set { email1 = value; }
+            get { return _email; }
+            set { _email = value; }
         }
         public string bucketNum
         {
-            get { return bucketNum1; }
-            set { bucketNum1 = value; }
+            get { return _bucketNum; }
+            set { _bucketNum = value; }
         }
     }
 }

@@ -2,29 +2,29 @@ namespace Commons.Cloud
 {
     public class KeyResult
     {
-        private string result1;
-        private string detail1;
-        private string accessKey1;
-        private string secretKey1;
+        private string _result;
+        private string _detail;
+        private string _accessKey;
+        private string _secretKey;
         public string result
         {
-            get { return result1; }
-            set { result1 = value; }
+            get { return _result; }
+            set { _result = value; }
         }
         public string detail
         {
-            get { return detail1; }
-            set { detail1 = value; }
+            get { return _detail; }
+            set { _detail = value; }
         }
         public string accessKey
         {
-            get { return accessKey1; }
-            set { accessKey1 = value; }
+            get { return _accessKey; }
+            set { _accessKey = value; }
         }
         public string secretKey
         {
-            get { return secretKey1; }
-            set { secretKey1 = value; }
+            get { return _secretKey; }
+            set { _secretKey = value; }
         }
     }
 }

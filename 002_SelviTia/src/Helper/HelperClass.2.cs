@@ -1186,7 +1186,7 @@ namespace SelviTia.Helper
                 space.spaceState = "否";
                 foreach (Commons.Backup.WebSiteInfo w in sites)
                 {
-                    if (w.bucekt == name)
+                    if (w.bucket == name)
                     {
                         space.spaceState = "是";
                     }
