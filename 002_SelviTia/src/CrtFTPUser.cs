@@ -74,18 +74,18 @@ namespace SelviTia
                     if (modName == null)
                         hc.AddFzUser(hc.FZXmlPath(), name, pwd, path);
                     else
-                        hc.ModFZPath1(hc.FZXmlPath(), name, pwd, path);
+                        hc.ModFzUser(hc.FZXmlPath(), name, pwd, path);
                     hc.SaveFTPList(name, pwd, path, "fz");
                     hc.ReloadFZ();
                 }
                 else if (modName == null)
                 {
-                    string err = hc.CreateUsers(name, pwd);
+                    string err = hc.CreateFtpUser(name, pwd);
                     if (err != null)
                         return err;
                     if (!hc.SetFtpVirDir(name, path))
                     {
-                        hc.deleteWebSiteii(name);
+                        hc.DeleteWinUser(name);
                         return "IIS里没有21端口的FTP站点！";
                     }
                     hc.SaveFTPList(name, pwd, path, "ms");

@@ -36,13 +36,13 @@ namespace SelviTia {
                 // still closes.
                 if (!string.IsNullOrEmpty(this.sitename) && !string.IsNullOrEmpty(this.sitepath)) {
                     // This runs before any removal and is keyed on the path rather than the name.
-                    this.hc.stopsubservice(this.sitepath);
+                    this.hc.stopImageCloud(this.sitepath);
                     if (this.ckbpool.Checked) {
                         this.hc.deleteWebSitePool(this.sitename);
                     }
-                    this.hc.deleteWebSite(this.sitename);
-                    this.hc.deleteWebSitei(this.sitename);
-                    this.hc.deleteWebSiteii(this.sitename);
+                    this.hc.deleteSiteRecord(this.sitename);
+                    this.hc.deleteSiteFtp(this.sitename);
+                    this.hc.DeleteWinUser(this.sitename);
                     this.hc.DeleteIIS(this.sitename);
                     // The folder, pool and database steps run only when their boxes are ticked.
                     // The site entries are always removed.
@@ -50,7 +50,7 @@ namespace SelviTia {
                         this.hc.DeleteSiteFile(this.sitepath);
                     }
                     if (this.ckbdb.Checked) {
-                        this.hc.MySQLDBIsExist("root", this.hc.getRoot(), this.sitename);
+                        this.hc.DropMySQLDBIfExists("root", this.hc.getRoot(), this.sitename);
                     }
                 }
                 base.Close();

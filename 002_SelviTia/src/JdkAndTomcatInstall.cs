@@ -14,12 +14,12 @@ namespace SelviTia
     public partial class JdkAndTomcatInstall : Form
     {
         HelperClass hc = new HelperClass();
-        public bool sfaz = false;
+        public bool installed = false;
         public JdkAndTomcatInstall()
         {
             string strVersion = "";
             InitializeComponent();
-            string strjre = hc.JreInstallver();
+            string strjre = hc.JreInstalledVersion();
             #region
             if (strjre.Contains("1.7.0"))
             {
@@ -162,8 +162,8 @@ namespace SelviTia
         private void bgwOneKey_DoWork(object sender, DoWorkEventArgs e)
         {
             List<string> lstInstall = (List<string>)e.Argument;
-            string retVal = hc.retVal();
-            if (retVal == "64")
+            string OsBits = hc.OsBits();
+            if (OsBits == "64")
             {
                 Install64(lstInstall);
             }
@@ -278,7 +278,7 @@ namespace SelviTia
                                 HelperClass.Show(progressBar1, i + 1);
                                 HelperClass.Show(label12, i + "%");
                             }
-                            sfaz = true;
+                            installed = true;
                             break;
                         #endregion
                         #region 安装Tomcat
@@ -313,7 +313,7 @@ namespace SelviTia
                                 HelperClass.Show(progressBar1, i + 1);
                                 HelperClass.Show(label12, i + "%");
                             }
-                            sfaz = true;
+                            installed = true;
                             break;
                         #endregion
                         default:
@@ -430,7 +430,7 @@ namespace SelviTia
                                 HelperClass.Show(progressBar1, i + 1);
                                 HelperClass.Show(label12, i + "%");
                             }
-                            sfaz = true;
+                            installed = true;
                             break;
                         #endregion
                         #region 安装Tomcat
@@ -465,7 +465,7 @@ namespace SelviTia
                                 HelperClass.Show(progressBar1, i + 1);
                                 HelperClass.Show(label12, i + "%");
                             }
-                            sfaz = true;
+                            installed = true;
                             break;
                         #endregion
                         default:

@@ -12,8 +12,8 @@ namespace SelviTia
     /// </summary>
     public class ModApachePort : Form
     {
-        public string apapath;
-        public string apaname;
+        public string serverpath;
+        public string servername;
         private Button btnOK;
         private HelperClass hc = new HelperClass();
         private Label label1;
@@ -32,8 +32,8 @@ namespace SelviTia
         public ModApachePort(string serpath, string sername)
         {
             this.InitializeComponent();
-            this.apapath = serpath;
-            this.apaname = sername;
+            this.serverpath = serpath;
+            this.servername = sername;
         }
 
         public ModApachePort(string serpath, string sername, int type) : this(serpath, sername)
@@ -51,25 +51,25 @@ namespace SelviTia
                 {
                     // The service is stopped before the configuration is edited, so the new port
                     // takes effect when it starts.
-                    string[] cMD = new string[] { "net stop " + this.apaname };
-                    if (this.apaname != "")
-                        HelperClass.Cmd(cMD);
+                    string[] cmd = new string[] { "net stop " + this.servername };
+                    if (this.servername != "")
+                        HelperClass.Cmd(cmd);
                     bool flag = false;
                     try
                     {
-                        flag = this.hc.modport(this.type, this.apapath, s);
+                        flag = this.hc.modport(this.type, this.serverpath, s);
                     }
                     finally
                     {
-                        cMD = new string[] { "net start " + this.apaname };
-                        if (this.apaname != "")
-                            HelperClass.Cmd(cMD);
+                        cmd = new string[] { "net start " + this.servername };
+                        if (this.servername != "")
+                            HelperClass.Cmd(cmd);
                     }
                     if (flag)
                     {
                         // Set only after the edit succeeded and the start command was issued.
                         this.state = true;
-                        this.hc.ModapacheProtXml(s, HelperClass.ProXml[this.type]);
+                        this.hc.ModapachePortXml(s, HelperClass.ProXml[this.type]);
                         if (MessageBox.Show("修改成功！", "提示", MessageBoxButtons.OK) == DialogResult.OK)
                         {
                             this.Close();

@@ -50,7 +50,7 @@ namespace SelviTia
             {
                 // A new site may not take a name the server's config or the panel's list already holds.
                 bool taken = HelperClass.findProject(hc.readapachexml(HelperClass.ProXml[type]), name) != null;
-                if (!modify && (taken || (type == 0 ? hc.Sitesfcz(serverPath, name) : hc.nginxserver(serverPath, name) != null)))
+                if (!modify && (taken || (type == 0 ? hc.SiteExists(serverPath, name) : hc.nginxserver(serverPath, name) != null)))
                 {
                     lbmsg.Text = "站点名称已存在";
                     return;

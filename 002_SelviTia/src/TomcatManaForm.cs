@@ -168,7 +168,7 @@ namespace SelviTia
                             rf.ShowDialog();
                             rf.Dispose();
                             //还原完成后启动Tomcat服务
-                            hc.StartService(servername);
+                            hc.RestartService(servername);
                         }
                         else if (name == "btnmod")
                         {
@@ -177,7 +177,7 @@ namespace SelviTia
                             aw.Dispose();
                             if (awDialog == DialogResult.OK)
                             {
-                                hc.StartService(servername);
+                                hc.RestartService(servername);
                                 ProjectList();
                             }
                         }
@@ -256,7 +256,7 @@ namespace SelviTia
             bs.ShowDialog();
             bs.Dispose();
             //关闭tomcat在启动服务，以加载应用程序
-            hc.StartService(servername);
+            hc.RestartService(servername);
             ProjectList();
         }
 
@@ -268,7 +268,7 @@ namespace SelviTia
             JATI.ShowDialog();
             JATI.Dispose();
             // Only a successful install reloads the form state.
-            if (JATI.sfaz)
+            if (JATI.installed)
             {
                 TomcatManaForm_Load(null, null);
             }

@@ -36,13 +36,11 @@ namespace SelviTia.Helper {
     public void CheckFTPList(string FTPName, string FTPPwd, string FTPPath, string FTPQX, string FTPType) {
       try {
         XmlDocument xnxml = new XmlDocument();
-        XmlDocument xn2 = xnxml;
         xnxml.Load(Application.StartupPath + "\\FTPList.xml");      //加载xml文件
         XmlNode xnode;
         if (FTPType == "FTPSVC") {
           xnode = xnxml.SelectSingleNode("//FTPSVCList");     //定义根节点变量，从根目录开始，
           if (xnode != null) {
-            XmlNodeList xnList = xnode.ChildNodes;      //通过子节点集合，访问到每个节点
             XmlElement xe = xnxml.CreateElement("FTPSVCNode");
             xe.SetAttribute("FTPName", FTPName);
             xe.SetAttribute("FTPPwd", FTPPwd);
@@ -51,23 +49,21 @@ namespace SelviTia.Helper {
             xnode.AppendChild(xe);
             xnxml.Save(Application.StartupPath + "\\FTPList.xml");
           } else {
-            XmlNode xn = xn2.CreateElement("FTPSVCList");
-            xn2.DocumentElement.AppendChild(xn);
-            XmlNode xn1 = xn2.SelectSingleNode("//FTPSVCList");
-            XmlNodeList xnList = xn1.ChildNodes;
-            XmlElement xe = xn2.CreateElement("FTPSVCNode");
+            XmlNode xn = xnxml.CreateElement("FTPSVCList");
+            xnxml.DocumentElement.AppendChild(xn);
+            XmlNode xn1 = xnxml.SelectSingleNode("//FTPSVCList");
+            XmlElement xe = xnxml.CreateElement("FTPSVCNode");
             xe.SetAttribute("FTPName", FTPName);
             xe.SetAttribute("FTPPwd", FTPPwd);
             xe.SetAttribute("FTPPath", FTPPath);
             xe.SetAttribute("FTPQX", FTPQX);
             xn1.AppendChild(xe);
-            xn2.Save(Application.StartupPath + "\\FTPList.xml");
+            xnxml.Save(Application.StartupPath + "\\FTPList.xml");
           }
 
         } else {
           xnode = xnxml.SelectSingleNode("//FileZillaList");     //定义根节点变量，从根目录开始，
           if (xnode != null) {
-            XmlNodeList xnList = xnode.ChildNodes;      //通过子节点集合，访问到每个节点
             XmlElement xe = xnxml.CreateElement("FileZillaNode");
             xe.SetAttribute("FTPName", FTPName);
             xe.SetAttribute("FTPPwd", FTPPwd);
@@ -76,17 +72,16 @@ namespace SelviTia.Helper {
             xnode.AppendChild(xe);
             xnxml.Save(Application.StartupPath + "\\FTPList.xml");
           } else {
-            XmlNode xn = xn2.CreateElement("FileZillaList");
-            xn2.DocumentElement.AppendChild(xn);
-            XmlNode xn1 = xn2.SelectSingleNode("//FileZillaList");
-            XmlNodeList xnList = xn1.ChildNodes;
-            XmlElement xe = xn2.CreateElement("FileZillaNode");
+            XmlNode xn = xnxml.CreateElement("FileZillaList");
+            xnxml.DocumentElement.AppendChild(xn);
+            XmlNode xn1 = xnxml.SelectSingleNode("//FileZillaList");
+            XmlElement xe = xnxml.CreateElement("FileZillaNode");
             xe.SetAttribute("FTPName", FTPName);
             xe.SetAttribute("FTPPwd", FTPPwd);
             xe.SetAttribute("FTPPath", FTPPath);
             xe.SetAttribute("FTPQX", FTPQX);
             xn1.AppendChild(xe);
-            xn2.Save(Application.StartupPath + "\\FTPList.xml");
+            xnxml.Save(Application.StartupPath + "\\FTPList.xml");
           }
 
         }
@@ -167,7 +162,7 @@ namespace SelviTia.Helper {
     /// <param name="fpath"></param>
     /// <param name="type"></param>
     /// <returns></returns>
-    public bool ModFZPath1(string ftpxmlfile, string fname, string fpwd, string fpath, int type = 0) {
+    public bool ModFzUser(string ftpxmlfile, string fname, string fpwd, string fpath, int type = 0) {
       try {
         XmlDocument xnxml = new XmlDocument();
         xnxml.Load(ftpxmlfile);
@@ -328,7 +323,7 @@ namespace SelviTia.Helper {
     /// <summary>
     /// 重启服务（先停再启，以加载应用）
     /// </summary>
-    public void StartService(string serviceName) {
+    public void RestartService(string serviceName) {
       Cmd(new string[] { "net stop \"" + serviceName + "\"", "net start \"" + serviceName + "\"" });
     }
 
@@ -358,14 +353,14 @@ namespace SelviTia.Helper {
     /// <summary>
     /// 64位系统返回"64"
     /// </summary>
-    public string retVal() {
+    public string OsBits() {
       return Environment.Is64BitOperatingSystem ? "64" : "32";
     }
 
     /// <summary>
     /// 已安装的jre版本（如1.8.0_187），没有时为空
     /// </summary>
-    public string JreInstallver() {
+    public string JreInstalledVersion() {
       using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\JavaSoft\Java Runtime Environment")) {
         string ver = "";
         if (key != null) {
@@ -380,7 +375,7 @@ namespace SelviTia.Helper {
     }
 
     public bool JreInstalled() {
-      return JreInstallver() != "";
+      return JreInstalledVersion() != "";
     }
 
     /// <summary>
@@ -716,7 +711,7 @@ namespace SelviTia.Helper {
     /// <param name="sys_username"></param>
     /// <param name="sys_passwd"></param>
     /// <returns></returns>
-    public string CreateUser(string sys_username, string sys_passwd) {
+    public string CreateSiteUser(string sys_username, string sys_passwd) {
       try {
         DirectoryEntry sys = new DirectoryEntry("WinNT://" + System.Environment.MachineName + ",computer");
         DirectoryEntry newuser = sys.Children.Add(sys_username, "user");
@@ -751,7 +746,7 @@ namespace SelviTia.Helper {
     /// <param name="sys_username"></param>
     /// <param name="sys_passwd"></param>
     /// <returns></returns>
-    public string CreateUsers(string sys_username, string sys_passwd) {
+    public string CreateFtpUser(string sys_username, string sys_passwd) {
       try {
         DirectoryEntry sys = new DirectoryEntry("WinNT://" + System.Environment.MachineName + ",computer");
         DirectoryEntry newuser = sys.Children.Add(sys_username, "user");
@@ -773,14 +768,14 @@ namespace SelviTia.Helper {
     /// <summary>
     /// 修改系统用户密码
     /// </summary>
-    /// <param name="users"></param>
-    /// <param name="intputPwd"></param>
+    /// <param name="userName"></param>
+    /// <param name="password"></param>
     /// <returns></returns>
-    public bool updatePassWord(string users, string intputPwd) {
+    public bool updatePassWord(string userName, string password) {
       try {
         DirectoryEntry sys = new DirectoryEntry("WinNT://" + System.Environment.MachineName + ",computer");
-        DirectoryEntry user = sys.Children.Find(users, "User");
-        user.Invoke("SetPassword", new object[] { intputPwd });
+        DirectoryEntry user = sys.Children.Find(userName, "User");
+        user.Invoke("SetPassword", new object[] { password });
         return true;
       } catch (Exception e) {
         return false;
@@ -1143,7 +1138,7 @@ namespace SelviTia.Helper {
           ReloadFZ();
         } else {
           SetFtpVirDir(fname, null);
-          deleteWebSiteii(fname);
+          DeleteWinUser(fname);
         }
         return "删除成功";
       } catch (Exception ex) {
@@ -1328,7 +1323,7 @@ namespace SelviTia.Helper {
       }
       //检查账户是否存在
       if (!ExistWinUser(site)) {
-        string isok = CreateUser(site, ftppwd);
+        string isok = CreateSiteUser(site, ftppwd);
         if (isok != null) {
           MessageBox.Show(isok);
           return "";
@@ -1378,7 +1373,7 @@ namespace SelviTia.Helper {
             MessageBox.Show(bk);
             return "";
           }
-          existsMRWD(site);
+          HasDefaultDocument(site);
           addDefaultDocument(site);
         } catch (Exception ex) {
           MessageBox.Show(ex.Message);
@@ -1561,7 +1556,7 @@ namespace SelviTia.Helper {
     /// <summary>
     /// 站点是否已有默认文档
     /// </summary>
-    public bool existsMRWD(string site) {
+    public bool HasDefaultDocument(string site) {
       using (ServerManager sm = new ServerManager()) {
         return sm.GetApplicationHostConfiguration().GetSection("system.webServer/defaultDocument", site).GetCollection("files").Count > 0;
       }
@@ -1992,7 +1987,7 @@ namespace SelviTia.Helper {
     /// <summary>
     /// 关闭站点目录的图片加速（图片加速服务只监控isicc为1的站点目录）
     /// </summary>
-    public void stopsubservice(string sitePath) {
+    public void stopImageCloud(string sitePath) {
       using (BackupXml bx = new BackupXml(SiteXml)) {
         foreach (WebSiteInfo w in bx.getWebSite(new WebSiteInfo { path = sitePath })) {
           w.isicc = "0";
@@ -2031,7 +2026,7 @@ namespace SelviTia.Helper {
     /// <summary>
     /// 删除站点记录
     /// </summary>
-    public void deleteWebSite(string site) {
+    public void deleteSiteRecord(string site) {
       using (BackupXml bx = new BackupXml(SiteXml)) {
         foreach (WebSiteInfo w in bx.getAllWebSite()) {
           if (w.siteName == site && w.sid != "") {
@@ -2044,7 +2039,7 @@ namespace SelviTia.Helper {
     /// <summary>
     /// 删除站点的FTP：FTP列表里的账户和IIS FTP站点下的同名虚拟目录
     /// </summary>
-    public void deleteWebSitei(string site) {
+    public void deleteSiteFtp(string site) {
       DelXMLNode(site);
       using (ServerManager sm = new ServerManager()) {
         foreach (ConfigurationElement ftp in GetIIS7FtpBindingsInfo(iisSites(sm)).Values) {
@@ -2061,7 +2056,7 @@ namespace SelviTia.Helper {
     /// <summary>
     /// 删除CreateUser建的站点系统用户
     /// </summary>
-    public void deleteWebSiteii(string site) {
+    public void DeleteWinUser(string site) {
       try {
         DirectoryEntry sys = new DirectoryEntry("WinNT://" + System.Environment.MachineName + ",computer");
         sys.Children.Remove(sys.Children.Find(site, "user"));

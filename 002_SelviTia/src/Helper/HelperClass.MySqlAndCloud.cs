@@ -305,7 +305,7 @@ namespace SelviTia.Helper
         /// <param name="upwd"></param>
         /// <param name="db"></param>
         /// <returns></returns>
-        public string MySQLDBIsExist(string uname, string upwd, string db)
+        public string DropMySQLDBIfExists(string uname, string upwd, string db)
         {
             string dblist = joinMySQL(uname, upwd);
             dblist = dblist.Substring(1);

@@ -158,7 +158,7 @@ namespace SelviTia.Helper
         /// <summary>
         /// SQL Server 实例：默认实例为"."，有命名实例时为 主机名\实例名
         /// </summary>
-        public string mssqlExample = ".";
+        public string mssqlInstance = ".";
 
         /// <summary>
         /// 连接SQL Server 
@@ -184,15 +184,15 @@ namespace SelviTia.Helper
                     string HostName = System.Net.Dns.GetHostName();
 
                     instance = MSSQLName;
-                    // mssqlExample is a shared field. It is overwritten only when a named instance
+                    // mssqlInstance is a shared field. It is overwritten only when a named instance
                     // service is found; otherwise it keeps whatever value it already had. Every
                     // method below repeats this same step before building its connection string.
-                    mssqlExample = HostName + "\\" + MSSQLName;
+                    mssqlInstance = HostName + "\\" + MSSQLName;
                 }
                 //连接SQL数据库
 
                 string Data_Source = "";
-                string connString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+                string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
                 SqlConnection conn = new SqlConnection(connString);
                 // System databases and the Reporting Services databases of this instance are
                 // excluded, so only user databases are listed.
@@ -254,7 +254,7 @@ namespace SelviTia.Helper
             if (!string.IsNullOrEmpty(MSSQLName))
             {
                 string HostName = System.Net.Dns.GetHostName();
-                mssqlExample = HostName + "\\" + MSSQLName;
+                mssqlInstance = HostName + "\\" + MSSQLName;
             }
 
             bool rstOne = ServiceIsExisted("MSSQLSERVER");
@@ -282,7 +282,7 @@ namespace SelviTia.Helper
 
             DataSet dled = new DataSet();
 
-            string connString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+            string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
             SqlConnection conn = new SqlConnection(connString);
 
             try
@@ -393,10 +393,10 @@ namespace SelviTia.Helper
             {
                 string HostName = System.Net.Dns.GetHostName();
 
-                mssqlExample = HostName + "\\" + MSSQLName;
+                mssqlInstance = HostName + "\\" + MSSQLName;
             }
 
-            string connString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+            string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
             SqlConnection conn = new SqlConnection(connString);
             string sqlPath = string.Empty;
             string sqlstr = string.Empty;
@@ -474,10 +474,10 @@ namespace SelviTia.Helper
             {
                 string HostName = System.Net.Dns.GetHostName();
 
-                mssqlExample = HostName + "\\" + MSSQLName;
+                mssqlInstance = HostName + "\\" + MSSQLName;
             }
 
-            string connString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+            string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
             SqlConnection conn = new SqlConnection(connString);
             if (!string.IsNullOrEmpty(path))
             {
@@ -545,10 +545,10 @@ namespace SelviTia.Helper
             {
                 string HostName = System.Net.Dns.GetHostName();
 
-                mssqlExample = HostName + "\\" + MSSQLName;
+                mssqlInstance = HostName + "\\" + MSSQLName;
             }
 
-            string connString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+            string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
             SqlConnection conn = new SqlConnection(connString);
             try
             {
@@ -664,11 +664,11 @@ namespace SelviTia.Helper
                 if (!string.IsNullOrEmpty(MSSQLName))
                 {
                     string HostName = System.Net.Dns.GetHostName();
-                    mssqlExample = HostName + "\\" + MSSQLName;
+                    mssqlInstance = HostName + "\\" + MSSQLName;
                 }
 
                 SqlConnection conn = new SqlConnection();
-                conn.ConnectionString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+                conn.ConnectionString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
                 conn.Open();
                 string sqlstr = "SELECT spid FROM master..sysprocesses ,sysdatabases WHERE sysprocesses.dbid=sysdatabases.dbid AND sysdatabases.Name=@dbname";
                 SqlCommand cmd = new SqlCommand(sqlstr, conn);
@@ -712,19 +712,19 @@ namespace SelviTia.Helper
                 }
 
                 //连接数据库字符串
-                string SQLconnectionString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+                string SQLconnectionString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
                 string Restorename = dbname;
                 string RestorePath = backfile;
 
                 // RESTORE FILELISTONLY returns one row per file in the backup, and column 0 is the
                 // logical name, so this yields a list such as "shop,shop_log".
-                string sqlNname = getSqlDataBackName(backfile);
-                string[] dataArr = sqlNname.Split(',');
+                string sqlNames = getSqlDataBackName(backfile);
+                string[] dataArr = sqlNames.Split(',');
 
                 // These are the physical paths of the existing database of the same name. The
                 // restore therefore overwrites that database's own files instead of the paths
                 // recorded in the backup.
-                string paths = getSqlDataPath1(dbname);
+                string paths = getSqlDataFiles(dbname);
                 string[] pathsArr = paths.Split(',');
 
                 // The two MOVE clauses pair the backup's logical names with the current database's
@@ -784,7 +784,7 @@ namespace SelviTia.Helper
         /// 获取SQLServer数据保存路径
         /// </summary>
         /// <returns></returns>
-        public string getSqlDataPath1(string dataname)
+        public string getSqlDataFiles(string dataname)
         {
             string sqlPath = string.Empty;
             //检查其他的实例名服务器
@@ -794,9 +794,9 @@ namespace SelviTia.Helper
             {
                 string HostName = System.Net.Dns.GetHostName();
 
-                mssqlExample = HostName + "\\" + MSSQLName;
+                mssqlInstance = HostName + "\\" + MSSQLName;
             }
-            string connString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+            string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
             SqlConnection conn = new SqlConnection(connString);
 
             try
@@ -843,9 +843,9 @@ namespace SelviTia.Helper
             {
                 string HostName = System.Net.Dns.GetHostName();
 
-                mssqlExample = HostName + "\\" + MSSQLName;
+                mssqlInstance = HostName + "\\" + MSSQLName;
             }
-            string connString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+            string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
             SqlConnection conn = new SqlConnection(connString);
 
             try
@@ -894,10 +894,10 @@ namespace SelviTia.Helper
             {
                 string HostName = System.Net.Dns.GetHostName();
 
-                mssqlExample = HostName + "\\" + MSSQLName;
+                mssqlInstance = HostName + "\\" + MSSQLName;
             }
 
-            string connString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+            string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
 
             SqlConnection conn = new SqlConnection(connString);
             try
@@ -958,10 +958,10 @@ namespace SelviTia.Helper
             {
                 string HostName = System.Net.Dns.GetHostName();
 
-                mssqlExample = HostName + "\\" + MSSQLName;
+                mssqlInstance = HostName + "\\" + MSSQLName;
             }
 
-            string connString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+            string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
             SqlConnection conn = new SqlConnection(connString);
 
             try
@@ -1004,10 +1004,10 @@ namespace SelviTia.Helper
             {
                 string HostName = System.Net.Dns.GetHostName();
 
-                mssqlExample = HostName + "\\" + MSSQLName;
+                mssqlInstance = HostName + "\\" + MSSQLName;
             }
 
-            string connString = "Data Source=" + mssqlExample + ";Integrated Security=True";
+            string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
             SqlConnection conn = new SqlConnection(connString);
             // This lists users of the database that are mapped to server logins.
             string sqlstr = string.Format("Select name FROM {0}..Sysusers where islogin='1'and name in(select name from sys.syslogins)", QuoteName(dataname));

@@ -65,8 +65,8 @@ namespace SelviTia.Helper
 				XmlNode root = doc.SelectSingleNode("//WebProList");
 				XmlElement xe = (XmlElement)root;
 
-				XmlNodeList nodeLsit = root.ChildNodes;
-				foreach (XmlNode node in nodeLsit)
+				XmlNodeList nodeList = root.ChildNodes;
+				foreach (XmlNode node in nodeList)
 				{
 					XmlElement xe1 = (XmlElement)node;
 					ProjectList pl = new ProjectList();
@@ -123,7 +123,6 @@ namespace SelviTia.Helper
 				XmlElement xe = xmlDoc.CreateElement("WebProList");
 				xe.SetAttribute("serport", port);
 				xmlDoc.AppendChild(xe);
-				XmlNode proRoof = xmlDoc.SelectSingleNode("WebProList");
 
 				//添加文件夹名
 				foreach (DirectoryInfo dir in DirFile)
@@ -145,7 +144,7 @@ namespace SelviTia.Helper
 					// whatever phpver is passed.
 					xe1.SetAttribute("phpver", "php5.4");
 
-					proRoof.AppendChild(xe1);
+					xe.AppendChild(xe1);
 
 				}
 				xmlDoc.Save(Application.StartupPath + "\\" + xml);
@@ -275,10 +274,10 @@ namespace SelviTia.Helper
 				XmlDocument doc = new XmlDocument();
 				doc.Load(Application.StartupPath + "\\" + xml);
 				XmlNode root = doc.SelectSingleNode("//WebProList");
-				XmlNodeList nodeLsit = root.ChildNodes;
+				XmlNodeList nodeList = root.ChildNodes;
 
 				//确保这个节点唯一性，所以在添加前判断是否存在节点名字相同的节点，如果存在则进行删除
-				foreach (XmlNode xm in nodeLsit)
+				foreach (XmlNode xm in nodeList)
 				{
 					XmlElement xe = (XmlElement)xm;
 					if (xe.GetAttribute("proname") == dirName)
@@ -316,8 +315,8 @@ namespace SelviTia.Helper
 				XmlDocument doc = new XmlDocument();
 				doc.Load(Application.StartupPath + "\\apachepro.xml");
 				XmlNode root = doc.SelectSingleNode("//WebProList");
-				XmlNodeList nodeLsit = root.ChildNodes;
-				foreach (XmlNode xm in nodeLsit)
+				XmlNodeList nodeList = root.ChildNodes;
+				foreach (XmlNode xm in nodeList)
 				{
 					XmlElement xe = (XmlElement)xm;
 					if (xe.GetAttribute("proname") == dirName)
@@ -362,7 +361,7 @@ namespace SelviTia.Helper
 		/// <summary>
 		/// 修改apache项目XML中的服务器默认端口
 		/// </summary>
-		public bool ModapacheProtXml(string newport, string xml = "apachepro.xml")
+		public bool ModapachePortXml(string newport, string xml = "apachepro.xml")
 		{
 			try
 			{
@@ -704,9 +703,9 @@ namespace SelviTia.Helper
 				}
 
 				//检测是否有相同的网站名
-				bool isdomain = Sitesfcz(confpath, sitename);
+				bool isdomain = SiteExists(confpath, sitename);
 				//检测是否有相同的端口
-				bool isport = Portsfcz(confpath, siteport);
+				bool isport = PortExists(confpath, siteport);
 				//如果存在相同名称的则移除
 				if (isdomain)
 				{
@@ -787,7 +786,7 @@ namespace SelviTia.Helper
 		/// <param name="confpath">配置文件</param>
 		/// <param name="sitename">域名名字</param>
 		/// <returns>真或假</returns>
-		public bool Sitesfcz(string confpath, string sitename)
+		public bool SiteExists(string confpath, string sitename)
 		{
 			//读取config文件
 			StreamReader sr = new StreamReader(confpath + "conf\\vhosts.conf"); //打开文件流
@@ -803,8 +802,8 @@ namespace SelviTia.Helper
 					string str = strline[i].Substring(0, 1);
 					if (str != "#" && !strline[i].Contains("#"))
 					{
-						string serveradimd = string.Format("ServerAdmin {0} ", sitename);
-						if (strline[i].Contains(serveradimd))
+						string serverAdmin = string.Format("ServerAdmin {0} ", sitename);
+						if (strline[i].Contains(serverAdmin))
 						{
 							return true;
 
@@ -822,7 +821,7 @@ namespace SelviTia.Helper
 		/// <param name="confpath">配置文件</param>
 		/// <param name="siteport">端口port</param>
 		/// <returns>真或假</returns>
-		public bool Portsfcz(string confpath, string siteport)
+		public bool PortExists(string confpath, string siteport)
 		{
 			//读取config文件
 			StreamReader sr = new StreamReader(confpath + "conf\\vhosts.conf"); //打开文件流
@@ -872,23 +871,23 @@ namespace SelviTia.Helper
 					string str = strline[i].Substring(0, 1);
 					if (str != "#" && !strline[i].Contains("#"))
 					{
-						string serveradimd = string.Format("ServerAdmin {0} ", sitename);
-						if (strline[i].Contains(serveradimd))
+						string serverAdmin = string.Format("ServerAdmin {0} ", sitename);
+						if (strline[i].Contains(serverAdmin))
 						{
 							// A block written by crtconf puts VirtualHost two lines above
 							// ServerAdmin and ends ten lines below it, at the closing VirtualHost
 							// tag; a block on a port of its own starts with the port's Listen and
 							// NameVirtualHost lines, which go with it when no other block is on
 							// that port.
-							int fristpos = i - 2;
-							int lstpos = i + 10;
-							string opener = strline[fristpos].Trim();
-							if (fristpos >= 2 && strline[fristpos - 2].StartsWith("Listen ") && allwords.IndexOf(opener) == allwords.LastIndexOf(opener))
+							int firstpos = i - 2;
+							int lastpos = i + 10;
+							string opener = strline[firstpos].Trim();
+							if (firstpos >= 2 && strline[firstpos - 2].StartsWith("Listen ") && allwords.IndexOf(opener) == allwords.LastIndexOf(opener))
 							{
-								fristpos = fristpos - 2;
+								firstpos = firstpos - 2;
 							}
 
-							for (int j = fristpos; j <= lstpos; j++)
+							for (int j = firstpos; j <= lastpos; j++)
 							{
 								strline[j] = "";
 							}
@@ -942,13 +941,13 @@ namespace SelviTia.Helper
 							{
 
 								//清空
-								int fristpos = i - 1;
+								int firstpos = i - 1;
 								// Clears from the line above DocumentRoot to eleven lines below
 								// it, which matches the layout crtconf writes; the lines blanked
 								// here are dropped when the file is rewritten.
-								int lstpos = i + 11;
+								int lastpos = i + 11;
 
-								for (int j = fristpos; j <= lstpos; j++)
+								for (int j = firstpos; j <= lastpos; j++)
 								{
 									strline[j] = "";
 								}
@@ -995,8 +994,8 @@ namespace SelviTia.Helper
 					string str = strline[i].Substring(0, 1);
 					if (str != "#" && !strline[i].Contains("#"))
 					{
-						string serveradimd = string.Format("ServerAdmin {0} ", sitename);
-						if (strline[i].Contains(serveradimd))
+						string serverAdmin = string.Format("ServerAdmin {0} ", sitename);
+						if (strline[i].Contains(serverAdmin))
 						{
 							// The matched line holds "ServerAdmin <sitename> ", as crtconf writes
 							// it; the line above it must be DocumentRoot and the one two above the
@@ -1052,8 +1051,8 @@ namespace SelviTia.Helper
 						string str = strline[i].Substring(0, 1);
 						if (str != "#" && !strline[i].Contains("#"))
 						{
-							string serveradimd = string.Format("ServerAdmin {0} ", sitename);
-							if (strline[i].Contains(serveradimd))
+							string serverAdmin = string.Format("ServerAdmin {0} ", sitename);
+							if (strline[i].Contains(serverAdmin))
 							{
 								//根路径
 								strline[i - 1] = "DocumentRoot \"" + newpath + "\"";
