@@ -142,13 +142,13 @@ namespace SelviTia
                     fileStream.Flush();
                     fileStream.Close();
                 }
-                string text = hc.selecthttpdconf(serverpath);
-                if (!string.IsNullOrEmpty(text))
+                string sitepath = hc.selecthttpdconf(serverpath);
+                if (!string.IsNullOrEmpty(sitepath))
                 {
-                    string text2 = hc.syncapachexml(text, serverpath);
+                    string msg = hc.syncapachexml(sitepath, serverpath);
                     // The service is restarted and the list reloaded only on this exact success
                     // text. The returned message is shown either way.
-                    if (text2 == "同步成功")
+                    if (msg == "同步成功")
                     {
                         // Stop and then start, so Apache rereads the synced configuration.
                         HelperClass.Cmd(new string[1]
@@ -161,7 +161,7 @@ namespace SelviTia
                         });
                         ProjectList();
                     }
-                    MessageBox.Show(text2);
+                    MessageBox.Show(msg);
                 }
             }
             else
@@ -231,42 +231,42 @@ namespace SelviTia
                     string name = dgwProjectList.Columns[e.ColumnIndex].Name;
                     // Cell values are read from the current row, and a null value throws into the
                     // catch below.
-                    string text = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["proName"].Value.ToString().Trim();
-                    string text2 = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["proDns"].Value.ToString().Trim();
-                    string text3 = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["proPort"].Value.ToString().Trim();
-                    string text4 = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["propath"].Value.ToString().Trim();
-                    string text5 = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["ftppwd"].Value.ToString().Trim();
-                    string text6 = "localhost:" + text3;
-                    if (!string.IsNullOrEmpty(text2) && !text2.Contains("localhost:"))
+                    string proname = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["proName"].Value.ToString().Trim();
+                    string prodns = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["proDns"].Value.ToString().Trim();
+                    string proport = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["proPort"].Value.ToString().Trim();
+                    string propath = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["propath"].Value.ToString().Trim();
+                    string ftppwd = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["ftppwd"].Value.ToString().Trim();
+                    string dns = "localhost:" + proport;
+                    if (!string.IsNullOrEmpty(prodns) && !prodns.Contains("localhost:"))
                     {
-                        text6 = ((!text2.Contains(",")) ? text2 : text2.Split(',')[0]);
+                        dns = ((!prodns.Contains(",")) ? prodns : prodns.Split(',')[0]);
                     }
                     if (name == "proDns")
                     {
-                        if (text6.Contains("localhost"))
+                        if (dns.Contains("localhost"))
                         {
-                            System.Diagnostics.Process.Start("http://" + text6 + "/");
+                            System.Diagnostics.Process.Start("http://" + dns + "/");
                         }
                         else
                         {
-                            System.Diagnostics.Process.Start("http://" + text6 + ":" + text3 + "/");
+                            System.Diagnostics.Process.Start("http://" + dns + ":" + proport + "/");
                         }
                     }
                     if (name == "propath")
                     {
-                        hc.openExplorer(text4);
+                        hc.openExplorer(propath);
                         return;
                     }
                     if (name == "btnbak")
                     {
-                        SiteBack siteBack = new SiteBack(text, text4);
+                        SiteBack siteBack = new SiteBack(proname, propath);
                         siteBack.ShowDialog();
                         siteBack.Dispose();
                         return;
                     }
                     if (name == "btnre")
                     {
-                        RestoreApacheSite restoreApacheSite = new RestoreApacheSite(text4, text);
+                        RestoreApacheSite restoreApacheSite = new RestoreApacheSite(propath, proname);
                         restoreApacheSite.ShowDialog();
                         restoreApacheSite.Dispose();
                         return;
@@ -275,11 +275,11 @@ namespace SelviTia
                     {
                         // A "localhost:" value is not a real domain, so the edit dialog gets it as
                         // empty.
-                        if (text2.Contains("localhost:"))
+                        if (prodns.Contains("localhost:"))
                         {
-                            text2 = "";
+                            prodns = "";
                         }
-                        using (NewAddSite nas = new NewAddSite(0, serverpath, servername, text, text5, text4, text3, text2))
+                        using (NewAddSite nas = new NewAddSite(0, serverpath, servername, proname, ftppwd, propath, proport, prodns))
                         {
                             nas.ShowDialog();
                         }
@@ -290,7 +290,7 @@ namespace SelviTia
                     {
                         // Site files are deleted before the config entries are removed. If the
                         // delete throws, the catch below reports it and the entries stay.
-                        DirectoryInfo directoryInfo = new DirectoryInfo(text4);
+                        DirectoryInfo directoryInfo = new DirectoryInfo(propath);
                         if (directoryInfo.Exists)
                         {
                             DirectoryInfo[] directories = directoryInfo.GetDirectories();
@@ -300,8 +300,8 @@ namespace SelviTia
                             }
                             directoryInfo.Delete(true);
                         }
-                        hc.DelapacheXml(text);
-                        hc.removenode(serverpath, text);
+                        hc.DelapacheXml(proname);
+                        hc.removenode(serverpath, proname);
                         ProjectList();
                     }
                 }

@@ -37,22 +37,22 @@ namespace SelviTia {
         private void btnExport_Click(object sender, EventArgs e) {
             // SelectedItem is null when loading found no databases. The export is then refused
             // below.
-            string str = (this.cmbdb.SelectedItem == null) ? null : this.cmbdb.SelectedItem.ToString();
+            string db = (this.cmbdb.SelectedItem == null) ? null : this.cmbdb.SelectedItem.ToString();
             string path = this.txtpath.Text.Trim();
             // The path is checked before the database, so with both missing only the path message
             // appears.
             if (string.IsNullOrEmpty(path)) {
                 MessageBox.Show("请选择数据库导出保存路径");
-            } else if (string.IsNullOrEmpty(str)) {
+            } else if (string.IsNullOrEmpty(db)) {
                 MessageBox.Show("无数据源可导出");
             } else {
-                string text2 = this.hc.ExportSqlDB(str, path);
+                string msg = this.hc.ExportSqlDB(db, path);
                 // Success is the exact string "ok". Any other return is shown as the message, and
                 // the form closes either way.
-                if (text2 == "ok") {
+                if (msg == "ok") {
                     MessageBox.Show("数据库导出成功");
                 } else {
-                    MessageBox.Show(text2);
+                    MessageBox.Show(msg);
                 }
                 base.Close();
             }

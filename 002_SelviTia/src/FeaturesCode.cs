@@ -60,13 +60,13 @@ namespace SelviTia {
             try {
                 // SelectedIndex is -1 when nothing is selected, and the menu then does nothing.
                 if (this.lbFeatures.SelectedIndex >= 0) {
-                    string r = this.lbFeatures.SelectedItem.ToString();
-                    string text2 = this.hc.DelFeature(r);
-                    if (text2 == "succeed") {
+                    string code = this.lbFeatures.SelectedItem.ToString();
+                    string msg = this.hc.DelFeature(code);
+                    if (msg == "succeed") {
                         MessageBox.Show("删除成功");
                         this.Bind();
                     } else {
-                        MessageBox.Show(text2);
+                        MessageBox.Show(msg);
                     }
                 }
             } catch {

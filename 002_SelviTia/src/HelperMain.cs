@@ -280,14 +280,14 @@ namespace SelviTia
                     else {
                         updateTool();
                     }
-                } catch (Exception theEx) { }
+                } catch { }
 
 
-                int? @iisVersion = hc.GetIISVersion();
+                int? iisVersion = hc.GetIISVersion();
                 // The security menu stays visible only when IIS version 6 is detected; a null
                 // version also hides it.
-                if (@iisVersion != 6
-                    || !@iisVersion.HasValue)
+                if (iisVersion != 6
+                    || !iisVersion.HasValue)
                 {
                     SecuritySet.Visible = false;
                 }
@@ -309,10 +309,10 @@ namespace SelviTia
                     // notice download and the uninstaller swap off the Load handler, so the form
                     // appears before the network calls finish.
                     System.Timers.Timer aTimer = new System.Timers.Timer(500);
-                    aTimer.Elapsed += new System.Timers.ElapsedEventHandler(theout1);
-                    // With AutoReset false, theout1 runs exactly once per load.
+                    aTimer.Elapsed += new System.Timers.ElapsedEventHandler(startupTimer_Elapsed);
+                    // With AutoReset false, startupTimer_Elapsed runs exactly once per load.
                     aTimer.AutoReset = false;//false执行一次,true执行多次
-                    // theout1 writes to the controls: it runs on the window's thread (Mono's painting breaks
+                    // startupTimer_Elapsed writes to the controls: it runs on the window's thread (Mono's painting breaks
                     // on writes from another thread).
                     aTimer.SynchronizingObject = this;
                     aTimer.Enabled = true;
@@ -323,7 +323,7 @@ namespace SelviTia
             }
 
         }
-        public void theout1(object source, System.Timers.ElapsedEventArgs e)
+        public void startupTimer_Elapsed(object source, System.Timers.ElapsedEventArgs e)
         {
             // The timer runs this handler on the window's thread (its SynchronizingObject), so the
             // control writes below need no Invoke.
@@ -602,10 +602,10 @@ namespace SelviTia
                 spaceMana.DataSource = hc.GetSpaceList();
                 // readcloudPara returns "space;count". The first field goes to labspace and the
                 // second to labKJNum, for example "10G;3" shows 10G and 3. A value without ';'
-                // throws on mas[1].
-                string[] mas = str.Split(';');
-                labspace.Text = mas[0];
-                labKJNum.Text = mas[1];
+                // throws on parts[1].
+                string[] parts = str.Split(';');
+                labspace.Text = parts[0];
+                labKJNum.Text = parts[1];
             }
             else {
                 tabPage6.Parent = null;
@@ -712,8 +712,8 @@ namespace SelviTia
                     // A stored password can be stale, so the connection is tested before opening
                     // CrtMySQL. Only a reply containing 密码不正确 routes back to PZRoot; other errors
                     // still open the create dialog.
-                    string muu = hc.joinMySQL("root", root);
-                    if (muu.Contains("密码不正确")) {
+                    string msg = hc.joinMySQL("root", root);
+                    if (msg.Contains("密码不正确")) {
                         if (MessageBox.Show("您的root密码还未配置,是否前去配置？", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             PZRoot pr = new PZRoot();
@@ -779,11 +779,11 @@ namespace SelviTia
             if (ftpType != 0)
             {
                 CrtFTPUser cf = new CrtFTPUser();
-                DialogResult oo = cf.ShowDialog();
+                DialogResult result = cf.ShowDialog();
                 cf.Dispose();
                 // code is 1 only when the dialog returns OK; FTPList currently ignores it.
                 int code = 0;
-                if (oo == DialogResult.OK)
+                if (result == DialogResult.OK)
                     code = 1;
                 FTPList(ftpType, code);
                 tabControl1.SelectedTab = tabPage4;
@@ -817,31 +817,31 @@ namespace SelviTia
                 // renaming mod, bak, re or del in the designer silently disables that action.
                 if (dataGridView1.Columns[e.ColumnIndex].GetType()==typeof(DataGridViewLinkColumn))
                 {
-                    string aaa = dataGridView1.Columns[e.ColumnIndex].Name;
+                    string column = dataGridView1.Columns[e.ColumnIndex].Name;
                     // Reads the cells of CurrentRow rather than e.RowIndex, and assumes the dbName
                     // and userName cells are non-null; a null cell throws here.
                     string dbName = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells["dbName"].Value.ToString().Trim();
                     string userName = dataGridView1.Rows[dataGridView1.CurrentRow.Index].Cells["userName"].Value.ToString().Trim();
-                    if (aaa == "mod") {//修改
+                    if (column == "mod") {//修改
                             MySqlMod msm = new MySqlMod(root, dbName, userName);
                             msm.ShowDialog();
                             msm.Dispose();
                     }
-                    else if (aaa == "bak") { //备份
+                    else if (column == "bak") { //备份
                             MySqlBackUp msbk = new MySqlBackUp("root", root, dbName);
                             msbk.ShowDialog();
                             msbk.Dispose();
                     }
-                    else if (aaa == "re") {//还原
+                    else if (column == "re") {//还原
                         MySqlRestore mssr = new MySqlRestore("root", root, dbName);
                         mssr.ShowDialog();
                         mssr.Dispose();
                     }
-                    else if (aaa == "del") {//删除
+                    else if (column == "del") {//删除
                     // setClick is recorded before the delete, so it counts attempts whether or not
                     // delMySQL succeeds; delMySQL asks for confirmation.
                     hc.setClick(2,16);
-                    string res = hc.delMySQL("root", root, dbName);
+                    hc.delMySQL("root", root, dbName);
                     }
                     // The grid reloads after every link action, even when a dialog was cancelled,
                     // so it reflects the current server state.
@@ -860,34 +860,34 @@ namespace SelviTia
                 dataGridView2.Rows[dataGridView2.CurrentRow.Index].DefaultCellStyle.SelectionForeColor = Color.Black;
                 if (dataGridView2.Columns[e.ColumnIndex].GetType()==typeof(DataGridViewLinkColumn))
                 {
-                    string aaa = dataGridView2.Columns[e.ColumnIndex].Name;
+                    string column = dataGridView2.Columns[e.ColumnIndex].Name;
                     // Same rules as the MySQL grid: the SQL Server columns use the 1-suffixed
                     // names, and a null cell throws.
                     string dbName = dataGridView2.Rows[dataGridView2.CurrentRow.Index].Cells["dbName1"].Value.ToString().Trim();
                     string userName = dataGridView2.Rows[dataGridView2.CurrentRow.Index].Cells["userName1"].Value.ToString().Trim();
-                    if (aaa == "mod1")
+                    if (column == "mod1")
                     {
                         MSSqlMod mssm = new MSSqlMod(dbName, userName);
                         mssm.ShowDialog();
                         mssm.Dispose();
                     }
-                    else if (aaa == "bak1")
+                    else if (column == "bak1")
                     {
                         MSSqlBackUp mssbk = new MSSqlBackUp(dbName);
                         mssbk.ShowDialog();
                         mssbk.Dispose();
                     }
-                    else if (aaa == "re1")
+                    else if (column == "re1")
                     {
                         MSSqlRestore mssr = new MSSqlRestore(dbName);
                         mssr.ShowDialog();
                         mssr.Dispose();
                     }
-                    else if (aaa == "del1")
+                    else if (column == "del1")
                    {
                         // Counted before the delete, as with MySQL.
                         hc.setClick(2, 21);
-                        string res = hc.delMSSQL(dbName);
+                        hc.delMSSQL(dbName);
                     }
                     MSSQLList();
                 }

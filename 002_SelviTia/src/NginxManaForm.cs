@@ -12,7 +12,7 @@ namespace SelviTia
         public string path = string.Empty;
         public string nginxpath = string.Empty;
         public string ngpath = string.Empty;
-        public string cfpath = string.Empty;
+        public string siteRoot = string.Empty;
 
         HelperClass hc = new HelperClass();
         public NginxManaForm()
@@ -58,12 +58,12 @@ namespace SelviTia
                 // Installed on C: only.
                 ngpath = "C" + path.Substring(1) + "nginx-1.10.2";
             }
-            cfpath = hc.selectnginxconf(ngpath);
-            // When the helper returns the literal "html", cfpath becomes the html folder under
+            siteRoot = hc.selectnginxconf(ngpath);
+            // When the helper returns the literal "html", siteRoot becomes the html folder under
             // ngpath.
-            if (cfpath == "html")
+            if (siteRoot == "html")
             {
-                cfpath = ngpath + "\\html";
+                siteRoot = ngpath + "\\html";
             }
             lbpath.Text = ngpath;
             ProjectList();
@@ -79,7 +79,7 @@ namespace SelviTia
         private void btnRestart_Click(object sender, EventArgs e)
         {
             // Both paths are empty until Load resolves them, so restart needs both.
-            if (!string.IsNullOrEmpty(ngpath) && !string.IsNullOrEmpty(cfpath))
+            if (!string.IsNullOrEmpty(ngpath) && !string.IsNullOrEmpty(siteRoot))
             {
                 hc.restartNginx(ngpath);
             }
@@ -104,18 +104,18 @@ namespace SelviTia
                         fs.Close();
                     }
                 }
-                if (!string.IsNullOrEmpty(cfpath))
+                if (!string.IsNullOrEmpty(siteRoot))
                 {
-                    string ssss = hc.syncnginxxml(cfpath, ngpath);
+                    string msg = hc.syncnginxxml(siteRoot, ngpath);
                     // Success is detected by this exact message from the helper. Any other text is
                     // shown as an error, and the list is not refreshed.
-                    if (ssss == "同步成功")
+                    if (msg == "同步成功")
                     {
                         ProjectList();
                     }
                     else
                     {
-                        MessageBox.Show(ssss);
+                        MessageBox.Show(msg);
                     }
                 }
             }
@@ -141,10 +141,10 @@ namespace SelviTia
                         // is reported by the catch below.
                         string proname = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["proName"].Value.ToString().Trim();
                         string prodns = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["proDns"].Value.ToString().Trim();
-                        string propor = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["proPort"].Value.ToString().Trim();
+                        string proport = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["proPort"].Value.ToString().Trim();
                         string propath = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["propath"].Value.ToString().Trim();
                         string ftppwd = dgwProjectList.Rows[dgwProjectList.CurrentRow.Index].Cells["ftppwd"].Value.ToString().Trim();
-                        string dns = "localhost:" + propor;
+                        string dns = "localhost:" + proport;
                         if (!string.IsNullOrEmpty(prodns) && !prodns.Contains("localhost:"))
                         {
                             if (prodns.Contains(","))
@@ -165,7 +165,7 @@ namespace SelviTia
                             }
                             else
                             {
-                                Process.Start("http://" + dns + ":" + propor + "/");
+                                Process.Start("http://" + dns + ":" + proport + "/");
                             }
                         }
                         if (columnname == "propath")
@@ -192,7 +192,7 @@ namespace SelviTia
                             {
                                 prodns = "";
                             }
-                            NewAddSite nas = new NewAddSite(1, ngpath, "", proname, ftppwd, propath, propor, prodns);
+                            NewAddSite nas = new NewAddSite(1, ngpath, "", proname, ftppwd, propath, proport, prodns);
                             nas.ShowDialog();
                             nas.Dispose();
                             ProjectList();

@@ -18,9 +18,9 @@ namespace SelviTia
         //主辅助类
         HelperClass hc = new HelperClass();
         //木马文件库
-        List<string> s1 = new List<string>();
+        List<string> features = new List<string>();
         //木马文件的个数
-        int tsnum = 0;
+        int foundCount = 0;
         //线程中止的标示符
         bool stop = false;
         int Index = 0;
@@ -44,11 +44,11 @@ namespace SelviTia
             // for a folder named "webroot", in any case, directly under a fixed drive. Expanding
             // each drive loads its folders through BeforeExpand, and nodes that do not match are
             // collapsed again.
-            selectnote();
+            selectnode();
             //读取木马特征库
-            s1 = hc.featurelibraryXml();
+            features = hc.featurelibraryXml();
             // A null library leaves nothing to match against, so starting a scan is blocked.
-            if (s1 == null)
+            if (features == null)
             {
                 lbfilepath.Text = "特征库为空，无法扫描文件，请先添加特征";
                 btnscann.Enabled = false;
@@ -59,7 +59,7 @@ namespace SelviTia
         /// <summary>
         /// 选择节点
         /// </summary>
-        public void selectnote()
+        public void selectnode()
         {
             try
             {
@@ -120,8 +120,8 @@ namespace SelviTia
                     }
                     // Stripping the asterisks turns "*.asp;*.aspx;*.php;*.html" into {".asp",
                     // ".aspx", ".php", ".html"}. The extension is lowered, so "A.PHP" is scanned too.
-                    string[] aa = filetype.Replace("*", "").Split(';');
-                    if (Array.IndexOf(aa, file.Extension.ToLower()) == -1)
+                    string[] extensions = filetype.Replace("*", "").Split(';');
+                    if (Array.IndexOf(extensions, file.Extension.ToLower()) == -1)
                     {
                         continue;
                     }
@@ -138,24 +138,24 @@ namespace SelviTia
                         //读取文件内容
                         while (s != null)
                         {
-                            int xx = 0;
-                            for (int i = 0; i < s1.Count; i++)
+                            int hits = 0;
+                            for (int i = 0; i < features.Count; i++)
                             {
                                 // Only the line is lowered, so each signature is matched as it is
                                 // stored. The first signature in list order wins, and the inner loop
                                 // stops there.
-                                if (s.ToLower().Contains(s1[i]))
+                                if (s.ToLower().Contains(features[i]))
                                 {
-                                    xx++;
+                                    hits++;
                                     // 创建一个新的 ListViewItem
                                     ListViewItem item = new ListViewItem();
-                                    // Rows are numbered from 1, and after the scan tsnum is the count
+                                    // Rows are numbered from 1, and after the scan foundCount is the count
                                     // of listed files.
-                                    tsnum++;
+                                    foundCount++;
                                     // 添加一个子 Items
-                                    item.SubItems[0].Text = tsnum.ToString();
+                                    item.SubItems[0].Text = foundCount.ToString();
                                     item.SubItems.Add(file.Name);
-                                    item.SubItems.Add(s1[i]);
+                                    item.SubItems.Add(features[i]);
                                     item.SubItems.Add(file.FullName);
                                     showScan(null, item);
                                     break;
@@ -164,7 +164,7 @@ namespace SelviTia
                             s = sr.ReadLine();
                             // After one hit the rest of the file is not read. Each file therefore
                             // appears in the list at most once, for the first line that matched.
-                            if (xx > 0)
+                            if (hits > 0)
                             {
                                 break;
                             }
@@ -223,9 +223,9 @@ namespace SelviTia
         private void directoryTreeBind()
         {
             //创建一个新的树节点作为顶级节点  
-            TreeNode mycom = new TreeNode("我的电脑", (int)IconIndexes.MyComputer, (int)IconIndexes.MyComputer);
+            TreeNode mycom = new TreeNode("我的电脑", IconIndexes.MyComputer, IconIndexes.MyComputer);
             // This Tag marks the root so that TreeViewItems.Add leaves its drive nodes alone.
-            // selectnote finds the root by Text instead.
+            // selectnode finds the root by Text instead.
             mycom.Tag = "我的电脑";
             mycom.Text = "我的电脑";
             directoryTree.Nodes.Add(mycom);
@@ -239,8 +239,8 @@ namespace SelviTia
             mydocument.Name = mydoc;
             mydocument.Tag = "我的文档";
             mydocument.Text = "我的文档";
-            mydocument.ImageIndex = (int)IconIndexes.MyDocuments;
-            mydocument.SelectedImageIndex = (int)IconIndexes.MyDocuments;
+            mydocument.ImageIndex = IconIndexes.MyDocuments;
+            mydocument.SelectedImageIndex = IconIndexes.MyDocuments;
             directoryTree.Nodes.Add(mydocument);
             // The empty child makes the node show an expand sign, and BeforeExpand replaces it
             // with the real folders.
@@ -263,13 +263,13 @@ namespace SelviTia
                     continue;
                 }
                 //创建节点表示每一个驱动器      
-                TreeNode drivenote = new TreeNode(di.Name.Split(':')[0]);
-                drivenote.Name = di.Name;
-                drivenote.Tag = drivenote.Name;      //驱动器盘符（eg:C:/） 
-                drivenote.ImageIndex = (int)IconIndexes.FixedDrive;
-                drivenote.SelectedImageIndex = (int)IconIndexes.FixedDrive;
-                mycom.Nodes.Add(drivenote);
-                drivenote.Nodes.Add("");
+                TreeNode drivenode = new TreeNode(di.Name.Split(':')[0]);
+                drivenode.Name = di.Name;
+                drivenode.Tag = drivenode.Name;      //驱动器盘符（eg:C:/） 
+                drivenode.ImageIndex = IconIndexes.FixedDrive;
+                drivenode.SelectedImageIndex = IconIndexes.FixedDrive;
+                mycom.Nodes.Add(drivenode);
+                drivenode.Nodes.Add("");
             }
             mycom.Expand();
         }
@@ -317,7 +317,7 @@ namespace SelviTia
             //清除扫描结果
             lvTrojanScan.Items.Clear();
             //木马文件的个数重置0
-            tsnum = 0;
+            foundCount = 0;
             //开始按钮变灰不可用
             btnscann.Enabled = false;
             //停止按钮变亮
@@ -487,11 +487,11 @@ namespace SelviTia
             btnstop.Enabled = false;
             if (stop)
             {
-                lbfilepath.Text = "文件扫描终止，截止终止时间共发现" + tsnum + "个可疑文件。";
+                lbfilepath.Text = "文件扫描终止，截止终止时间共发现" + foundCount + "个可疑文件。";
             }
             else
             {
-                lbfilepath.Text = "文件扫描完成，共发现" + tsnum + "个可疑文件。";
+                lbfilepath.Text = "文件扫描完成，共发现" + foundCount + "个可疑文件。";
             }
             // Cleared so that the next scan does not return at its first file.
             stop = false;
@@ -535,8 +535,8 @@ namespace SelviTia
                             TreeNode rn = new TreeNode(new DirectoryInfo(s1).Name);
                             rn.Name = new DirectoryInfo(s1).FullName;
                             rn.Tag = rn.Name;
-                            rn.ImageIndex = (int)IconIndexes.Folder;
-                            rn.SelectedImageIndex = (int)IconIndexes.Folder;
+                            rn.ImageIndex = IconIndexes.Folder;
+                            rn.SelectedImageIndex = IconIndexes.Folder;
                             subNode.Nodes.Add(rn);
                             rn.Nodes.Add("");       //怎节点加上空字符            
                         }
