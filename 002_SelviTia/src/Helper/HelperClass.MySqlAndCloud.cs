@@ -74,13 +74,13 @@ namespace SelviTia.Helper
             }
             #endregion
 
-            string zz = joinMySQL("root", rootpwd);
-            zz = zz.Substring(1);
-            string[] zz1 = zz.Split(new char[] { ',' });
-            int zz2;
-            for (zz2 = 0; zz2 < zz1.Length; zz2++)
+            string dbList = joinMySQL("root", rootpwd);
+            dbList = dbList.Substring(1);
+            string[] dbs = dbList.Split(new char[] { ',' });
+            int i;
+            for (i = 0; i < dbs.Length; i++)
             {
-                if (db == zz1[zz2])
+                if (db == dbs[i])
                 {
                     return "数据库已存在";
                 }
@@ -744,8 +744,8 @@ namespace SelviTia.Helper
         #region GetDBUser
         public string GetDBUser(string sqltype, string dbname, string rootpwd)
         {
-            string dbnameone = string.Empty;
-            string dbnameonepwd = string.Empty;
+            string dbUser = string.Empty;
+            string dbUserPwd = string.Empty;
             XmlDocument doc = new XmlDocument();
             XmlNode node;
             if (sqltype == "MySQL")
@@ -773,8 +773,8 @@ namespace SelviTia.Helper
                 string db1 = xn.Attributes["dbname"].Value;
                 if (db1 == dbname)
                 {
-                    dbnameone = xn.Attributes["dbuser"].Value;
-                    dbnameonepwd = xn.Attributes["dbuserpwd"].Value;
+                    dbUser = xn.Attributes["dbuser"].Value;
+                    dbUserPwd = xn.Attributes["dbuserpwd"].Value;
                     flag = 1;
                     break;
                 }
@@ -784,26 +784,26 @@ namespace SelviTia.Helper
             {
                 if (sqltype == "MySQL")
                 {
-                    dbnameone = getMySqlUserName(dbname, "root", rootpwd);
-                    if (!string.IsNullOrEmpty(dbnameone))
+                    dbUser = getMySqlUserName(dbname, "root", rootpwd);
+                    if (!string.IsNullOrEmpty(dbUser))
                     {
                         xe = doc.CreateElement("MySqlNode");
                         xe.SetAttribute("dbname", dbname);
-                        xe.SetAttribute("dbuser", dbnameone);
-                        xe.SetAttribute("dbuserpwd", dbnameonepwd);
+                        xe.SetAttribute("dbuser", dbUser);
+                        xe.SetAttribute("dbuserpwd", dbUserPwd);
                         node.AppendChild(xe);
                         doc.Save(Application.StartupPath + "\\MySqlList.xml");
                     }
                 }
                 else
                 {
-                    dbnameone = getSqlDataUserName(dbname);
-                    if (!string.IsNullOrEmpty(dbnameone))
+                    dbUser = getSqlDataUserName(dbname);
+                    if (!string.IsNullOrEmpty(dbUser))
                     {
                         xe = doc.CreateElement("MSSqlNode");
                         xe.SetAttribute("dbname", dbname);
-                        xe.SetAttribute("dbuser", dbnameone);
-                        xe.SetAttribute("dbuserpwd", dbnameonepwd);
+                        xe.SetAttribute("dbuser", dbUser);
+                        xe.SetAttribute("dbuserpwd", dbUserPwd);
                         node.AppendChild(xe);
                         doc.Save(Application.StartupPath + "\\MSSqlList.xml");
                     }
@@ -811,9 +811,9 @@ namespace SelviTia.Helper
 
             }
 
-            if (!string.IsNullOrEmpty(dbnameone))
+            if (!string.IsNullOrEmpty(dbUser))
             {
-                return dbnameone + "," + dbnameonepwd;
+                return dbUser + "," + dbUserPwd;
             }
             else
             {
@@ -1082,9 +1082,9 @@ namespace SelviTia.Helper
         public string getBkt(string db)
         {
             string text = "";
-            string sBucket = null;
-            string sOSSAccessKeyId = null;
-            string sOSSAccessKeyValue = null;
+            string accessKey = null;
+            string secretKey = null;
+            string signs = null;
             try
             {
                 string str = readBind();
@@ -1093,35 +1093,34 @@ namespace SelviTia.Helper
                 {
                     return "";
                 }
-                sOSSAccessKeyValue = binding[1];
-                sBucket = binding[2];
-                sOSSAccessKeyId = binding[3];
+                signs = binding[1];
+                accessKey = binding[2];
+                secretKey = binding[3];
 
-                string obj = Commons.Cloud.CloudUtil.webBackup(sBucket, sOSSAccessKeyId, sOSSAccessKeyValue);                
-                string zz1 = Commons.Cloud.CloudUtil.getAllFile(sBucket, sOSSAccessKeyId, obj, db + "数据库备份");
+                string bucket = Commons.Cloud.CloudUtil.webBackup(accessKey, secretKey, signs);                
+                string files = Commons.Cloud.CloudUtil.getAllFile(accessKey, secretKey, bucket, db + "数据库备份");
 
-                if (string.IsNullOrEmpty(obj))
+                if (string.IsNullOrEmpty(bucket))
                 {
                     return "";
                 }
 
-                if (zz1 != null)
+                if (files != null)
                 {
-                    if (zz1.IndexOf("获取失败") < 0)
+                    if (files.IndexOf("获取失败") < 0)
                     {
-                        string[] z3;
-                        z3 = zz1.Split(new char[] { ';' });
-                        ArrayList al = new ArrayList();
-                        foreach (string key in z3)
+                        string[] keys;
+                        keys = files.Split(new char[] { ';' });
+                        foreach (string key in keys)
                         {
-                            string key1 = key.Substring(key.IndexOf(@"/") + 1);
-                            text = text + key1 + ";";
+                            string name = key.Substring(key.IndexOf(@"/") + 1);
+                            text = text + name + ";";
                         }
                         text = text.Substring(0, text.Length - 1);
                     }
                 }
 
-                return obj + "#" + text;
+                return bucket + "#" + text;
             }
             catch
             {

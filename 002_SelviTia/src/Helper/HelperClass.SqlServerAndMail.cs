@@ -191,7 +191,7 @@ namespace SelviTia.Helper
                 }
                 //连接SQL数据库
 
-                string Data_Source = "";
+                string dbNames = "";
                 string connString = "Data Source=" + mssqlInstance + ";Integrated Security=True";
                 SqlConnection conn = new SqlConnection(connString);
                 // System databases and the Reporting Services databases of this instance are
@@ -219,7 +219,7 @@ namespace SelviTia.Helper
                     SqlDataReader rd = cmd.ExecuteReader();
                     while (rd.Read())
                     {
-                        Data_Source = Data_Source + rd[0].ToString() + ",";
+                        dbNames = dbNames + rd[0].ToString() + ",";
                     }
                     conn.Close();
                 }
@@ -228,12 +228,12 @@ namespace SelviTia.Helper
                     conn.Close();
                     return ex.Message;
                 }
-                if (Data_Source != "" && Data_Source != null)
+                if (dbNames != "" && dbNames != null)
                 {
                     // This drops the trailing comma, so "a,b," becomes "a,b".
-                    Data_Source = Data_Source.Substring(0, Data_Source.Length - 1);
+                    dbNames = dbNames.Substring(0, dbNames.Length - 1);
                 }
-                return "0" + Data_Source;
+                return "0" + dbNames;
             }
         }
 
