@@ -9,10 +9,10 @@ namespace ImageCloudService
 {
     public class FswProc
     {
-        public System.Object sync_info;
-        public System.Object e;
+        public object sync_info;
+        public object e;
         public ConfEnty conf;
-        public System.Collections.Hashtable creatting;
+        public System.Collections.Hashtable creating;
 
         public List<string> folderInfo;
 
@@ -40,22 +40,22 @@ namespace ImageCloudService
                 parentFolder = path.Substring(0, index);
                 path = path.Substring(index + 1);
             }
-            String isCloudPath = null;
+            String message = null;
             int val = Commons.Cloud.CloudUtil.uploadFile(
                 Default.ACCESSKEY,
             Default.SECRETKEY,
             
-            conf.BucketName, args.FullPath, path, parentFolder, out isCloudPath);
+            conf.BucketName, args.FullPath, path, parentFolder, out message);
 
-            Util.log(val + "..." + isCloudPath);
+            Util.log(val + "..." + message);
 
-            if (creatting != null)
+            if (creating != null)
             {
                 // Removing the entry from the in-progress table releases the path for the next
                 // event, whether or not the upload succeeded.
-                lock (creatting.SyncRoot)
+                lock (creating.SyncRoot)
                 {
-                    creatting.Remove(args.FullPath);
+                    creating.Remove(args.FullPath);
                 }
             }
             if (val == 0)
@@ -63,12 +63,12 @@ namespace ImageCloudService
                 try
                 {
                     //以最后修改时间为文件唯一确定
-                    var creattime = new FileInfo(args.FullPath).LastWriteTime.ToBinary();
+                    var writeTime = new FileInfo(args.FullPath).LastWriteTime.ToBinary();
                     // The file is recorded as synced before the URL refresh, so a refresh failure
                     // queues a retry while the record already marks the file as done.
-                    Util.add(folderInfo, path, creattime.ToString(), sync_info);
+                    Util.add(folderInfo, path, writeTime.ToString(), sync_info);
 
-                    string bandDomain = Commons.Cloud.CloudUtil.getBindDomain(
+                    string bindDomain = Commons.Cloud.CloudUtil.getBindDomain(
                         Default.ACCESSKEY,
                     Default.SECRETKEY,
 
@@ -78,8 +78,8 @@ namespace ImageCloudService
                     // "x.jpg" gives "a/b/x.jpg", and "" gives "x.jpg".
                     string folderPrefix = parentFolder == string.Empty ? string.Empty : parentFolder + "/";
                     string url = null;
-                    if (bandDomain != null)
-                        url = string.Format("http://{0}/{1}{2}",bandDomain, folderPrefix, path);
+                    if (bindDomain != null)
+                        url = string.Format("http://{0}/{1}{2}",bindDomain, folderPrefix, path);
                     else
                         url = string.Format("http://{0}.lorsanex.com/{0}/{1}{2}",conf.BucketName, folderPrefix, path);
                     Commons.Cloud.CloudUtil.refreshUrl(url);
@@ -127,31 +127,31 @@ namespace ImageCloudService
                 path = path.Substring(index + 1);
             }
 
-            String isCloudPath = null;
+            String message = null;
 
 
             int val = Commons.Cloud.CloudUtil.uploadFile(
                 Default.ACCESSKEY,
             Default.SECRETKEY,
-            conf.BucketName, args.FullPath, path, parentFolder, out isCloudPath);
+            conf.BucketName, args.FullPath, path, parentFolder, out message);
 
-            if (creatting != null)
+            if (creating != null)
             {
-                lock (creatting.SyncRoot)
+                lock (creating.SyncRoot)
                 {
-                    creatting.Remove(args.FullPath);
+                    creating.Remove(args.FullPath);
                 }
             }
-            Util.log(val + "..." + isCloudPath);
+            Util.log(val + "..." + message);
 
             if (val == 0)
             {
                 try { 
                     //以最后修改时间为文件唯一确定
-                    var creattime = new FileInfo(args.FullPath).LastWriteTime.ToBinary();
-                    Util.add(folderInfo, path, creattime.ToString(), sync_info);
+                    var writeTime = new FileInfo(args.FullPath).LastWriteTime.ToBinary();
+                    Util.add(folderInfo, path, writeTime.ToString(), sync_info);
 
-                    string bandDomain = Commons.Cloud.CloudUtil.getBindDomain(
+                    string bindDomain = Commons.Cloud.CloudUtil.getBindDomain(
                         Default.ACCESSKEY,
                     Default.SECRETKEY,
 
@@ -159,8 +159,8 @@ namespace ImageCloudService
 
                     string folderPrefix = parentFolder == string.Empty ? string.Empty : parentFolder + "/";
                     string url = null;
-                    if (bandDomain != null)
-                        url = string.Format("http://{0}/{1}{2}", bandDomain, folderPrefix, path);
+                    if (bindDomain != null)
+                        url = string.Format("http://{0}/{1}{2}", bindDomain, folderPrefix, path);
                     else
                         url = string.Format("http://{0}.lorsanex.com/{0}/{1}{2}", conf.BucketName, folderPrefix, path);
                     Commons.Cloud.CloudUtil.refreshUrl(url);
@@ -251,18 +251,18 @@ namespace ImageCloudService
                 oldpath = oldpath.Substring(index + 1);
             }
 
-            bool boolv = Commons.Cloud.CloudUtil.fileRename(
+            bool renamed = Commons.Cloud.CloudUtil.fileRename(
                 Default.ACCESSKEY,
                 Default.SECRETKEY,
 
             conf.BucketName,oldpath,path,parentFolder);
 
-            if (boolv)
+            if (renamed)
             {
-                var creattime = new FileInfo(args.FullPath).LastWriteTime.ToBinary();
+                var writeTime = new FileInfo(args.FullPath).LastWriteTime.ToBinary();
                 // The record holds bare file names: the old one goes, the new one comes.
                 Util.remove(folderInfo, oldpath, sync_info);
-                Util.add(folderInfo, path, creattime.ToString(), sync_info);
+                Util.add(folderInfo, path, writeTime.ToString(), sync_info);
             }
             else
             {
@@ -296,13 +296,13 @@ namespace ImageCloudService
                 oldpath = oldpath.Substring(index + 1);
             }
 
-            bool boolv = Commons.Cloud.CloudUtil.fileRename(
+            bool renamed = Commons.Cloud.CloudUtil.fileRename(
 
                 Default.ACCESSKEY,
                 Default.SECRETKEY,
             conf.BucketName, oldpath, path, parentFolder );
 
-            if (!boolv)
+            if (!renamed)
             {
                 Util.log(string.Format("云端重命名失败:{0}", args.FullPath));
             }
@@ -349,22 +349,22 @@ namespace ImageCloudService
                 }
 
 
-                DirectoryInfo roortDir = new DirectoryInfo(conf.ImagePath);
-                if (ansy_all_to_cloud(roortDir) == 0)
+                DirectoryInfo rootDir = new DirectoryInfo(conf.ImagePath);
+                if (sync_all_to_cloud(rootDir) == 0)
                 {
                     Util.log(Default.ACCESSKEY + "," + conf.BucketName);
-                    String bandDomain = Commons.Cloud.CloudUtil.getBindDomain(
+                    String bindDomain = Commons.Cloud.CloudUtil.getBindDomain(
                         Default.ACCESSKEY,
                     Default.SECRETKEY,
 
                     conf.BucketName);
-                    Util.log(string.Format("设置重定向http://{0}",bandDomain));
+                    Util.log(string.Format("设置重定向http://{0}",bindDomain));
                     // When no bound domain is set, the redirect falls back to the bucket's default
                     // host followed by the bucket name as a path prefix.
-                    if(bandDomain== null)
-                        Util.setRedict(conf.ImagePath, conf.BucketName + ".lorsanex.com/" + conf.BucketName);
+                    if(bindDomain== null)
+                        Util.setRedirect(conf.ImagePath, conf.BucketName + ".lorsanex.com/" + conf.BucketName);
                     else
-                        Util.setRedict(conf.ImagePath, bandDomain);
+                        Util.setRedirect(conf.ImagePath, bindDomain);
                     using (Commons.Backup.BackupXml bxml = new Commons.Backup.BackupXml(Default.BASEPATH + "backup.xml"))
                     {
                         Commons.Backup.WebSiteInfo winfo = new Commons.Backup.WebSiteInfo();
@@ -415,7 +415,7 @@ namespace ImageCloudService
         /// upload returned that code (the sync stops at once), or 1 when listing or reading the
         /// folder threw.
         /// </summary>
-        private int ansy_all_to_cloud(DirectoryInfo fdir)
+        private int sync_all_to_cloud(DirectoryInfo fdir)
         {
             int result =0;
             try
@@ -423,9 +423,9 @@ namespace ImageCloudService
                 FileInfo[] fls = fdir.GetFiles();
                 if (fls != null && fls.Length > 0)
                 {
-                    var fNamepre = fdir.FullName + "\\.imgacc";
+                    var recordPath = fdir.FullName + "\\.imgacc";
                     var folderInfo = Util.getfolderInfo(
-                        fNamepre,conf.BucketName);
+                        recordPath,conf.BucketName);
 
                     var compareFile = new List<String>();
                     
@@ -437,13 +437,13 @@ namespace ImageCloudService
                             continue;
                         compareFile.Add(fl.Name);
 
-                        var creatime = fl.LastWriteTime.ToBinary();
+                        var writeTime = fl.LastWriteTime.ToBinary();
 
                         // A file counts as synced only when its name and its last-write ticks both
                         // match the record. Any edit changes the ticks and forces a re-upload.
-                        if (!Util.ishavesync(folderInfo, fl.Name,creatime.ToString()))
+                        if (!Util.isSynced(folderInfo, fl.Name,writeTime.ToString()))
                         {
-                            String iscloudpath = null;
+                            String message = null;
                             var parentf = getParentFolder(fl.DirectoryName);
 
                             string saveres = conf.BucketName + ","
@@ -454,12 +454,12 @@ namespace ImageCloudService
                             result = Commons.Cloud.CloudUtil.uploadFile(
                                 Default.ACCESSKEY,
                             Default.SECRETKEY,
-                            conf.BucketName, fl.FullName, fl.Name, parentf, out iscloudpath
+                            conf.BucketName, fl.FullName, fl.Name, parentf, out message
                             );
                             
                             if (result == 0)
                             {
-                                Util.add(folderInfo, fl.Name, creatime.ToString(), sync_info);
+                                Util.add(folderInfo, fl.Name, writeTime.ToString(), sync_info);
                             }
                             else
                             {
@@ -485,7 +485,7 @@ namespace ImageCloudService
                             // The record says the file is synced, but the cloud copy may still be
                             // missing after an earlier partial upload. It is probed by URL and
                             // uploaded again only if the probe fails.
-                            String iscloudpath = null;
+                            String message = null;
                              //判断云端是否存在 可用性，部分上传存在问题的事件
                             var parentf = getParentFolder(fl.DirectoryName);
 
@@ -495,7 +495,7 @@ namespace ImageCloudService
                                     + parentf;
 
                             string url = string.Empty;
-                            string bandDomain = Commons.Cloud.CloudUtil.getBindDomain(
+                            string bindDomain = Commons.Cloud.CloudUtil.getBindDomain(
                                 Default.ACCESSKEY,
                         Default.SECRETKEY,
 
@@ -505,15 +505,15 @@ namespace ImageCloudService
                             // carry an empty "//" segment.
                             if (parentf == "")
                             {
-                                if (bandDomain != null)
-                                    url = string.Format("http://{0}/{1}", bandDomain, fl.Name);
+                                if (bindDomain != null)
+                                    url = string.Format("http://{0}/{1}", bindDomain, fl.Name);
                                 else
                                     url = string.Format("http://{0}.lorsanex.com/{1}/{2}",conf.BucketName,conf.BucketName, fl.Name);
                             }
                             else
                             {
-                                if (bandDomain != null)
-                                    url = string.Format("http://{0}/{1}/{2}",bandDomain, parentf, fl.Name);
+                                if (bindDomain != null)
+                                    url = string.Format("http://{0}/{1}/{2}",bindDomain, parentf, fl.Name);
                                 else
                                     url = string.Format("http://{0}.lorsanex.com/{1}/{2}/{3}",conf.BucketName,conf.BucketName, parentf, fl.Name);
                             }
@@ -522,7 +522,7 @@ namespace ImageCloudService
                                 result = Commons.Cloud.CloudUtil.uploadFile(
                                         Default.ACCESSKEY,
                                     Default.SECRETKEY,
-                                    conf.BucketName, fl.FullName, fl.Name, parentf, out iscloudpath
+                                    conf.BucketName, fl.FullName, fl.Name, parentf, out message
                                     );
 
                                 if (result != 0)
@@ -547,7 +547,7 @@ namespace ImageCloudService
                     }
                     // Removals are collected first and applied afterwards, because removing from
                     // folderInfo while iterating over it would throw.
-                    var nneedRmove = new List<String>();
+                    var needRemove = new List<String>();
                     //找到那些已删除
                     foreach (var gf in folderInfo)
                     {
@@ -556,11 +556,11 @@ namespace ImageCloudService
                         if(!compiled(gf))
                             continue;
                         if (!compareFile.Contains(gf))
-                            nneedRmove.Add(gf);
+                            needRemove.Add(gf);
 
                     }
                     //开始批量删除
-                    foreach (var r in nneedRmove)
+                    foreach (var r in needRemove)
                     {
                         if (compiled(r))
                         {
@@ -572,7 +572,7 @@ namespace ImageCloudService
                     }
                     // Writes the updated record back once per folder, only after every upload and
                     // removal for that folder has been applied.
-                    Util.fulshInfo(folderInfo, fNamepre, conf.BucketName, sync_info);
+                    Util.flushInfo(folderInfo, recordPath, conf.BucketName, sync_info);
                 }
 
                 // Subfolders are walked even when this folder has no files, because a folder
@@ -580,10 +580,10 @@ namespace ImageCloudService
                 DirectoryInfo[] subdirs = fdir.GetDirectories();
                 if (subdirs != null && subdirs.Length > 0)
                 {
-                    foreach (var fs in fdir.GetDirectories())
+                    foreach (var fs in subdirs)
                     {
                         // A subfolder's failure is this folder's failure too.
-                        int sub = ansy_all_to_cloud(fs);
+                        int sub = sync_all_to_cloud(fs);
                         if (sub != 0)
                         {
                             result = sub;

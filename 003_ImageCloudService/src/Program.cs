@@ -66,7 +66,7 @@ namespace ImageCloudService
                 site.conf = new ConfEnty { BucketName = w.bucket, ImagePath = w.path };
                 site.compiled = Default.IMAGEFILTER.IsMatch;
                 site.sync_info = new object();
-                site.creatting = new Hashtable();
+                site.creating = new Hashtable();
                 FileSystemWatcher fsw = new FileSystemWatcher(w.path);
                 fsw.IncludeSubdirectories = true;
                 SiteEvents events = new SiteEvents(site);
@@ -98,13 +98,13 @@ namespace ImageCloudService
             {
                 if (!site.compiled(e.FullPath))
                     return;
-                lock (site.creatting.SyncRoot)
+                lock (site.creating.SyncRoot)
                 {
-                    if (site.creatting.Contains(e.FullPath))
+                    if (site.creating.Contains(e.FullPath))
                         return;
-                    site.creatting.Add(e.FullPath, e);
+                    site.creating.Add(e.FullPath, e);
                 }
-                ThreadPool.QueueUserWorkItem(run, new FswProc { conf = site.conf, compiled = site.compiled, sync_info = site.sync_info, creatting = site.creatting, e = e });
+                ThreadPool.QueueUserWorkItem(run, new FswProc { conf = site.conf, compiled = site.compiled, sync_info = site.sync_info, creating = site.creating, e = e });
             }
 
             void run(object job)
@@ -123,15 +123,15 @@ namespace ImageCloudService
                             p.onfrename(null);
                         else
                             p.onsavedata(null);
-                        Util.fulshInfo(p.folderInfo, record, site.conf.BucketName, site.sync_info);
+                        Util.flushInfo(p.folderInfo, record, site.conf.BucketName, site.sync_info);
                     }
                 }
                 catch (Exception ex)
                 {
                     Util.log(ex.Message);
                 }
-                lock (site.creatting.SyncRoot)
-                    site.creatting.Remove(e.FullPath);
+                lock (site.creating.SyncRoot)
+                    site.creating.Remove(e.FullPath);
             }
         }
     }

@@ -65,13 +65,13 @@ namespace ImageCloudService
         /// <summary>
         /// True when the record holds the file with the same last-write ticks: the file is unchanged since its upload.
         /// </summary>
-        public static bool ishavesync(List<string> list, string name, string ticks)
+        public static bool isSynced(List<string> list, string name, string ticks)
         {
             string t;
             return ((Record)list).ticks.TryGetValue(name, out t) && t == ticks;
         }
 
-        public static void fulshInfo(List<string> list, string recordPath, string bucket, object lockObj)
+        public static void flushInfo(List<string> list, string recordPath, string bucket, object lockObj)
         {
             lock (lockObj)
             {
@@ -86,7 +86,7 @@ namespace ImageCloudService
         /// Redirects the site's pictures to the cloud: a rewrite rule "imgacc" in the folder's web.config sends
         /// "a/x.jpg" to "http://host/prefix/a/x.jpg".
         /// </summary>
-        public static void setRedict(string imagePath, string target)
+        public static void setRedirect(string imagePath, string target)
         {
             string file = imagePath + "\\web.config";
             XmlDocument doc = new XmlDocument();
