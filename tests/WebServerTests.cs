@@ -85,6 +85,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ApacheSyncKeepsASiteOutsideHtdocsWithItsDomain()
+        {
+            using (Install install = new Install("apachepro.xml", "conf/httpd.conf", "Listen 80\r\nDocumentRoot \"ROOThtdocs\"\r\nInclude conf/vhosts.conf\r\n", "conf/vhosts.conf", "", "htdocs/index.html", ""))
+            {
+                string root = install.Root;
+                Assert.Empty(hc.GetApachesiteList(root));
+                Ui.Click(new NewAddSite(0, root, "Apache"), "btnOK_Click", "txtname", "s1", "txtpath", root + "www/s1", "txtdns", "o.test");
+                Assert.Equal("同步成功", hc.syncapachexml(hc.selecthttpdconf(root), root));
+                SelviTia.ListClass.ProjectList site = Assert.Single(hc.GetApachesiteList(root));
+                Assert.Equal("s1 o.test", site.proName + " " + site.proDns);
+            }
+        }
+
+        [Fact]
         public void ApacheListTakesRowLinksOnlyAndAHeaderClickDeletesNothing()
         {
             using (ApacheManaForm form = new ApacheManaForm())

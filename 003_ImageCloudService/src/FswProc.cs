@@ -18,6 +18,10 @@ namespace ImageCloudService
 
         public Compiled compiled;
         /// <summary>
+        /// Held from each load of backup.xml to its save, so the sites' first syncs neither collide nor save over each other.
+        /// </summary>
+        static readonly object backupXml = new object();
+        /// <summary>
         /// 上传
         /// </summary>
         /// <param name="o"></param>
@@ -335,6 +339,7 @@ namespace ImageCloudService
         {
             try
             {
+                lock (backupXml)
                 using (Commons.Backup.BackupXml bxml = new Commons.Backup.BackupXml(Default.BASEPATH + "backup.xml"))
                 {
                     Commons.Backup.WebSiteInfo winfo = new Commons.Backup.WebSiteInfo();
@@ -365,6 +370,7 @@ namespace ImageCloudService
                         Util.setRedirect(conf.ImagePath, conf.BucketName + ".lorsanex.com/" + conf.BucketName);
                     else
                         Util.setRedirect(conf.ImagePath, bindDomain);
+                    lock (backupXml)
                     using (Commons.Backup.BackupXml bxml = new Commons.Backup.BackupXml(Default.BASEPATH + "backup.xml"))
                     {
                         Commons.Backup.WebSiteInfo winfo = new Commons.Backup.WebSiteInfo();
@@ -381,6 +387,7 @@ namespace ImageCloudService
                 }
                 else
                 {
+                    lock (backupXml)
                     using (Commons.Backup.BackupXml bxml = new Commons.Backup.BackupXml(Default.BASEPATH + "backup.xml"))
                     {
                         Commons.Backup.WebSiteInfo winfo = new Commons.Backup.WebSiteInfo();

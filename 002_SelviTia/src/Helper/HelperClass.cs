@@ -246,10 +246,10 @@ namespace SelviTia.Helper
 					}
 				}
 				//如果存在多余的网站，则从xml中清除
-				//循环xmllist,如果 filelist中没有xmllist中的元素则删除
+				//循环xmllist,如果 conlist中没有xmllist中的元素则删除
 				foreach (var xmlstr in xmllist)
 				{
-					if (!filelist.Contains(xmlstr.proName))
+					if (!conlist.Contains(xmlstr.proName))
 					{
 						DelapacheXml(xmlstr.proName);
 					}
